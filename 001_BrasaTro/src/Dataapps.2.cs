@@ -1,7 +1,6 @@
 using System;
 using System.Data.Odbc;
 using System.Data;
-using TOPWG.Sys;
 
 namespace BrasaTro
 {

@@ -50,8 +50,6 @@ namespace BrasaTro
         RegOK
     }
 
-    public delegate void RockCheckChanged(object sender, RockCheckEventArgs e);
-
     public delegate void SendDelegate(object sender, P2PSockEventArgs e);
 
     public delegate void SendingDelegate(object sender, P2PSockEventArgs e);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data.Odbc;
 using System.Data;
-using commonframe;
 using System.Diagnostics;
 using System.Threading;
 

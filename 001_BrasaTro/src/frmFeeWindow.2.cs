@@ -8,18 +8,9 @@ using System.Security.Cryptography;
 using System.Xml.Serialization;
 using System.Net.Mail;
 using XPTable.Models;
-using XPTable.Editors;
 using org.in2bits.MyXls;
 using DevComponents.DotNetBar;
 using TOPReport;
-using in2bits.MyComm;
-using smkj.SFlex;
-using smkj.MSSqlServer;
-using smkj.MyODBC;
-using TOPUtility;
-using CodeReadDll;
-using smkj.ICCard;
-using SxStdLib;
 using DevComponents.DotNetBar.Controls;
 
 namespace BrasaTro

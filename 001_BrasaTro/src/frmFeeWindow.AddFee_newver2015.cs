@@ -8,10 +8,7 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using System.Runtime.InteropServices;
 using TOPReport;
-using DevComponents.AdvTree;
 using System.Web.Services;
-using ESms;
-using ZdFlowControl;
 namespace BrasaTro
 {
     public partial class frmFeeWindow : DevComponents.DotNetBar. Office2007Form

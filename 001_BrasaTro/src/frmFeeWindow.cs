@@ -6,11 +6,8 @@ using System.Windows.Forms;
 using System.Web;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.AdvTree;
 using XPTable.Models;
-using XPTable;
 using System.Management;
-using TOP;
 using System.Data.SqlClient;
 
 

@@ -6,8 +6,6 @@ using System.Windows.Forms;
 #pragma warning restore 114
 
 using DevComponents.DotNetBar;
-using DevComponents.AdvTree;
-using DevComponents.Tree;
 using System.Management;
 
 namespace BrasaTro

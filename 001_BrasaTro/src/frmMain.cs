@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using BrasaTro.DataSet;
 using System.Runtime.InteropServices;
 
 namespace BrasaTro

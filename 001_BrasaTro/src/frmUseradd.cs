@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.OleDb;
 using System.Drawing;
-using DevComponents.AdvTree;
 
 namespace BrasaTro
 {

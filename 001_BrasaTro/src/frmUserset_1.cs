@@ -4,7 +4,6 @@ using System.Data;
 using System.Security.Cryptography;
 using XPTable.Models;
 using XPTable.Events;
-using XPTable.Editors;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 

@@ -12,7 +12,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using XPTable.Models;
 using XPTable.Renderers;
-using XPTable.Editors;
 using XPTable.Events;
 //定义一个用户记录的结构,以能过得到缴费后的印花税信息。  
 public struct UserRec {

@@ -5,7 +5,6 @@ using System.Data.Odbc;
 using System.Drawing;
 using DevComponents.DotNetBar;
 using XPTable.Models;
-using XPTable.Editors;
 using DevComponents.DotNetBar.Controls;
 
 namespace BrasaTro

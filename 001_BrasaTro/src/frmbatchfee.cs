@@ -12,8 +12,6 @@ using System.Xml.XPath;
 
 using DevComponents.DotNetBar;
 using DevComponents.Editors;
-using DevComponents.Tree;
-using BrasaTro.Forms;
 using org.in2bits.MyXls;
 
 namespace BrasaTro

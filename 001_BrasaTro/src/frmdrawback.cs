@@ -12,7 +12,6 @@ using DevComponents.DotNetBar;
 using XPTable.Events;
 using DevComponents.DotNetBar.Controls;
 using TOPReport;
-using XPTable.Editors;
 using XPTable.Models;
 using XPTable.Renderers;
 

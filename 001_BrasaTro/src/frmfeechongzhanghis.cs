@@ -3,8 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Drawing;
 using XPTable.Models;
-using XPTable.Editors;
-using XPTable.Sorting;
 using XPTable.Renderers;
 namespace BrasaTro
 {

@@ -6,10 +6,8 @@ using System.Data;
 using DevComponents.Editors;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.Editors.DateTimeAdv;
 
 using XPTable.Models;
-using XPTable.Editors;
 using XPTable.Renderers;
 using org.in2bits.MyXls;
 

@@ -7,7 +7,6 @@ using System.Data.OleDb;
 using System.Management;
 using System.Net.NetworkInformation;
 using XPTable.Models;
-using XPTable.Editors;
 namespace BrasaTro
 {
 	/// <summary>

@@ -5,11 +5,7 @@ using System.Data;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using WGTOP;
-using TOPOpClass;
 using System.Net.Sockets;
-using COMM.COMMOP;
-using CORE;
 #endregion
 
 

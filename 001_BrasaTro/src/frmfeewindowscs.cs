@@ -7,7 +7,6 @@ using System.Data.Sql;
 using DevComponents.DotNetBar;
 using DevComponents.Editors;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.AdvTree;
 namespace BrasaTro
 {
     /// <summary>

@@ -7,9 +7,7 @@ using System.Data.Odbc;
 
 using XPTable.Models;
 using XPTable.Renderers;
-using XPTable.Editors;
 using XPTable.Events;
-using XPTable.Sorting;
 
 namespace BrasaTro
 {

@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using TOPUtility;
-using TOPModel.Args;
 
 namespace BrasaTro
 {

@@ -2,15 +2,11 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
-using BrasaTro.Reports;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using XPTable.Models;
-using TOPReportNamespace;
 using System.Management;
-using TOPCardNamespace;
 using System.Diagnostics;
-using TOPControlClassNamespace;
 
 namespace BrasaTro
 {

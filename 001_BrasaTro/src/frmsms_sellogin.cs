@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using XPTable.Models;
 using XPTable.Renderers;
-using BrasaTro.Logical;
 using System.Data.SqlClient;
 
 namespace BrasaTro

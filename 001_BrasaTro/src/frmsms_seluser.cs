@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
 using DevComponents.DotNetBar;
-using LANNOZO;
 namespace BrasaTro
 {
     /// <summary>

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar;
 using XPTable.Models;
-using XPTable.Editors;
 
 
 namespace BrasaTro

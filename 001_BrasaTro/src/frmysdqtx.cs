@@ -13,10 +13,8 @@ using System.Management;
 using smsdk;
 
 using TOPReport;
-using XPTable;
 using System.Net.Sockets;
 using org.in2bits.MyXls;
-using DevComponents.DotNetBar.Metro;
 namespace BrasaTro
 {
     /// <summary>

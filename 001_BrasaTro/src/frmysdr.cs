@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.Odbc;
 using System.Data.OleDb;
-using XPTable.Editors;
 using XPTable.Events;
 using XPTable.Models;
 using XPTable.Renderers;

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
 using System.Diagnostics;
-using XPTable.Editors;
 using XPTable.Models;
 using XPTable.Renderers;
 namespace BrasaTro

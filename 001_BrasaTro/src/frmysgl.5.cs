@@ -6,9 +6,7 @@ using System.Windows.Forms;
 
 using TOPReport;
 using org.in2bits.MyXls;
-using web_platform;
 using XPTable.Models;
-using XPTable.Editors;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 

@@ -3,7 +3,6 @@ using System.Data;
 using System.Resources;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using ActRpt;
 using BrasaTro.Properties;
 
 namespace BrasaTro

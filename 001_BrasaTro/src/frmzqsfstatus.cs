@@ -6,7 +6,6 @@ using System.Diagnostics;
 using System.Management;
 using DevComponents.DotNetBar;
 using XPTable.Models;
-using XPTable.Editors;
 using XPTable.Renderers;
 using XPTable.Events;
 using System.Drawing.Printing;

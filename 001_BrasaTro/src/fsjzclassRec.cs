@@ -1,5 +1,4 @@
 using System;
-using PowerBaseClass;
 using System.Net.Sockets;
 
 namespace BrasaTro

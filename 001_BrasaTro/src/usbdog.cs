@@ -1,7 +1,5 @@
 using System.Data.OleDb;
 using System.Windows.Forms;
-using BrasaTro.PowerDataTableAdapters;
-using pwc_webservice;
 using System.Management;
 
 namespace BrasaTro
