@@ -1,6 +1,7 @@
 #!/bin/bash
 # Starts and stops the local services the program and the tests use:
 # MariaDB (own data folder under .run/), stubs/sqlfront (T-SQL front the ODBC DSN points at),
+# stubs/smsservice (the SMS web service stand-in; its data in .run/smsservice/),
 # and writes .run/odbc.ini (DSN BrasaTro). Idempotent.
 #   ./services.sh start     start what is not running (creates and loads the database when new)
 #   ./services.sh stop      stop what runs
@@ -14,6 +15,8 @@ DB_NAME=brasatro
 DB_USER=brasatro
 DB_PASS=brasatro
 DSN_NAME=BrasaTro
+SMS_PORT=13380           # stubs/smsservice, 127.0.0.1 only; 001_BrasaTro/smsdk.ini [topsms] url names it
+SMS_BALANCE=100          # messages a newly registered SMS account may send
 # ----------------------------------
 
 ROOT="$(cd "$(dirname "$0")" && pwd)"
@@ -89,6 +92,13 @@ start_front() {
     wait_port "$FRONT_PORT"
 }
 
+start_sms() {
+    if alive "$RUN/smsservice.pid"; then return 0; fi
+    setsid python3 "$ROOT/stubs/smsservice/smsservice.py" "$SMS_PORT" "$RUN/smsservice/state.json" "$SMS_BALANCE" </dev/null >>"$RUN/smsservice.log" 2>&1 &
+    echo $! > "$RUN/smsservice.pid"
+    wait_port "$SMS_PORT"
+}
+
 write_odbcini() {
     local drv
     drv="$(ls /usr/lib/*/odbc/libmaodbc.so /usr/lib/odbc/libmaodbc.so 2>/dev/null | head -1)"
@@ -114,10 +124,12 @@ case "$1" in
         start_mariadb
         start_front
         write_odbcini
-        # later parts: start the SMS stand-in service and the licence-server stand-in here
+        start_sms
+        # later parts: start the licence-server stand-in here
         ;;
     stop)
-        # later parts: stop the SMS stand-in service and the licence-server stand-in here
+        stop_pid "$RUN/smsservice.pid"
+        # later parts: stop the licence-server stand-in here
         stop_pid "$RUN/sqlfront.pid"
         if alive "$DBDIR/mysqld.pid"; then
             db_client -e 'shutdown' >/dev/null 2>&1 || kill "$(cat "$DBDIR/mysqld.pid")"
