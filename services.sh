@@ -99,6 +99,13 @@ start_sms() {
     wait_port "$SMS_PORT"
 }
 
+start_printer() {   # Mono prints through CUPS: a PDF queue (cups-pdf) stands in for the printer
+    pgrep -x cupsd >/dev/null || cupsd
+    for _ in $(seq 1 50); do lpstat -r >/dev/null 2>&1 && break; sleep 0.2; done
+    lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -v cups-pdf:/ -E -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd
+    lpadmin -d PDF
+}
+
 write_odbcini() {
     local drv
     drv="$(ls /usr/lib/*/odbc/libmaodbc.so /usr/lib/odbc/libmaodbc.so 2>/dev/null | head -1)"
@@ -110,6 +117,8 @@ Server=127.0.0.1
 Port=$FRONT_PORT
 Database=$DB_NAME
 CHARSET=utf8mb4
+# OPTION=2: an UPDATE reports the rows it matched, as the program's servers did
+OPTION=2
 INI
 }
 
@@ -125,6 +134,7 @@ case "$1" in
         start_front
         write_odbcini
         start_sms
+        start_printer
         # later parts: start the licence-server stand-in here
         ;;
     stop)

@@ -6,7 +6,7 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 root=$PWD
-pkgs="mono-complete xvfb xdotool imagemagick mariadb-server unixodbc odbc-mariadb fonts-wqy-zenhei gcc"
+pkgs="mono-complete xvfb xdotool imagemagick mariadb-server unixodbc odbc-mariadb fonts-wqy-zenhei gcc cups printer-driver-cups-pdf"
 missing=$(for p in $pkgs; do dpkg -s "$p" >/dev/null 2>&1 || echo "$p"; done)
 if [ -n "$missing" ]; then
     apt-get update -q
