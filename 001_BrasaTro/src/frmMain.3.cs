@@ -571,9 +571,9 @@ namespace BrasaTro
         private void BN_House_Click(object sender, System.EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
-            if (!ActiveWindow("frmHouse"))
+            if (!ActiveWindow("frmUser"))
             {
-                frmHouse fs = new frmHouse();
+                frmUser fs = new frmUser();
                 fs.MdiParent = this;
                 fs.Show();
                 fs.Update();
@@ -888,6 +888,7 @@ namespace BrasaTro
             }
         }
 
+#if FORM_NOT_SHIPPED // frmRegsoft never shipped and no screen stands for it under another name (README)
         private void BN_RegSoft_Click(object sender, System.EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
@@ -903,6 +904,7 @@ namespace BrasaTro
             AppStart.sysShowDialogBox = false;
             this.Cursor = Cursors.Arrow;
         }
+#endif
 
         public void setRegInfo(string sMsg)
         {

@@ -143,6 +143,7 @@ namespace BrasaTro
                }
         }
 
+#if FORM_NOT_SHIPPED // frmFeeRecAddBuilding never shipped and no screen stands for it under another name (README)
         private void BN_FeeRecAddBuilding_Click(object sender, EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
@@ -158,6 +159,7 @@ namespace BrasaTro
             }
             this.Cursor = Cursors.Arrow;
         }
+#endif
 
         private void BN_FeeChongZhang_Click(object sender, EventArgs e)
         {
@@ -198,6 +200,7 @@ namespace BrasaTro
             this.Cursor = Cursors.Arrow;
         }
 
+#if FORM_NOT_SHIPPED // frmzhiban never shipped and no screen stands for it under another name (README)
         private void BN_zhiban_Click(object sender, EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
@@ -211,6 +214,7 @@ namespace BrasaTro
             }
             this.Cursor = Cursors.Arrow;
         }
+#endif
 
         private void BN_sendmsg_Click(object sender, EventArgs e)
         {
@@ -341,6 +345,7 @@ namespace BrasaTro
         }
 
         //费用项目临时调整
+#if FORM_NOT_SHIPPED // frmfeeitemtempcs never shipped and no screen stands for it under another name (README)
         private void BN_feeitem_temp_Click(object sender, EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
@@ -353,6 +358,7 @@ namespace BrasaTro
             }
             this.Cursor = Cursors.Arrow;
         }
+#endif
 
         //应收账
         private void BN_ysgl_Click(object sender, EventArgs e)

@@ -231,6 +231,7 @@ namespace BrasaTro
 
         }
 
+#if FORM_NOT_SHIPPED // frmPublicfee never shipped and no screen stands for it under another name (README)
        private void BN_PublicFee_Click(object sender, EventArgs e)
         {
            
@@ -244,6 +245,7 @@ namespace BrasaTro
             }
             this.Cursor = Cursors.Default;
         }
+#endif
 
        private void BN_SMSHis_Click(object sender, EventArgs e)
        {
