@@ -2,6 +2,7 @@
 # Starts and stops the local services the program and the tests use:
 # MariaDB (own data folder under .run/), stubs/sqlfront (T-SQL front the ODBC DSN points at),
 # stubs/smsservice (the SMS web service stand-in; its data in .run/smsservice/),
+# stubs/webplatform (the web platform stand-in; its data in .run/webplatform/),
 # and writes .run/odbc.ini (DSN BrasaTro). Idempotent.
 #   ./services.sh start     start what is not running (creates and loads the database when new)
 #   ./services.sh stop      stop what runs
@@ -17,6 +18,9 @@ DB_PASS=brasatro
 DSN_NAME=BrasaTro
 SMS_PORT=13380           # stubs/smsservice, 127.0.0.1 only; 001_BrasaTro/smsdk.ini [topsms] url names it
 SMS_BALANCE=100          # messages a newly registered SMS account may send
+WEB_PORT=13390           # stubs/webplatform (the web platform 数据上传 uploads to), 127.0.0.1 only;
+                         # 001_BrasaTro/BrasaTro.ini [system] weburl names it; its data in .run/webplatform/
+LIC_PORT=13434           # stubs/licserver (licence-server stand-in, always refuses), 127.0.0.1 only; the ini [AppServer] port names it
 # ----------------------------------
 
 ROOT="$(cd "$(dirname "$0")" && pwd)"
@@ -87,7 +91,7 @@ SQL
 
 start_front() {
     if alive "$RUN/sqlfront.pid"; then return 0; fi
-    setsid python3 "$ROOT/stubs/sqlfront/sqlfront.py" "$FRONT_PORT" "$DB_PORT" </dev/null >>"$RUN/sqlfront.log" 2>&1 &
+    setsid python3 "$ROOT/stubs/sqlfront/sqlfront.py" "$FRONT_PORT" "$DB_PORT" "$DB_NAME" "$DB_USER" "$DB_PASS" </dev/null >>"$RUN/sqlfront.log" 2>&1 &
     echo $! > "$RUN/sqlfront.pid"
     wait_port "$FRONT_PORT"
 }
@@ -97,6 +101,22 @@ start_sms() {
     setsid python3 "$ROOT/stubs/smsservice/smsservice.py" "$SMS_PORT" "$RUN/smsservice/state.json" "$SMS_BALANCE" </dev/null >>"$RUN/smsservice.log" 2>&1 &
     echo $! > "$RUN/smsservice.pid"
     wait_port "$SMS_PORT"
+}
+
+start_web() {
+    if alive "$RUN/webplatform.pid"; then return 0; fi
+    setsid python3 "$ROOT/stubs/webplatform/webplatform.py" "$WEB_PORT" "$RUN/webplatform" </dev/null >>"$RUN/webplatform.log" 2>&1 &
+    echo $! > "$RUN/webplatform.pid"
+    wait_port "$WEB_PORT"
+}
+
+start_licserver() {   # the licence-server stand-in of [AppServer]; built first when missing
+    local exe="$ROOT/stubs/licserver/bin/licserver/Debug/net48/licserver.exe"
+    if alive "$RUN/licserver.pid"; then return 0; fi
+    [ -f "$exe" ] || flock /tmp/brasatro.build.lock dotnet build "$ROOT/stubs/licserver/licserver.csproj" >>"$RUN/licserver.log" 2>&1
+    setsid mono "$exe" "$LIC_PORT" </dev/null >>"$RUN/licserver.log" 2>&1 &
+    echo $! > "$RUN/licserver.pid"
+    wait_port "$LIC_PORT"
 }
 
 start_printer() {   # Mono prints through CUPS: a PDF queue (cups-pdf) stands in for the printer
@@ -134,12 +154,14 @@ case "$1" in
         start_front
         write_odbcini
         start_sms
+        start_web
         start_printer
-        # later parts: start the licence-server stand-in here
+        start_licserver
         ;;
     stop)
         stop_pid "$RUN/smsservice.pid"
-        # later parts: stop the licence-server stand-in here
+        stop_pid "$RUN/webplatform.pid"
+        stop_pid "$RUN/licserver.pid"
         stop_pid "$RUN/sqlfront.pid"
         if alive "$DBDIR/mysqld.pid"; then
             db_client -e 'shutdown' >/dev/null 2>&1 || kill "$(cat "$DBDIR/mysqld.pid")"
