@@ -110,6 +110,7 @@ CREATE TABLE sysprintsomx (
 CREATE TABLE sysrole (
     role_id VARCHAR(20) NOT NULL,  -- GUESS
     role_name VARCHAR(50),  -- GUESS
+    role_note VARCHAR(200),  -- frmrolewh t_Role_Note (MaxLength 200), kept by frmSyspower
     PRIMARY KEY (role_id)  -- GUESS (key inferred from WHERE/UPDATE usage)
 );
 
@@ -179,12 +180,21 @@ CREATE TABLE sysuserrole (
 
 -- t_carport: spelled in code as T_Carport, T_carport; statements: delete x1, select x2
 CREATE TABLE t_carport (
+    carpos_id VARCHAR(50) NOT NULL,  -- part J (frmCarport, fields of CarportRec)
+    city_id VARCHAR(20),
+    fsjz_id VARCHAR(50),
+    car_no VARCHAR(50),
+    carpos_status INT DEFAULT 0,
+    carpos_note VARCHAR(200),
+    user_name_used VARCHAR(100),
+    user_tel_used VARCHAR(100),
     build_area DECIMAL(18,4) DEFAULT 0,  -- scale 4 is a guess (unit price/reading/ratio)
     carpos_price DECIMAL(18,4) DEFAULT 0,  -- GUESS; scale 4 is a guess (unit price/reading/ratio)
     fee_no VARCHAR(50),  -- GUESS
     time_end VARCHAR(20),  -- GUESS
     time_start VARCHAR(20),  -- GUESS
-    user_id VARCHAR(50)  -- GUESS
+    user_id VARCHAR(50),  -- GUESS
+    PRIMARY KEY (carpos_id)
 );
 
 -- t_fsjzclass: spelled in code as T_fsjzclass, t_fsjzclass; statements: delete x1, select x3
@@ -194,6 +204,8 @@ CREATE TABLE t_fsjzclass (
     fee_no VARCHAR(50),  -- GUESS
     fee_price DECIMAL(18,4) DEFAULT 0,  -- GUESS; scale 4 is a guess (unit price/reading/ratio)
     fsjz_name VARCHAR(50),  -- GUESS
+    fsjz_note VARCHAR(200),  -- part J: fsjzclassRec (garages added in frmCarport)
+    fee_type VARCHAR(20),
     PRIMARY KEY (fsjz_id)  -- GUESS (key inferred from WHERE/UPDATE usage)
 );
 
@@ -393,7 +405,7 @@ CREATE TABLE wg_feeitem (
     fee_zq VARCHAR(20),  -- stored via VarChar but read as number (decimal x0, int x1)
     fee_zqdw VARCHAR(20),
     fee_dotsize VARCHAR(20),
-    fee_znjbl DECIMAL(18,2) DEFAULT 0,
+    fee_znjbl DECIMAL(18,4) DEFAULT 0,  -- late-fee rate per day, 4 places (frmFeeItem shows "0.0000")
     PRIMARY KEY (fee_no)  -- GUESS (key inferred from WHERE/UPDATE usage)
 );
 
@@ -600,9 +612,10 @@ CREATE TABLE wg_feermmx (
     fee_price DECIMAL(18,4) DEFAULT 0,  -- scale 4 is a guess (unit price/reading/ratio)
     fee_sffs VARCHAR(50),  -- GUESS
     fee_sfzq VARCHAR(50),  -- GUESS
+    fee_printindex VARCHAR(2) DEFAULT '00',  -- part J: print order of the room's fee item (frmfeermmx_xg)
     fee_style VARCHAR(50),  -- GUESS
     fee_type VARCHAR(50),  -- GUESS
-    fee_znjbl DECIMAL(18,2) DEFAULT 0,
+    fee_znjbl DECIMAL(18,4) DEFAULT 0,  -- late-fee rate per day, 4 places (frmFeeItem shows "0.0000")
     fee_zq INT DEFAULT 0,
     fee_zqdw VARCHAR(50),  -- GUESS
     feermmx_fsjzkey VARCHAR(50),  -- GUESS
@@ -758,8 +771,19 @@ CREATE TABLE wg_sequence (
 
 -- wg_smshis: spelled in code as wg_smshis; statements: delete x2
 --   (only DELETEd in the visible code; the code that fills it is missing)
-CREATE TABLE wg_smshis (
-    user_id VARCHAR(20)
+CREATE TABLE wg_smshis (  -- part H: the outgoing SMS queue (SMSRec, Dataapps.SMSRec_Add; sent by taskserver)
+    sms_id VARCHAR(50) NOT NULL,
+    sms_classid VARCHAR(20),
+    sms_distinctid VARCHAR(50),  -- the mobile number
+    sms_loginid VARCHAR(20),
+    sms_note VARCHAR(500),
+    sms_createtime VARCHAR(20),
+    sms_sendtime VARCHAR(20),
+    user_id VARCHAR(20),
+    route_id VARCHAR(50),
+    sms_status VARCHAR(20),  -- '0' queued
+    sms_creator VARCHAR(100),  -- the workstation that queued it
+    PRIMARY KEY (sms_id)
 );
 
 -- wg_stepprice: spelled in code as wg_stepprice; statements: delete x3, insert x1, select x2, update x1

@@ -6,11 +6,9 @@ using System.Data;
 
 namespace brasatroup
 {
-	public class Basicfs
+	public static partial class Basicfs
 	{
 		static char[] hexDigits = { '0','1', '2', '3', '4', '5', '6', '7', '8', '9','A', 'B', 'C', 'D','E', 'F'};
-		public Basicfs(){
-		}
 		public static string sDESKey = "0123456789ABCDEF";
 		public static string sAddSelectText(string sTable,string sColumnName,string sDataName)
 		{
@@ -544,7 +542,7 @@ namespace brasatroup
 		/// <param name="dtstart"></param>
 		/// <param name="dtend"></param>
 		/// <returns></returns>
-		public static decimal getmonthnums(DateTime dtstart,DateTime dtend)
+		public static decimal getmonthnums(this DateTime dtstart,DateTime dtend)
 		{
 			string sday = dtstart.ToString("yyyy-MM-dd").Substring(8,2);
 			if(dtstart>dtend)return 0.00M;
@@ -668,7 +666,7 @@ namespace brasatroup
 		/// </summary>
 		/// <param name="str"></param>
 		/// <returns></returns>
-		public static decimal getdecimal(string str)
+		public static decimal getdecimal(this string str)
 		{
 			try{
 				return decimal.Parse(str);
@@ -681,7 +679,7 @@ namespace brasatroup
 		/// </summary>
 		/// <param name="str"></param>
 		/// <returns></returns>
-		public static int getint(string str)
+		public static int getint(this string str)
 		{
 			try{
 				return int.Parse(str);
@@ -881,7 +879,7 @@ namespace brasatroup
 		/// </summary>
 		/// <param name="s_date"></param>
 		/// <returns></returns>
-		public static DateTime getdatetime(string s_date)
+		public static DateTime getdatetime(this string s_date)
 		{
 			try{
 				return new DateTime(int.Parse(s_date.Substring(0,4)),int.Parse(s_date.Substring(5,2)),int.Parse(s_date.Substring(8,2)));
@@ -910,7 +908,7 @@ namespace brasatroup
 		/// </summary>
 		/// <param name="t_num"></param>
 		/// <returns></returns>
-		public static decimal get_steptotal(decimal t_num,DataSet ds_stepprice)
+		public static decimal get_steptotal(this decimal t_num,DataSet ds_stepprice)
 		{
 			try{
 				decimal rettotal  = 0.00M;
