@@ -276,8 +276,8 @@ CREATE TABLE t_repare_clmx (
 CREATE TABLE t_tongzhi (
     tz_id VARCHAR(50) NOT NULL,  -- GUESS
     class_id VARCHAR(50),  -- GUESS
-    tz_content_1 VARCHAR(200),  -- GUESS
-    tz_content_2 VARCHAR(200),  -- GUESS
+    tz_content_1 VARCHAR(1000),  -- frmmodelxg: MaxLength 1000
+    tz_content_2 VARCHAR(1000),  -- frmmodelxg: MaxLength 1000
     tz_note VARCHAR(200),  -- GUESS
     tz_status VARCHAR(50),  -- GUESS
     tz_title VARCHAR(200),  -- GUESS
@@ -801,8 +801,13 @@ CREATE TABLE wg_stepprice (
 
 -- wg_stepsz: spelled in code as wg_stepsz; statements: delete x2, select x3
 CREATE TABLE wg_stepsz (
-    fee_no VARCHAR(50),  -- GUESS
-    step_id VARCHAR(50)  -- GUESS
+    fee_no VARCHAR(50) NOT NULL,  -- GUESS
+    step_id VARCHAR(50) NOT NULL,  -- GUESS
+    ws_minp DECIMAL(18,4) DEFAULT 0,  -- part K: the step table of a fee item (stepszrec), read by Basicfs.get_steptotal
+    ws_maxp DECIMAL(18,4) DEFAULT 0,
+    ws_price DECIMAL(18,4) DEFAULT 0,
+    ws_note VARCHAR(200),
+    PRIMARY KEY (fee_no, step_id)  -- part K: frmcblr reads the steps without ORDER BY, so they come in key order
 );
 
 -- wg_sysseq: spelled in code as wg_sysseq; statements: delete x1, insert x1, select x1, update x1

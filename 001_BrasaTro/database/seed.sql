@@ -100,7 +100,20 @@ INSERT INTO sysblcs (blcs_id, blcs_key, blcs_value, blcs_note, blcs_index) VALUE
   ('ts_status01', 'ts_status', '未处理', '', '001'),
   ('ts_status02', 'ts_status', '已处理', '', '002'),
   ('kh_myd01', 'kh_myd', '满意', '', '001'),
-  ('kh_myd02', 'kh_myd', '不满意', '', '002');
+  ('kh_myd02', 'kh_myd', '不满意', '', '002'),
+  ('repare_lb01', 'repare_lb', '水电维修', '', '001'),
+  ('repare_lb02', 'repare_lb', '土建维修', '', '002'),
+  ('kh_lb01', 'kh_lb', '业主', '', '001'),
+  ('kh_lb02', 'kh_lb', '租户', '', '002');
+
+-- Fee calculation styles (frmFeeItem/frmfeeitemwh list them by name; the fee code tests the numbers:
+-- 01 meter reading, 02 building area, 03 inner area, 04 price as is, 05 formula).
+INSERT INTO wg_feestyle (fee_style_no, fee_style_name) VALUES
+  ('01', '抄表计费'),
+  ('02', '建筑面积计费'),
+  ('03', '套内面积计费'),
+  ('04', '默认计费'),
+  ('05', '公式计费');
 
 -- Id sequences (Dataapps.getsequence): start_index 0 so the first id issued ends in 00001.
 INSERT INTO wg_sysseq (table_id, start_index, end_index) VALUES

@@ -633,7 +633,7 @@ namespace BrasaTro
                                     // The original charge is not deleted. It is kept with
                                     // fee_partstatus "1" so it still shows as open with its
                                     // remaining amount.
-                                    MyCmd.Parameters.Add("@fee_total", OdbcType.Decimal, 20, "@fee_total").Value = Basicfs.getdecimal(table2.TableModel.Rows[i].Cells[13].Text);
+                                    MyCmd.Parameters.Add("@fee_total", OdbcType.Decimal, 20, "@fee_total").Value = Basicfs.getdecimal(table2.TableModel.Rows[i].Cells[15].Text);
                                     MyCmd.Parameters.Add("@fee_partstatus", OdbcType.VarChar, 20, "@fee_partstatus").Value = "1";
                                     MyCmd.Parameters.Add("@fs_id", OdbcType.VarChar, 20, "@fs_id").Value = sfs_id;
                                     if (MyCmd.ExecuteNonQuery() < 1)

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
+using System.Data;
 using System.Web;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
@@ -17,14 +18,1340 @@ namespace BrasaTro
     {
 
         #region << 成员变量 >>
-
-
-
+        private string sDefaultUserId = "";
+        private string sDefaultUserName = "";
+        private string sDefaultwglxid = "";
+        // 最近一次收款的票据号,打印按钮据此补打
+        private string sDefautfph = "";
+        // 收费参数(frmfeewindowscs): 自动打印收据、发送收款确认短信、应收显示模式、抄表起止数列、应收截止日期
+        private string frmfeewindow_isprintfp = "0";
+        private string frmfeewindow_issendsms = "0";
+        private string frmfeewindow_ysmxviewmode = "0";
+        private string frmfeewindow_isviewcbqzs = "0";
+        private string frmfeewindow_ysmode = "0";
+        // 选中明细中分期收款的缓交金额合计
+        private decimal fee_huanjiao = 0.00M;
+        // 收款时读出的应收原始记录
+        private DataSet dsRecs_feehis = new DataSet();
+        // 应收汇总与应收明细(Dataapps.GET_FEEMX_ZQX_YS / GET_FEEMX_LSX_YS 填写)
+        private DataTable feedtlist = null;
+        private DataTable feedtmx = null;
+        // 优惠额度(系统参数 sysFeeyouhui)
+        private decimal d_sysFeeyouhui = 0.00M;
+        private bool is_init = false;
+        private bool is_batchcheck = false;
         #endregion
 
         #region << 事件处理 >>
+        public frmFeeWindow()
+        {
+            InitializeComponent();
+            is_init = true;
+            try
+            {
+                AppStart.access_valid_cities = Dataapps.get_access_valid_cities();
+                buildtables();
+                InitDataGridView();
+                loadsetup();
+                ListPayment();
+                BulidFeeItemTrees();
+                loadtree_rmfee_default();
+                setendtime();
+                string s = "0";
+                AppStart.get_user_key(AppStart.sLoginId, "frmfeewindow_cbx_sfeeyc", ref s);
+                cbx_sfeeyc.Checked = (s == "1");
+                lab_lasterdesp.Text = cbx_sfeeyc.Checked ? "预存金额:" : "找零金额:";
+                s = "0";
+                Dataapps.sys_key_read("sysFeeyouhui", ref s);
+                d_sysFeeyouhui = Basicfs.getdecimal(s);
+                clearfeeinfo();
+            }
+            catch { }
+            is_init = false;
+            AddMsg("Ready");
+        }
 
+        private void frmFeeWindow_Load(object sender, EventArgs e)
+        {
+            this.WindowState = FormWindowState.Maximized;
+            user_id_select.Focus();
+        }
 
+        private void AddMsg(string sMsg)
+        {
+            AppStart.fsApp.ShowMsg(sMsg);
+        }
+
+        private static string sqlstr(string s)
+        {
+            return s == null ? "" : s.Replace("'", "''");
+        }
+
+        #region 初始化
+        private void buildtables()
+        {
+            string[] cols = new string[] { "listid", "RM_ID", "FS_ID", "LR_STATUS", "REC_CLASS", "FEE_NO", "FEE_NAME",
+                "START_TIME", "END_TIME", "LAST_NUM", "THIS_NUM", "FEE_NUM", "FEE_BL", "FEE_PRICE", "FEE_TOTAL", "FEE_ZNJ",
+                "FEE_YOUHUI", "FEE_YOUHUI_DJSTATUS", "FEE_PARTSTATUS", "FEE_PARTAMOUNT", "FEE_SS", "FEE_NOTE", "FEE_ZNJSDATE",
+                "PAY_MAN", "PAY_TIME", "FPH_ID" };
+            feedtlist = new DataTable();
+            feedtmx = new DataTable();
+            foreach (string c in cols)
+            {
+                feedtlist.Columns.Add(c, typeof(string));
+                feedtmx.Columns.Add(c, typeof(string));
+            }
+        }
+
+        private void InitDataGridView()
+        {
+            table1.BeginUpdate();
+            table1.ColumnModel = new ColumnModel(new Column[] {
+                commonclass.getTextcolumn("序号", 40, 1, false, true, false),
+                commonclass.getTextcolumn("房间编号", 70, 1, false, true, true),
+                commonclass.getTextcolumn("客户名称", 80, 1, false, true, true) });
+            table1.HeaderRenderer = new XPTable.Renderers.GradientHeaderRenderer();
+            table1.TableModel = new TableModel();
+            table1.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
+            table1.FullRowSelect = true;
+            table1.NoItemsText = "";
+            table1.EndUpdate();
+
+            // 列序号为收款保存(AddFee_newver2016)所读: 1选择 2流水号 4编号 5项目 8起 9止 10数量 11单价 12倍率
+            // 13应收 14分期状态 15缓交 16优惠 17滞纳金 18实收 19备注
+            table2.BeginUpdate();
+            table2.ColumnModel = new ColumnModel(new Column[] {
+                commonclass.getTextcolumn("序号", 40, 1, false, true, false),
+                commonclass.getCheckBoxColumn("选择", 40, 1, true, true, true, "rowselect", 2),
+                commonclass.getTextcolumn("流水号", 110, 1, false, false, true),
+                commonclass.getTextcolumn("来源", 50, 1, false, true, true),
+                commonclass.getTextcolumn("项目编号", 60, 1, false, false, true),
+                commonclass.getTextcolumn("收费项目", 100, 1, false, true, true),
+                commonclass.getTextcolumn("起数", 60, 2, false, frmfeewindow_isviewcbqzs == "1", true),
+                commonclass.getTextcolumn("止数", 60, 2, false, frmfeewindow_isviewcbqzs == "1", true),
+                commonclass.getTextcolumn("起始日期", 80, 1, false, true, true),
+                commonclass.getTextcolumn("截止日期", 80, 1, false, true, true),
+                commonclass.getTextcolumn("数量", 60, 2, false, true, true),
+                commonclass.getTextcolumn("单价", 60, 2, false, true, true),
+                commonclass.getTextcolumn("倍率", 50, 2, false, true, true),
+                commonclass.getTextcolumn("应收金额", 70, 2, false, true, true),
+                commonclass.getTextcolumn("分期", 40, 1, false, false, true),
+                commonclass.getTextcolumn("缓交金额", 70, 2, false, true, true),
+                commonclass.getTextcolumn("优惠金额", 70, 2, false, true, true),
+                commonclass.getTextcolumn("滞纳金", 60, 2, false, true, true),
+                commonclass.getTextcolumn("实收金额", 70, 2, false, true, true),
+                commonclass.getTextcolumn("备注", 100, 1, false, true, true),
+                commonclass.getTextcolumn("滞纳金起算日期", 100, 1, false, true, true) });
+            table2.HeaderRenderer = new XPTable.Renderers.GradientHeaderRenderer();
+            table2.TableModel = new TableModel();
+            table2.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
+            table2.FullRowSelect = true;
+            table2.NoItemsText = "";
+            table2.EndUpdate();
+        }
+
+        // 读取收费参数(frmfeewindowscs 保存的操作员参数)
+        private void loadsetup()
+        {
+            string s = "0";
+            AppStart.get_user_key(AppStart.sLoginId, "frmfeewindow_isprintfp", ref s);
+            frmfeewindow_isprintfp = (s == "0" || s == "") ? "0" : "1";
+            s = "0";
+            AppStart.get_user_key(AppStart.sLoginId, "frmfeewindow_issendsms", ref s);
+            frmfeewindow_issendsms = (s == "0" || s == "") ? "0" : "1";
+            s = "0";
+            AppStart.get_user_key(AppStart.sLoginId, "frmfeewindow_ysmxviewmode", ref s);
+            frmfeewindow_ysmxviewmode = s;
+            s = "0";
+            AppStart.get_user_key(AppStart.sLoginId, "frmfeewindow_isviewcbqzs", ref s);
+            frmfeewindow_isviewcbqzs = s;
+            s = "0";
+            AppStart.get_user_key(AppStart.sLoginId, "frmfeewindow_ysmode", ref s);
+            frmfeewindow_ysmode = s;
+            if (table2.ColumnModel != null && table2.ColumnModel.Columns.Count > 7)
+            {
+                table2.ColumnModel.Columns[6].Visible = frmfeewindow_isviewcbqzs == "1";
+                table2.ColumnModel.Columns[7].Visible = frmfeewindow_isviewcbqzs == "1";
+            }
+        }
+
+        // 应收截止日期: 下一期(不限)、本月末、上月末、下月末
+        private void setendtime()
+        {
+            DateTime dt1 = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
+            if (frmfeewindow_ysmode == "1")
+            {
+                endtime_select.Value = dt1.AddMonths(1).AddDays(-1);
+                endtime_select.Checked = true;
+            }
+            else if (frmfeewindow_ysmode == "2")
+            {
+                endtime_select.Value = dt1.AddDays(-1);
+                endtime_select.Checked = true;
+            }
+            else if (frmfeewindow_ysmode == "3")
+            {
+                endtime_select.Value = dt1.AddMonths(2).AddDays(-1);
+                endtime_select.Checked = true;
+            }
+            else
+            {
+                endtime_select.Value = dt1.AddMonths(1).AddDays(-1);
+                endtime_select.Checked = false;
+            }
+        }
+
+        private void ListPayment()
+        {
+            t_payment.Items.Clear();
+            AppStart.setsyslbcs("payment", ref t_payment);
+            if (t_payment.Items.Count > 0) t_payment.SelectedIndex = 0;
+        }
+
+        private void BulidFeeItemTrees()
+        {
+            treeView1.Nodes.Clear();
+            TreeNode ndrm = new TreeNode();
+            ndrm.Text = "全部";
+            ndrm.Checked = true;
+            DataSet ds = new DataSet();
+            int n = AppStart.DataResp.Readdata("select * from wg_feeitem where fee_type in('普通费用', '押金', '附属建筑费用') order by fee_no", ref ds);
+            if (n < 1)
+            {
+                ndrm.Text = "无收费项目";
+                treeView1.Nodes.Add(ndrm);
+                return;
+            }
+            for (int i = 0; i < n; i++)
+            {
+                TreeNode nd = new TreeNode();
+                nd.Text = ds.Tables[0].Rows[i]["fee_name"].ToString();
+                nd.Tag = ds.Tables[0].Rows[i]["fee_no"].ToString();
+                nd.Checked = true;
+                ndrm.Nodes.Add(nd);
+            }
+            treeView1.Nodes.Add(ndrm);
+            ndrm.ExpandAll();
+        }
+
+        // 选中的收费项目,返回 'no1','no2' 形式;未选任何项目返回 ""
+        private string getfeeitem()
+        {
+            if (treeView1.Nodes.Count < 1) return "";
+            TreeNode ndrm = treeView1.Nodes[0];
+            string sResp = "";
+            for (int j = 0; j < ndrm.Nodes.Count; j++)
+            {
+                if (!ndrm.Nodes[j].Checked) continue;
+                if (sResp != "") sResp += ",";
+                sResp += "'" + sqlstr(ndrm.Nodes[j].Tag.ToString()) + "'";
+            }
+            return sResp;
+        }
+
+        private void loadtree_rmfee_default()
+        {
+            tree_room.Nodes.Clear();
+            DataSet dscity = new DataSet();
+            int ncity = AppStart.DataResp.Readdata(string.Format("select * from wg_city where city_id in({0}) order by city_id", AppStart.access_valid_cities), ref dscity);
+            for (int i = 0; i < ncity; i++)
+            {
+                string scity_id = dscity.Tables[0].Rows[i]["city_id"].ToString();
+                DataSet dsb = new DataSet();
+                if (AppStart.DataResp.Readdata("select * from wg_building where city_id='" + sqlstr(scity_id) + "' order by wb_id", ref dsb) < 1)
+                    continue;
+                TreeNode cityTn = new TreeNode(dscity.Tables[0].Rows[i]["city_name"].ToString());
+                cityTn.Tag = scity_id;
+                tree_room.Nodes.Add(cityTn);
+                for (int j = 0; j < dsb.Tables[0].Rows.Count; j++)
+                {
+                    TreeNode tn = new TreeNode(dsb.Tables[0].Rows[j]["wb_name"].ToString());
+                    tn.Tag = dsb.Tables[0].Rows[j]["wb_id"].ToString();
+                    cityTn.Nodes.Add(tn);
+                }
+            }
+            if (tree_room.Nodes.Count == 0)
+                tree_room.Nodes.Add(new TreeNode(ncity < 1 ? "无小区信息" : "无楼宇信息"));
+            else
+                tree_room.Nodes[0].ExpandAll();
+        }
+
+        private void loadtreeroom_rooms(TreeNode trnode, string scity_id, string swb_id)
+        {
+            DataSet ds = new DataSet();
+            int num = AppStart.DataResp.Readdata("select * from wg_userinit where city_id='" + sqlstr(scity_id) + "' and build_id='" + sqlstr(swb_id) + "' order by user_listid", ref ds);
+            for (int i = 0; i < num; i++)
+            {
+                DataRow dr = ds.Tables[0].Rows[i];
+                string stext = dr["user_id"].ToString();
+                if (dr["RM_SRVID"].ToString() == "1" || dr["RM_SRVID"].ToString() == "2")
+                    stext += "|" + dr["user_name"].ToString();
+                else if (dr["user_address"].ToString() != "")
+                    stext += "|";
+                if (dr["user_address"].ToString() != "")
+                    stext += "|" + dr["user_address"].ToString();
+                trnode.Nodes.Add(new TreeNode(stext));
+            }
+        }
+        #endregion
+
+        #region 房间选择
+        private void BN_Find_Click(object sender, EventArgs e)
+        {
+            this.Cursor = Cursors.WaitCursor;
+            string skey = user_id_select.Text.Trim();
+            commonclass.ResetTable(table1, commonclass.TableRowDefaultHeight, "");
+            string sql = "select user_id,user_name from wg_userinit where city_id in(" + AppStart.access_valid_cities + ")";
+            if (skey != "")
+            {
+                string k = sqlstr(skey);
+                sql += " and (user_id like '%" + k + "%' or user_name like '%" + k + "%' or user_address like '%" + k + "%'" +
+                    " or user_tel like '%" + k + "%' or user_mobile like '%" + k + "%')";
+            }
+            DataSet ds = new DataSet();
+            int n = AppStart.DataResp.Readdata(sql + " order by user_listid", ref ds);
+            if (n > 0)
+            {
+                Row[] rows = new Row[n];
+                for (int i = 0; i < n; i++)
+                {
+                    rows[i] = new Row();
+                    rows[i].Cells.Add(new Cell((i + 1).ToString()));
+                    rows[i].Cells.Add(new Cell(ds.Tables[0].Rows[i]["user_id"].ToString()));
+                    rows[i].Cells.Add(new Cell(ds.Tables[0].Rows[i]["user_name"].ToString()));
+                }
+                table1.BeginUpdate();
+                table1.TableModel = new TableModel(rows);
+                table1.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
+                table1.EndUpdate();
+                // 只找到一户时直接列出其应收
+                if (n == 1) ListFeeinfo_user(ds.Tables[0].Rows[0]["user_id"].ToString());
+            }
+            else
+            {
+                AddMsg("没有找到符合条件的房间!");
+            }
+            this.Cursor = Cursors.Arrow;
+        }
+
+        private void user_id_select_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter) BN_Find_Click(null, null);
+        }
+
+        private void table1_SelectionChanged(object sender, XPTable.Events.SelectionEventArgs e)
+        {
+            int[] sel = table1.SelectedIndicies;
+            if (sel == null || sel.Length < 1) return;
+            string suserid = table1.TableModel.Rows[sel[0]].Cells[1].Text;
+            if (suserid == sDefaultUserId) return;
+            ListFeeinfo_user(suserid);
+        }
+
+        private void table1_EndSort(object sender, XPTable.Events.ColumnEventArgs e)
+        {
+            commonclass.BuildRowIndex(table1);
+        }
+
+        private void tree_room_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            TreeNode nd = e.Node;
+            if (nd == null) return;
+            if (nd.Level == 1)
+            {
+                if (nd.Nodes.Count == 0 && nd.Parent.Tag != null && nd.Tag != null)
+                {
+                    this.Cursor = Cursors.WaitCursor;
+                    loadtreeroom_rooms(nd, nd.Parent.Tag.ToString(), nd.Tag.ToString());
+                    nd.Expand();
+                }
+            }
+            else if (nd.Level == 2)
+            {
+                ListFeeinfo_user(nd.Text.Split('|')[0]);
+            }
+            this.Cursor = Cursors.Arrow;
+        }
+
+        private void treeView1_AfterCheck(object sender, TreeViewEventArgs e)
+        {
+            if (e.Action == TreeViewAction.Unknown) return;
+            TreeNode nd = e.Node;
+            if (nd.Level == 0)
+            {
+                for (int i = 0; i < nd.Nodes.Count; i++) nd.Nodes[i].Checked = nd.Checked;
+            }
+            else
+            {
+                int n = 0;
+                for (int i = 0; i < nd.Parent.Nodes.Count; i++) if (nd.Parent.Nodes[i].Checked) n++;
+                nd.Parent.Checked = n > 0;
+            }
+            if (sDefaultUserId != "") ListFeeinfo_user(sDefaultUserId);
+        }
+        #endregion
+
+        #region 应收明细
+        /// <summary>
+        /// 列出一个房间到截止日期为止的应收(周期性费用按计费设置生成,一次性/临时性费用取已录入的应收)
+        /// </summary>
+        public void ListFeeinfo_user(string suserid)
+        {
+            this.Cursor = Cursors.WaitCursor;
+            // 换了房间,上一张收据不再补打
+            if (suserid != sDefaultUserId) sDefautfph = "";
+            clearfeeinfo();
+            DataSet dsuser = new DataSet();
+            if (AppStart.DataResp.Readdata("select * from wg_userinit where user_id='" + sqlstr(suserid) + "'", ref dsuser) != 1)
+            {
+                this.Cursor = Cursors.Arrow;
+                MessageBox.Show("房间编号[" + suserid + "]不存在!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            AddMsg("正在列出应收,请稍候...");
+            DataRow ru = dsuser.Tables[0].Rows[0];
+            sDefaultUserId = ru["user_id"].ToString();
+            sDefaultUserName = ru["user_name"].ToString();
+            sDefaultwglxid = ru["wglx_id"].ToString();
+            Lab_UserInfo.Text = "房间编号:" + sDefaultUserId + "  客户名称:" + sDefaultUserName + "  地址:" + ru["user_address"].ToString()
+                + "  电话:" + ru["user_tel"].ToString() + "  手机:" + ru["user_mobile"].ToString();
+            t_fee_lastzero.Text = Basicfs.getdecimal(ru["tryzero"].ToString()).ToString("0.00");
+            lab_ysamount.Text = Dataapps.getprefee(sDefaultUserId).ToString("0.00");
+
+            roomitem rm = new roomitem();
+            rm.RM_ID = sDefaultUserId;
+            rm.AREA_BULID = Basicfs.getdecimal(ru["build_area"].ToString());
+            rm.AREA_TAONEI = Basicfs.getdecimal(ru["in_area"].ToString());
+            rm.FLOOR_ID = ru["floor_id"].ToString();
+            rm.PEOPLE_NUM = Basicfs.getdecimal(ru["people_num"].ToString());
+            loadfeemx(rm);
+            listfeemx();
+
+            // 收款输入可用
+            t_payment.Enabled = true;
+            t_fee_note.Enabled = true;
+            t_fee_receieved.Enabled = true;
+            table2.Enabled = true;
+            BN_ystz.Enabled = true;
+            BN_yajin_add.Enabled = true;
+            cmi_yajin_add.Enabled = true;
+            BN_print.Enabled = sDefautfph != "";
+            sumfee();
+            AddMsg("Ready");
+            this.Cursor = Cursors.Arrow;
+            t_fee_receieved.Focus();
+        }
+
+        private void loadfeemx(roomitem rm)
+        {
+            feedtlist.Rows.Clear();
+            feedtmx.Rows.Clear();
+            string feeclause = getfeeitem();
+            if (feeclause == "") return;
+            string sReadval = "0";
+            Dataapps.sys_key_read("sysFeeshsfee", ref sReadval);
+            autocreatefeerecconfig config = new autocreatefeerecconfig();
+            config.sysFeeshsfee = sReadval;
+            if (AppStart.sysFeedatasrc == "0") config.isauto = "0";
+            string send = endtime_select.Checked ? endtime_select.Value.ToString("yyyy-MM-dd") : "";
+
+            // 周期性费用(房间计费设置)
+            DataSet ds = new DataSet();
+            int nrec = AppStart.DataResp.Readdata("select * from wg_feermmx where user_id='" + sqlstr(rm.RM_ID) + "' and fstatus='1' and FEE_NO in(" + feeclause + ") order by fee_no", ref ds);
+            for (int i = 0; i < nrec; i++)
+            {
+                rmfeeitem rfm = getrmfeeitem(ds.Tables[0].Rows[i]);
+                config.CORP_FEEDOTSIZE = rfm.FEE_DOTSIZE == "元" ? 0 : (rfm.FEE_DOTSIZE == "角" ? 1 : 2);
+                Dataapps.GET_FEEMX_ZQX_YS(config, rm, rfm, "", send, ref feedtlist, ref feedtmx);
+            }
+            // 一次性及临时性费用
+            DataSet dscond = new DataSet();
+            string sSQLCOND = "select distinct FEE_NO from wg_feerecs where REC_STATUS in('0', '1', '2') and user_id='" + sqlstr(rm.RM_ID) +
+                "' and FEE_SFFS in('临时性', '一次性') and FEE_TYPE in('普通费用', '押金') and FEE_NO in(" + feeclause + ")";
+            if (AppStart.DataResp.Readdata(sSQLCOND, ref dscond) > 0)
+            {
+                for (int i = 0; i < dscond.Tables[0].Rows.Count; i++)
+                {
+                    Dataapps.GET_FEEMX_LSX_YS(config, rm, dscond.Tables[0].Rows[i][0].ToString(), "", send, ref feedtlist, ref feedtmx);
+                }
+            }
+        }
+
+        private rmfeeitem getrmfeeitem(DataRow dr)
+        {
+            rmfeeitem rfm = new rmfeeitem();
+            rfm.FEE_NO = dr["FEE_NO"].ToString();
+            rfm.FEE_NAME = dr["FEE_NAME"].ToString();
+            rfm.FEE_TYPE = dr["FEE_TYPE"].ToString();
+            rfm.FEE_STYLE = dr["FEE_STYLE"].ToString();
+            rfm.FEE_SFFS = dr["FEE_SFFS"].ToString();
+            rfm.FEE_PRICE = Basicfs.getdecimal(dr["FEE_PRICE"].ToString());
+            rfm.FEE_STATUS = dr["fstatus"].ToString();
+            rfm.FEE_CALGS = dr["FEE_CALGS"].ToString();
+            rfm.FEE_ZQ = dr["FEE_ZQ"].ToString();
+            rfm.FEE_ZQDW = dr["FEE_ZQDW"].ToString();
+            rfm.FEE_KSDATE = dr["FEE_KSDATE"].ToString();
+            rfm.FEE_JSDATE = dr["FEE_JSDATE"].ToString();
+            rfm.FEE_LASTSFDATE = dr["FEE_LASTSFDATE"].ToString();
+            rfm.FEE_SFZQ = dr["FEE_SFZQ"].ToString();
+            rfm.FEE_LASTSFFPHID = dr["FEE_LASTSFFPHID"].ToString();
+            rfm.FEE_NOTE = dr["feermmx_note"].ToString();
+            rfm.FEE_ZNJBL = Basicfs.getdecimal(dr["FEE_ZNJBL"].ToString());
+            rfm.FEE_AREA = Basicfs.getdecimal(dr["FEE_AREA"].ToString());
+            rfm.FEE_DOTSIZE = dr["FEE_DOTSIZE"].ToString();
+            return rfm;
+        }
+
+        // 应收显示模式 0:明细(每期一行) 1:汇总(每项一行)
+        private void listfeemx()
+        {
+            DataTable dt = frmfeewindow_ysmxviewmode == "1" ? feedtlist : feedtmx;
+            DataRow[] drs = dt.Select("", "FEE_NO,START_TIME");
+            Row[] rows = new Row[drs.Length];
+            for (int i = 0; i < drs.Length; i++)
+            {
+                DataRow dr = drs[i];
+                string sfsid = dr["FS_ID"].ToString();
+                rows[i] = newfeerow(i + 1, sfsid, sfsid == "" ? "自动" : "录入", dr["FEE_NO"].ToString(), dr["FEE_NAME"].ToString(),
+                    dr["LAST_NUM"].ToString(), dr["THIS_NUM"].ToString(), dr["START_TIME"].ToString(), dr["END_TIME"].ToString(),
+                    Basicfs.getdecimal(dr["FEE_NUM"].ToString()), Basicfs.getdecimal(dr["FEE_PRICE"].ToString()),
+                    Basicfs.getdecimal(dr["FEE_BL"].ToString()), Basicfs.getdecimal(dr["FEE_TOTAL"].ToString()),
+                    Basicfs.getdecimal(dr["FEE_YOUHUI"].ToString()), Basicfs.getdecimal(dr["FEE_ZNJ"].ToString()),
+                    dr["FEE_NOTE"].ToString(), dr["FEE_ZNJSDATE"].ToString());
+            }
+            table2.BeginUpdate();
+            table2.TableModel = new TableModel(rows);
+            table2.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
+            table2.EndUpdate();
+        }
+
+        private Row newfeerow(int index, string sfsid, string sly, string sfeeno, string sfeename, string slastnum, string sthisnum,
+            string sstart, string send, decimal dnum, decimal dprice, decimal dbl, decimal dtotal, decimal dyouhui, decimal dznj,
+            string snote, string sznjdate)
+        {
+            Row row = new Row();
+            row.Cells.Add(new Cell(index.ToString()));
+            row.Cells.Add(new Cell("", true));
+            row.Cells.Add(new Cell(sfsid));
+            row.Cells.Add(new Cell(sly));
+            row.Cells.Add(new Cell(sfeeno));
+            row.Cells.Add(new Cell(sfeename));
+            row.Cells.Add(new Cell(slastnum));
+            row.Cells.Add(new Cell(sthisnum));
+            row.Cells.Add(new Cell(sstart.Length > 10 ? sstart.Substring(0, 10) : sstart));
+            row.Cells.Add(new Cell(send.Length > 10 ? send.Substring(0, 10) : send));
+            row.Cells.Add(new Cell(dnum.ToString("0.00")));
+            row.Cells.Add(new Cell(dprice.ToString("0.0000")));
+            row.Cells.Add(new Cell(dbl.ToString("0.00")));
+            row.Cells.Add(new Cell(dtotal.ToString("0.00")));
+            row.Cells.Add(new Cell("0"));
+            row.Cells.Add(new Cell("0.00"));
+            row.Cells.Add(new Cell(dyouhui.ToString("0.00")));
+            row.Cells.Add(new Cell(dznj.ToString("0.00")));
+            row.Cells.Add(new Cell((dtotal - dyouhui + dznj).ToString("0.00")));
+            row.Cells.Add(new Cell(snote));
+            row.Cells.Add(new Cell(sznjdate));
+            return row;
+        }
+
+        // 一行的实收 = 应收 - 缓交 + 滞纳金 - 优惠
+        private void calrow(Row row)
+        {
+            decimal d = Basicfs.getdecimal(row.Cells[13].Text) + Basicfs.getdecimal(row.Cells[17].Text) - Basicfs.getdecimal(row.Cells[16].Text);
+            if (row.Cells[14].Text == "1") d -= Basicfs.getdecimal(row.Cells[15].Text);
+            row.Cells[18].Text = d.ToString("0.00");
+        }
+
+        // 选中明细合计到收款栏
+        private void sumfee()
+        {
+            decimal dys = 0.00M, dznj = 0.00M, dyh = 0.00M, dhj = 0.00M;
+            int n = 0;
+            if (table2.TableModel != null)
+            {
+                for (int i = 0; i < table2.TableModel.Rows.Count; i++)
+                {
+                    Row row = table2.TableModel.Rows[i];
+                    if (!row.Cells[1].Checked) continue;
+                    n++;
+                    dys += Basicfs.getdecimal(row.Cells[13].Text);
+                    dyh += Basicfs.getdecimal(row.Cells[16].Text);
+                    dznj += Basicfs.getdecimal(row.Cells[17].Text);
+                    if (row.Cells[14].Text == "1") dhj += Basicfs.getdecimal(row.Cells[15].Text);
+                }
+            }
+            fee_huanjiao = dhj;
+            t_fee_yingshou.Text = dys.ToString("0.00");
+            t_fee_znj.Text = dznj.ToString("0.00");
+            t_fee_youhui.Text = dyh.ToString("0.00");
+            tsb_FeeApply.Enabled = n > 0 && t_fee_receieved.Enabled;
+            BN_ysdk_pk.Enabled = n > 0 && t_fee_receieved.Enabled && Basicfs.getdecimal(lab_ysamount.Text) > 0.00M;
+            calc();
+        }
+
+        /// <summary>
+        /// 应收合计 = 应收 - 缓交 + 滞纳金 - 优惠; 本次实收 = 应收合计 - 上次结余 (启用结余时四舍五入到角,零头记入本次结余)
+        /// </summary>
+        private void calc()
+        {
+            decimal dhz = Basicfs.getdecimal(t_fee_yingshou.Text) - fee_huanjiao + Basicfs.getdecimal(t_fee_znj.Text) - Basicfs.getdecimal(t_fee_youhui.Text);
+            decimal draw = dhz - Basicfs.getdecimal(t_fee_lastzero.Text);
+            decimal dss = draw;
+            if (AppStart.sysFeezeroStatus) dss = Math.Round(draw, 1, MidpointRounding.AwayFromZero);
+            if (dss < 0.00M) dss = 0.00M;
+            t_fee_yingshoutotal.Text = dhz.ToString("0.00");
+            t_fee_shishou.Text = dss.ToString("0.00");
+            t_fee_thiszero.Text = (dss - draw).ToString("0.00");
+            lab_ysamount_change();
+        }
+
+        // 找零 = 交款 - 本次实收
+        private void lab_ysamount_change()
+        {
+            if (t_fee_receieved.Text.Trim() == "")
+            {
+                t_fee_laster.Text = "";
+                return;
+            }
+            t_fee_laster.Text = (Basicfs.getdecimal(t_fee_receieved.Text) - Basicfs.getdecimal(t_fee_shishou.Text)).ToString("0.00");
+        }
+
+        private void clearfeeinfo()
+        {
+            sDefaultUserId = "";
+            sDefaultUserName = "";
+            sDefaultwglxid = "";
+            fee_huanjiao = 0.00M;
+            Lab_UserInfo.Text = "房间编号:未选择";
+            commonclass.ResetTable(table2, commonclass.TableRowDefaultHeight, "");
+            t_fee_yingshou.Text = "0.00";
+            t_fee_lastzero.Text = "0.00";
+            t_fee_znj.Text = "0.00";
+            t_fee_youhui.Text = "0.00";
+            t_fee_yingshoutotal.Text = "0.00";
+            t_fee_shishou.Text = "0.00";
+            t_fee_thiszero.Text = "0.00";
+            t_fee_receieved.Text = "";
+            t_fee_laster.Text = "";
+            t_fee_note.Text = "";
+            lab_ysamount.Text = "0.00";
+            t_fee_receieved.Enabled = false;
+            t_payment.Enabled = false;
+            t_fee_note.Enabled = false;
+            tsb_FeeApply.Enabled = false;
+            BN_ysdk_pk.Enabled = false;
+            BN_ystz.Enabled = false;
+            BN_yajin_add.Enabled = false;
+            cmi_yajin_add.Enabled = false;
+            BN_print.Enabled = false;
+        }
+
+        private int getselrow()
+        {
+            int[] sel = table2.SelectedIndicies;
+            if (sel == null || sel.Length < 1)
+            {
+                MessageBox.Show("请选择一条应收明细!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return -1;
+            }
+            return sel[0];
+        }
+
+        // 选中明细的优惠合计不能超过系统的优惠额度
+        private bool checkyouhui(int nrow, decimal dyouhui)
+        {
+            decimal dtotal = dyouhui;
+            for (int i = 0; i < table2.TableModel.Rows.Count; i++)
+            {
+                if (i == nrow || !table2.TableModel.Rows[i].Cells[1].Checked) continue;
+                dtotal += Basicfs.getdecimal(table2.TableModel.Rows[i].Cells[16].Text);
+            }
+            if (dtotal > d_sysFeeyouhui)
+            {
+                MessageBox.Show("优惠金额合计" + dtotal.ToString("0.00") + "元超过优惠额度" + d_sysFeeyouhui.ToString("0.00") + "元!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+            return true;
+        }
+
+        // 输入一个值
+        private bool inputvalue(string stitle, string sdesp, ref string svalue)
+        {
+            Form f = new Form();
+            f.Text = stitle;
+            f.FormBorderStyle = FormBorderStyle.FixedDialog;
+            f.StartPosition = FormStartPosition.CenterScreen;
+            f.MaximizeBox = false;
+            f.MinimizeBox = false;
+            f.ShowInTaskbar = false;
+            f.ClientSize = new Size(260, 90);
+            LabelX lab = new LabelX();
+            lab.Text = sdesp;
+            lab.Location = new Point(12, 15);
+            lab.Size = new Size(80, 20);
+            TextBoxX t = new TextBoxX();
+            t.Name = "t_input";
+            t.Text = svalue;
+            t.Location = new Point(95, 14);
+            t.Size = new Size(150, 21);
+            ButtonX bok = new ButtonX();
+            bok.Text = "确定";
+            bok.DialogResult = DialogResult.OK;
+            bok.Location = new Point(95, 52);
+            bok.Size = new Size(70, 25);
+            ButtonX bcancel = new ButtonX();
+            bcancel.Text = "取消";
+            bcancel.DialogResult = DialogResult.Cancel;
+            bcancel.Location = new Point(175, 52);
+            bcancel.Size = new Size(70, 25);
+            f.Controls.AddRange(new Control[] { lab, t, bok, bcancel });
+            f.AcceptButton = bok;
+            f.CancelButton = bcancel;
+            AppStart.sysShowDialogBox = true;
+            DialogResult dr = f.ShowDialog(this);
+            AppStart.sysShowDialogBox = false;
+            svalue = t.Text.Trim();
+            f.Dispose();
+            return dr == DialogResult.OK;
+        }
+
+        private void table2_CellCheckChanged(object sender, XPTable.Events.CellCheckBoxEventArgs e)
+        {
+            if (is_batchcheck) return;
+            sumfee();
+        }
+
+        private void table2_SelectionChanged(object sender, XPTable.Events.SelectionEventArgs e)
+        {
+            int[] sel = table2.SelectedIndicies;
+            bool bsel = sel != null && sel.Length > 0 && table2.Enabled;
+            BN_ystz_feeyouhui.Enabled = bsel;
+            BN_ystz_kz.Enabled = bsel;
+            BN_ystz_pricetz.Enabled = bsel;
+            BN_ystz_feeznj.Enabled = bsel;
+            BN_ystz_feepart.Enabled = bsel;
+            BN_ystz_feenote.Enabled = bsel;
+            BN_ystz_modify.Enabled = bsel;
+        }
+
+        private void setchecked(bool bcheck, string sfeeno)
+        {
+            if (table2.TableModel == null || !table2.Enabled) return;
+            is_batchcheck = true;
+            for (int i = 0; i < table2.TableModel.Rows.Count; i++)
+            {
+                if (sfeeno != null && table2.TableModel.Rows[i].Cells[4].Text != sfeeno) continue;
+                table2.TableModel.Rows[i].Cells[1].Checked = bcheck;
+            }
+            is_batchcheck = false;
+            sumfee();
+        }
+
+        private void BN_select_Click(object sender, EventArgs e)
+        {
+            setchecked(true, null);
+        }
+
+        private void BN_unselect_Click(object sender, EventArgs e)
+        {
+            setchecked(false, null);
+        }
+
+        private void cmi_select_Click(object sender, EventArgs e)
+        {
+            setchecked(true, null);
+        }
+
+        private void cmi_unselect_Click(object sender, EventArgs e)
+        {
+            setchecked(false, null);
+        }
+
+        private void cmi_selectfeeno_Click(object sender, EventArgs e)
+        {
+            int n = getselrow();
+            if (n < 0) return;
+            setchecked(true, table2.TableModel.Rows[n].Cells[4].Text);
+        }
+
+        private void cmi_unselectfeeno_Click(object sender, EventArgs e)
+        {
+            int n = getselrow();
+            if (n < 0) return;
+            setchecked(false, table2.TableModel.Rows[n].Cells[4].Text);
+        }
+
+        private void BN_freshysmx_Click(object sender, EventArgs e)
+        {
+            if (sDefaultUserId == "")
+            {
+                MessageBox.Show("请先选择房间!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
+            ListFeeinfo_user(sDefaultUserId);
+        }
+
+        private void cmi_Find_Click(object sender, EventArgs e)
+        {
+            BN_freshysmx_Click(sender, e);
+        }
+
+        private void BN_clear_Click(object sender, EventArgs e)
+        {
+            clearfeeinfo();
+            sDefautfph = "";
+            user_id_select.Focus();
+        }
+
+        private void contextMenuStrip1_Opening(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            if (sDefaultUserId == "")
+            {
+                e.Cancel = true;
+                return;
+            }
+            int[] sel = table2.SelectedIndicies;
+            bool bsel = sel != null && sel.Length > 0 && table2.Enabled;
+            cmi_yajin_add.Enabled = BN_yajin_add.Enabled;
+            cmi_ystz_feeyouhui.Enabled = bsel;
+            cmi_ystz_kz.Enabled = bsel;
+            cmi_ystz_pricetz.Enabled = bsel;
+            cmi_ystz_feeznj.Enabled = bsel;
+            cmi_ystz_feepart.Enabled = bsel;
+            cmi_ystz_feenote.Enabled = bsel;
+            cmi_ystz_modify.Enabled = bsel;
+            cmi_selectfeeno.Enabled = bsel;
+            cmi_unselectfeeno.Enabled = bsel;
+        }
+        #endregion
+
+        #region 应收调整
+        // 优惠
+        private void BN_ystz_feeyouhui_Click(object sender, EventArgs e)
+        {
+            int n = getselrow();
+            if (n < 0) return;
+            Row row = table2.TableModel.Rows[n];
+            string sv = row.Cells[16].Text;
+            if (!inputvalue("优惠-" + row.Cells[5].Text, "优惠金额:", ref sv)) return;
+            decimal d;
+            if (!decimal.TryParse(sv, out d) || d < 0.00M || d > Basicfs.getdecimal(row.Cells[13].Text))
+            {
+                MessageBox.Show("优惠金额输入无效,应在0与应收金额之间!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            if (!checkyouhui(n, d)) return;
+            row.Cells[16].Text = d.ToString("0.00");
+            calrow(row);
+            sumfee();
+        }
+
+        // 折扣: 按折扣率(%)计算优惠
+        private void BN_ystz_kz_Click(object sender, EventArgs e)
+        {
+            int n = getselrow();
+            if (n < 0) return;
+            Row row = table2.TableModel.Rows[n];
+            string sv = "100";
+            if (!inputvalue("折扣-" + row.Cells[5].Text, "折扣率(%):", ref sv)) return;
+            decimal d;
+            if (!decimal.TryParse(sv, out d) || d < 0.00M || d > 100.00M)
+            {
+                MessageBox.Show("折扣率输入无效,应在0与100之间!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            decimal dtotal = Basicfs.getdecimal(row.Cells[13].Text);
+            decimal dyh = Math.Round(dtotal * (100.00M - d) / 100.00M, 2, MidpointRounding.AwayFromZero);
+            if (!checkyouhui(n, dyh)) return;
+            row.Cells[16].Text = dyh.ToString("0.00");
+            calrow(row);
+            sumfee();
+        }
+
+        // 调价: 应收 = 数量 × 单价 × 倍率
+        private void BN_ystz_pricetz_Click(object sender, EventArgs e)
+        {
+            int n = getselrow();
+            if (n < 0) return;
+            Row row = table2.TableModel.Rows[n];
+            string sv = Basicfs.getdecimal(row.Cells[11].Text).ToString("0.0000");
+            if (!inputvalue("调价-" + row.Cells[5].Text, "单价:", ref sv)) return;
+            decimal d;
+            if (!decimal.TryParse(sv, out d) || d < 0.00M)
+            {
+                MessageBox.Show("单价输入无效!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            decimal dnum = Basicfs.getdecimal(row.Cells[10].Text);
+            decimal dbl = Basicfs.getdecimal(row.Cells[12].Text);
+            if (dnum == 0.00M) dnum = 1.00M;
+            if (dbl == 0.00M) dbl = 1.00M;
+            decimal dtotal = Math.Round(dnum * d * dbl, 2, MidpointRounding.AwayFromZero);
+            if (dtotal < Basicfs.getdecimal(row.Cells[16].Text))
+            {
+                MessageBox.Show("调价后应收金额小于优惠金额!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            row.Cells[11].Text = d.ToString("0.0000");
+            row.Cells[13].Text = dtotal.ToString("0.00");
+            row.Cells[14].Text = "0";
+            row.Cells[15].Text = "0.00";
+            calrow(row);
+            sumfee();
+        }
+
+        // 滞纳金: 按收费项目的滞纳金比例和逾期天数计算,或直接输入
+        private void BN_ystz_feeznj_Click(object sender, EventArgs e)
+        {
+            int n = getselrow();
+            if (n < 0) return;
+            Row row = table2.TableModel.Rows[n];
+            decimal dznjbl = 0.0000M;
+            string sdotsize = "分";
+            DataSet ds = new DataSet();
+            if (AppStart.DataResp.Readdata("select * from wg_feermmx where user_id='" + sqlstr(sDefaultUserId) + "' and fee_no='" + sqlstr(row.Cells[4].Text) + "'", ref ds) > 0
+                || AppStart.DataResp.Readdata("select * from wg_feeitem where fee_no='" + sqlstr(row.Cells[4].Text) + "'", ref ds) > 0)
+            {
+                dznjbl = Basicfs.getdecimal(ds.Tables[0].Rows[0]["fee_znjbl"].ToString());
+                if (ds.Tables[0].Rows[0]["fee_dotsize"].ToString() != "") sdotsize = ds.Tables[0].Rows[0]["fee_dotsize"].ToString();
+            }
+            AppStart.sysShowDialogBox = true;
+            frmfeewinznj f = new frmfeewinznj();
+            f.fee_dotsize = sdotsize;
+            f.Text = "滞纳金-" + row.Cells[5].Text;
+            f.t_znj_price.Text = dznjbl.ToString("0.0000");
+            f.t_znj_feetotal.Text = row.Cells[13].Text;
+            f.setdate_value(f.dateTimePicker1, DateTime.Now.ToString("yyyy-MM-dd"));
+            f.setdate_value(f.t_znj_startdate, row.Cells[20].Text != "" ? row.Cells[20].Text : row.Cells[9].Text);
+            // 日期框显示后才有文本,此时按比例和天数计算
+            f.Shown += (s2, e2) => f.calznj();
+            f.t_znjins.Text = row.Cells[17].Text;
+            DialogResult dr = f.ShowDialog();
+            AppStart.sysShowDialogBox = false;
+            if (dr != DialogResult.OK) return;
+            decimal dznj = f.customTabControl1.SelectedIndex == 1 ? Basicfs.getdecimal(f.t_znjins.Text) : Basicfs.getdecimal(f.t_znj_value.Text);
+            row.Cells[17].Text = dznj.ToString("0.00");
+            calrow(row);
+            sumfee();
+        }
+
+        // 分期收款: 本次实缴一部分,其余缓交
+        private void BN_ystz_feepart_Click(object sender, EventArgs e)
+        {
+            int n = getselrow();
+            if (n < 0) return;
+            Row row = table2.TableModel.Rows[n];
+            AppStart.sysShowDialogBox = true;
+            frmfeepartins f = new frmfeepartins();
+            f.is_init = true;
+            f.Text = "分期收款-" + row.Cells[5].Text;
+            f.t_feetotal.Text = Basicfs.getdecimal(row.Cells[13].Text).ToString("0.00");
+            decimal dhj = row.Cells[14].Text == "1" ? Basicfs.getdecimal(row.Cells[15].Text) : 0.00M;
+            f.t_huanjiao.Text = dhj.ToString("0.00");
+            f.t_shijiao.Text = (Basicfs.getdecimal(row.Cells[13].Text) - dhj).ToString("0.00");
+            f.is_init = false;
+            DialogResult dr = f.ShowDialog();
+            AppStart.sysShowDialogBox = false;
+            if (dr != DialogResult.OK) return;
+            dhj = Basicfs.getdecimal(f.t_huanjiao.Text);
+            if (dhj < 0.00M || dhj >= Basicfs.getdecimal(row.Cells[13].Text)) dhj = 0.00M;
+            row.Cells[14].Text = dhj > 0.00M ? "1" : "0";
+            row.Cells[15].Text = dhj.ToString("0.00");
+            calrow(row);
+            sumfee();
+        }
+
+        // 备注
+        private void BN_ystz_feenote_Click(object sender, EventArgs e)
+        {
+            int n = getselrow();
+            if (n < 0) return;
+            Row row = table2.TableModel.Rows[n];
+            string sv = row.Cells[19].Text;
+            if (!inputvalue("备注-" + row.Cells[5].Text, "备注:", ref sv)) return;
+            if (sv.Length > 50)
+            {
+                MessageBox.Show("备注不能超过50个字符!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            row.Cells[19].Text = sv;
+        }
+
+        // 编辑一条应收
+        private void BN_ystz_modify_Click(object sender, EventArgs e)
+        {
+            int n = getselrow();
+            if (n < 0) return;
+            Row row = table2.TableModel.Rows[n];
+            AppStart.sysShowDialogBox = true;
+            frmysxg f = new frmysxg();
+            f.user_id.Text = sDefaultUserId;
+            f.fee_name.Text = row.Cells[5].Text;
+            if (row.Cells[8].Text != "") f.start_time.Value = Basicfs.getdatetime(row.Cells[8].Text);
+            if (row.Cells[9].Text != "") f.end_time.Value = Basicfs.getdatetime(row.Cells[9].Text);
+            // 已录入的应收只能调整金额,起止日期不变
+            f.start_time.Enabled = row.Cells[2].Text == "";
+            f.end_time.Enabled = row.Cells[2].Text == "";
+            f.fee_ys.Text = row.Cells[13].Text;
+            f.fee_youhui.Text = row.Cells[16].Text;
+            f.fee_znj.Text = row.Cells[17].Text;
+            f.fee_bz.Text = row.Cells[19].Text;
+            DialogResult dr = f.ShowDialog();
+            AppStart.sysShowDialogBox = false;
+            if (dr != DialogResult.OK) return;
+            decimal dys = Basicfs.getdecimal(f.fee_ys.Text);
+            decimal dyh = Basicfs.getdecimal(f.fee_youhui.Text);
+            if (dyh > dys)
+            {
+                MessageBox.Show("优惠金额不能大于应收金额!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            if (!checkyouhui(n, dyh)) return;
+            if (row.Cells[2].Text == "")
+            {
+                row.Cells[8].Text = f.start_time.Value.ToString("yyyy-MM-dd");
+                row.Cells[9].Text = f.end_time.Value.ToString("yyyy-MM-dd");
+            }
+            if (dys != Basicfs.getdecimal(row.Cells[13].Text))
+            {
+                // 应收金额改变后单价随之折算,数量与倍率不变
+                decimal dnum = Basicfs.getdecimal(row.Cells[10].Text);
+                decimal dbl = Basicfs.getdecimal(row.Cells[12].Text);
+                if (dnum != 0.00M && dbl != 0.00M) row.Cells[11].Text = (dys / dnum / dbl).ToString("0.0000");
+                row.Cells[14].Text = "0";
+                row.Cells[15].Text = "0.00";
+            }
+            row.Cells[13].Text = dys.ToString("0.00");
+            row.Cells[16].Text = dyh.ToString("0.00");
+            row.Cells[17].Text = Basicfs.getdecimal(f.fee_znj.Text).ToString("0.00");
+            row.Cells[19].Text = f.fee_bz.Text;
+            calrow(row);
+            sumfee();
+        }
+
+        private void cmi_ystz_feeyouhui_Click(object sender, EventArgs e) { BN_ystz_feeyouhui_Click(sender, e); }
+        private void cmi_ystz_kz_Click(object sender, EventArgs e) { BN_ystz_kz_Click(sender, e); }
+        private void cmi_ystz_pricetz_Click(object sender, EventArgs e) { BN_ystz_pricetz_Click(sender, e); }
+        private void cmi_ystz_feeznj_Click(object sender, EventArgs e) { BN_ystz_feeznj_Click(sender, e); }
+        private void cmi_ystz_feepart_Click(object sender, EventArgs e) { BN_ystz_feepart_Click(sender, e); }
+        private void cmi_ystz_feenote_Click(object sender, EventArgs e) { BN_ystz_feenote_Click(sender, e); }
+        private void cmi_ystz_modify_Click(object sender, EventArgs e) { BN_ystz_modify_Click(sender, e); }
+        #endregion
+
+        #region 添加费用
+        // 添加临时费用(押金、普通费用中的非周期性项目),按项目单价收一份,金额可再编辑
+        private void BN_yajin_add_Click(object sender, EventArgs e)
+        {
+            if (sDefaultUserId == "")
+            {
+                MessageBox.Show("请先选择房间!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
+            AppStart.sysShowDialogBox = true;
+            frmfeewinaddyajin f = new frmfeewinaddyajin();
+            DialogResult dr = f.ShowDialog();
+            AppStart.sysShowDialogBox = false;
+            if (dr != DialogResult.OK || f.fee_no == "") return;
+            DataSet ds = new DataSet();
+            decimal dprice = 0.00M;
+            if (AppStart.DataResp.Readdata("select * from wg_feeitem where fee_no='" + sqlstr(f.fee_no) + "'", ref ds) > 0)
+                dprice = Basicfs.getdecimal(ds.Tables[0].Rows[0]["fee_price"].ToString());
+            string sdate = DateTime.Now.ToString("yyyy-MM-dd");
+            addrow(newfeerow(0, "", "添加", f.fee_no, f.fee_name, "0.00", "0.00", sdate, sdate, 1.00M, dprice, 1.00M,
+                Math.Round(dprice, 2, MidpointRounding.AwayFromZero), 0.00M, 0.00M, "", ""));
+        }
+
+        private void cmi_yajin_add_Click(object sender, EventArgs e)
+        {
+            BN_yajin_add_Click(sender, e);
+        }
+
+        private void addrow(Row row)
+        {
+            table2.BeginUpdate();
+            table2.TableModel.Rows.Add(row);
+            table2.EndUpdate();
+            commonclass.BuildRowIndex(table2);
+            sumfee();
+        }
+
+        /// <summary>
+        /// 增加应收明细(frmfeemxadd 经 frmMain.feewindowaddmx 调用): zqx 周期性费用按月数生成, lsx 临时性费用直接加入。返回加入行数
+        /// </summary>
+        public int addfeemxrows(feewindowaddmxconfig mxconfig)
+        {
+            if (sDefaultUserId == "" || !table2.Enabled) return 0;
+            if (mxconfig.feelb == "lsx")
+            {
+                addrow(newfeerow(0, "", "添加", mxconfig.FEE_NO, mxconfig.FEE_NAME, "0.00", "0.00", mxconfig.FEE_DATE,
+                    mxconfig.FEE_DATE_END, mxconfig.FEE_NUM, mxconfig.FEE_PRICE, 1.00M, mxconfig.FEE_TOTAL, 0.00M, 0.00M, mxconfig.FEE_NOTE, ""));
+                return 1;
+            }
+            if (mxconfig.feelb != "zqx") return 0;
+            DataSet dsu = new DataSet();
+            if (AppStart.DataResp.Readdata("select * from wg_userinit where user_id='" + sqlstr(sDefaultUserId) + "'", ref dsu) != 1) return 0;
+            DataSet ds = new DataSet();
+            if (AppStart.DataResp.Readdata("select * from wg_feermmx where user_id='" + sqlstr(sDefaultUserId) + "' and fee_no='" + sqlstr(mxconfig.query_FEE_NO) + "' and FEE_STYLE<>'01' and fstatus='1'", ref ds) != 1) return 0;
+            roomitem rm = new roomitem();
+            rm.RM_ID = sDefaultUserId;
+            rm.AREA_BULID = Basicfs.getdecimal(dsu.Tables[0].Rows[0]["build_area"].ToString());
+            rm.AREA_TAONEI = Basicfs.getdecimal(dsu.Tables[0].Rows[0]["in_area"].ToString());
+            rm.FLOOR_ID = dsu.Tables[0].Rows[0]["floor_id"].ToString();
+            rm.PEOPLE_NUM = Basicfs.getdecimal(dsu.Tables[0].Rows[0]["people_num"].ToString());
+            rmfeeitem rfm = getrmfeeitem(ds.Tables[0].Rows[0]);
+            rfm.FEE_KSDATE = mxconfig.query_START_TIME;
+            int nmonths = Basicfs.getint(mxconfig.query_FEE_MONTHS);
+            if (nmonths < 1) nmonths = 1;
+            DateTime dstart = Basicfs.getdatetime(mxconfig.query_START_TIME);
+            DateTime dend;
+            switch (mxconfig.addzqxys_FEE_NUM_DW)
+            {
+                case "季度": dend = dstart.AddMonths(3 * nmonths).AddDays(-1); break;
+                case "半年": dend = dstart.AddMonths(6 * nmonths).AddDays(-1); break;
+                case "年": dend = dstart.AddMonths(12 * nmonths).AddDays(-1); break;
+                case "日": dend = dstart.AddDays(nmonths - 1); break;
+                default: dend = dstart.AddMonths(nmonths).AddDays(-1); break;
+            }
+            DataTable dtlist = feedtlist.Clone();
+            DataTable dtmx = feedtmx.Clone();
+            autocreatefeerecconfig config = new autocreatefeerecconfig();
+            string sReadval = "0";
+            Dataapps.sys_key_read("sysFeeshsfee", ref sReadval);
+            config.sysFeeshsfee = sReadval;
+            config.CORP_FEEDOTSIZE = rfm.FEE_DOTSIZE == "元" ? 0 : (rfm.FEE_DOTSIZE == "角" ? 1 : 2);
+            Dataapps.GET_FEEMX_ZQX_YS(config, rm, rfm, mxconfig.query_START_TIME, dend.ToString("yyyy-MM-dd"), ref dtlist, ref dtmx);
+            int nadd = 0;
+            DataTable dt = frmfeewindow_ysmxviewmode == "1" ? dtlist : dtmx;
+            foreach (DataRow dr in dt.Rows)
+            {
+                if (dr["FS_ID"].ToString() != "") continue;
+                bool bhave = false;
+                for (int i = 0; i < table2.TableModel.Rows.Count; i++)
+                {
+                    if (table2.TableModel.Rows[i].Cells[4].Text == dr["FEE_NO"].ToString() && table2.TableModel.Rows[i].Cells[8].Text == dr["START_TIME"].ToString())
+                        bhave = true;
+                }
+                if (bhave) continue;
+                table2.TableModel.Rows.Add(newfeerow(0, "", "添加", dr["FEE_NO"].ToString(), dr["FEE_NAME"].ToString(), "0.00", "0.00",
+                    dr["START_TIME"].ToString(), dr["END_TIME"].ToString(), Basicfs.getdecimal(dr["FEE_NUM"].ToString()),
+                    Basicfs.getdecimal(dr["FEE_PRICE"].ToString()), Basicfs.getdecimal(dr["FEE_BL"].ToString()),
+                    Basicfs.getdecimal(dr["FEE_TOTAL"].ToString()), 0.00M, 0.00M, dr["FEE_NOTE"].ToString(), ""));
+                nadd++;
+            }
+            commonclass.BuildRowIndex(table2);
+            sumfee();
+            return nadd;
+        }
+        #endregion
+
+        #region 收款
+        private void tsb_FeeApply_Click(object sender, EventArgs e)
+        {
+            if (sDefaultUserId == "")
+            {
+                MessageBox.Show("请先选择房间!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
+            int n = 0;
+            for (int i = 0; i < table2.TableModel.Rows.Count; i++) if (table2.TableModel.Rows[i].Cells[1].Checked) n++;
+            if (n < 1)
+            {
+                MessageBox.Show("请选择要收取的费用!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
+            if (t_payment.Text == "")
+            {
+                MessageBox.Show("请选择收款方式!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                t_payment.Focus();
+                return;
+            }
+            decimal d_youhui = Basicfs.getdecimal(t_fee_youhui.Text);
+            if (d_youhui > d_sysFeeyouhui)
+            {
+                MessageBox.Show("优惠金额" + d_youhui.ToString("0.00") + "元超过优惠额度" + d_sysFeeyouhui.ToString("0.00") + "元!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            if (t_fee_receieved.Text.Trim() == "")
+            {
+                MessageBox.Show("请输入交款金额!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                t_fee_receieved.Focus();
+                return;
+            }
+            decimal d_receieved = Basicfs.getdecimal(t_fee_receieved.Text);
+            decimal d_laster = d_receieved - Basicfs.getdecimal(t_fee_shishou.Text);
+            if (d_laster < 0.00M)
+            {
+                MessageBox.Show("交款金额不足!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                t_fee_receieved.Focus();
+                return;
+            }
+            t_fee_laster.Text = d_laster.ToString("0.00");
+            // 启用预存时找零转入预收款
+            decimal d_ysyc = cbx_sfeeyc.Checked ? d_laster : 0.00M;
+
+            string stmp = "房间编号:" + sDefaultUserId + ",本次应收" + t_fee_yingshou.Text + "元";
+            if (Basicfs.getdecimal(t_fee_znj.Text) > 0) stmp += ",滞纳金" + t_fee_znj.Text + "元";
+            if (fee_huanjiao > 0) stmp += ",缓交" + fee_huanjiao.ToString("0.00") + "元";
+            if (d_youhui > 0) stmp += ",优惠" + d_youhui.ToString("0.00") + "元";
+            stmp += ",实收" + t_fee_shishou.Text + "元,交款" + d_receieved.ToString("0.00") + "元";
+            if (d_laster > 0) stmp += (d_ysyc > 0 ? ",预存" : ",找零") + d_laster.ToString("0.00") + "元";
+            stmp += ",确认保存!";
+            if (MessageBox.Show(stmp, "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel) return;
+            AddFee_newver2016(Basicfs.getdecimal(t_fee_yingshou.Text), Basicfs.getdecimal(t_fee_lastzero.Text), d_youhui,
+                Basicfs.getdecimal(t_fee_znj.Text), t_fee_note.Text, t_payment.Text, d_laster, 0.00M, d_ysyc);
+        }
+
+        private void t_fee_Totalps_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter && tsb_FeeApply.Enabled) tsb_FeeApply_Click(null, null);
+        }
+
+        private void t_fee_receieved_TextChanged(object sender, EventArgs e)
+        {
+            lab_ysamount_change();
+        }
+
+        private void cbx_sfeeyc_CheckedChanged(object sender, EventArgs e)
+        {
+            lab_lasterdesp.Text = cbx_sfeeyc.Checked ? "预存金额:" : "找零金额:";
+            if (is_init) return;
+            AppStart.set_user_key(AppStart.sLoginId, "frmfeewindow_cbx_sfeeyc", cbx_sfeeyc.Checked ? "1" : "0");
+        }
+
+        // 金额输入: 只接受数字、小数点和退格,回车重算
+        private bool moneykey(TextBoxX t, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == (char)13)
+            {
+                e.Handled = true;
+                return true;
+            }
+            if (!(char.IsDigit(e.KeyChar) || e.KeyChar == '.' || e.KeyChar == (char)8)) e.Handled = true;
+            if (e.KeyChar == '.' && t.Text.IndexOf('.') >= 0 && t.SelectionLength == 0) e.Handled = true;
+            return false;
+        }
+
+        private void t_fee_youhui_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (!moneykey(t_fee_youhui, e)) return;
+            decimal d = Basicfs.getdecimal(t_fee_youhui.Text);
+            if (d > d_sysFeeyouhui)
+            {
+                MessageBox.Show("优惠金额" + d.ToString("0.00") + "元超过优惠额度" + d_sysFeeyouhui.ToString("0.00") + "元!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                sumfee();
+                return;
+            }
+            t_fee_youhui.Text = d.ToString("0.00");
+            calc();
+            t_fee_receieved.Focus();
+        }
+
+        private void t_fee_znj_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (!moneykey(t_fee_znj, e)) return;
+            t_fee_znj.Text = Basicfs.getdecimal(t_fee_znj.Text).ToString("0.00");
+            calc();
+            t_fee_receieved.Focus();
+        }
+
+        // 以下为计算得出的金额,不接受输入
+        private void t_fee_total_KeyPress(object sender, KeyPressEventArgs e) { e.Handled = true; }
+        private void t_fee_shishou_KeyPress(object sender, KeyPressEventArgs e) { e.Handled = true; }
+        private void t_fee_shishou_KeyPress_1(object sender, KeyPressEventArgs e) { e.Handled = true; }
+        private void t_fee_thiszero_KeyPress_1(object sender, KeyPressEventArgs e) { e.Handled = true; }
+        private void t_fee_zero_KeyPress(object sender, KeyPressEventArgs e) { e.Handled = true; }
+        private void t_fee_LastZero_KeyPress(object sender, KeyPressEventArgs e) { e.Handled = true; }
+
+        /// <summary>
+        /// 发送收款确认短信: 按收款单据的实收金额,发往房间登记的手机号码(进入短信发送队列)
+        /// </summary>
+        private void sendsms(string suserid, string sfphid)
+        {
+            try
+            {
+                DataSet dsu = new DataSet();
+                if (AppStart.DataResp.Readdata("select * from wg_userinit where user_id='" + sqlstr(suserid) + "'", ref dsu) != 1) return;
+                string smobile = dsu.Tables[0].Rows[0]["user_mobile"].ToString().Trim();
+                if (smobile == "")
+                {
+                    AddMsg("房间" + suserid + "未登记手机号码,收款确认短信未发送!");
+                    return;
+                }
+                DataSet dsf = new DataSet();
+                if (AppStart.DataResp.Readdata("select * from wg_feefph where fph_id='" + sqlstr(sfphid) + "'", ref dsf) != 1) return;
+                string scontent = "尊敬的" + dsu.Tables[0].Rows[0]["user_name"].ToString() + ":您好!房间" + suserid + "本次缴费"
+                    + Basicfs.getdecimal(dsf.Tables[0].Rows[0]["fee_total_ss"].ToString()).ToString("0.00") + "元已收到,收据号" + sfphid + ",谢谢!";
+                string ssign = "";
+                if (Dataapps.sys_key_read("sms_signature", ref ssign) && ssign != "" && !Basicfs.check_sms_issignature(scontent))
+                    scontent += "【" + ssign + "】";
+                SMSRec rec = new SMSRec();
+                rec.sms_distinctid = smobile;
+                rec.sms_loginid = AppStart.sLoginId;
+                rec.sms_note = scontent;
+                rec.sms_createtime = Basicfs.GetTimeString();
+                rec.user_id = suserid;
+                rec.sms_status = "0";
+                rec.sms_creator = AppStart.fsApp.taskcheck != null ? AppStart.fsApp.taskcheck.s_sms_creator : Environment.MachineName;
+                if (Dataapps.SMSRec_Add(rec))
+                {
+                    AppStart.fsApp.start_check();
+                    AddMsg("收款确认短信已提交!");
+                }
+                else
+                {
+                    AddMsg("收款确认短信提交失败!");
+                }
+            }
+            catch (Exception ex)
+            {
+                AddMsg("收款确认短信提交失败!" + ex.Message);
+            }
+        }
+        #endregion
+
+        #region 其它
+        // 补打最近一次收款的收据
+        private void BN_print_Click(object sender, EventArgs e)
+        {
+            if (sDefautfph == "")
+            {
+                MessageBox.Show("没有可打印的收款单据!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
+            this.Cursor = Cursors.WaitCursor;
+            PrintReport.PrintResp(sDefaultUserId, sDefautfph, true);
+            this.Cursor = Cursors.Arrow;
+        }
+
+        // 收费参数设置
+        private void BN_setup_Click(object sender, EventArgs e)
+        {
+            AppStart.sysShowDialogBox = true;
+            frmfeewindowscs f = new frmfeewindowscs();
+            DialogResult dr = f.ShowDialog();
+            AppStart.sysShowDialogBox = false;
+            if (dr != DialogResult.OK) return;
+            AppStart.set_user_key(AppStart.sLoginId, "frmfeewindow_isprintfp", f.t_IsPrint.Text == "是" ? "1" : "0");
+            AppStart.set_user_key(AppStart.sLoginId, "frmfeewindow_issendsms", f.t_Issendsms.Text == "是" ? "1" : "0");
+            AppStart.set_user_key(AppStart.sLoginId, "frmfeewindow_ysmxviewmode", f.t_ysmxviewmode.SelectedIndex < 0 ? "0" : f.t_ysmxviewmode.SelectedIndex.ToString());
+            AppStart.set_user_key(AppStart.sLoginId, "frmfeewindow_isviewcbqzs", f.t_isview_cbqzs.SelectedIndex < 0 ? "0" : f.t_isview_cbqzs.SelectedIndex.ToString());
+            AppStart.set_user_key(AppStart.sLoginId, "frmfeewindow_ysmode", f.t_ysmode.SelectedIndex < 0 ? "0" : f.t_ysmode.SelectedIndex.ToString());
+            string sysmode = frmfeewindow_ysmode;
+            loadsetup();
+            if (sysmode != frmfeewindow_ysmode) setendtime();
+            if (sDefaultUserId != "" && table2.Enabled) ListFeeinfo_user(sDefaultUserId);
+        }
+
+        private void BN_Help_Click(object sender, EventArgs e)
+        {
+            AppStart.showhelp("客户缴费管理");
+        }
+
+        private void tsb_Close_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+        #endregion
         #endregion
 
         #region 组件生成代码

@@ -757,7 +757,8 @@ namespace BrasaTro
             }
             if (swtxHandlerProc != null)
                 swtxHandlerProc.stop();
-            Application.Exit();
+            // Under Mono, Application.Exit here raises FormClosing again and never reaches
+            // FormClosed (the exit backup and log); closing the main form ends the program anyway.
         }
 
         private void BN_ChangePass_Click(object sender, System.EventArgs e)

@@ -1571,7 +1571,7 @@ namespace BrasaTro
             if (iSelectRow.Length < 1) return false;
             string s_rp_id = this.table2.TableModel.Rows[iSelectRow[0]].Cells[2].Text;
             string s_fph_id = this.table2.TableModel.Rows[iSelectRow[0]].Cells[3].Text;
-            string s_fee_total = this.table2.TableModel.Rows[iSelectRow[0]].Cells[12].Text;
+            string s_fee_total = this.table2.TableModel.Rows[iSelectRow[0]].Cells[12].Data.ToString();
             string s_fee_classid = this.table2.TableModel.Rows[iSelectRow[0]].Cells[13].Text;
 
             if (!Dataapps.T_PREFee_del(s_fph_id, s_rp_id, decimal.Parse(s_fee_total), s_fee_classid))

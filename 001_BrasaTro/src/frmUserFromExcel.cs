@@ -296,10 +296,10 @@ namespace BrasaTro
         private int read_dataset(string file_name, ref string errmsg)
         {
             string strCon = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + file_name + ";Extended Properties=Excel 8.0;";
-            OleDbDataAdapter ExcelCommand = new OleDbDataAdapter("SELECT * FROM [Sheet1$]", strCon);
             System.Data.DataSet Source = new System.Data.DataSet();
             try
             {
+                OleDbDataAdapter ExcelCommand = new OleDbDataAdapter("SELECT * FROM [Sheet1$]", strCon);
                 ExcelCommand.Fill(Source, "ExcelInfo");
             }
             catch (Exception err)

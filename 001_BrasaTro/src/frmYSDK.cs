@@ -2307,7 +2307,7 @@ namespace BrasaTro
                 feeids = new string[iMxAddCount];
                 for (int i = 0; i < iMxAddCount; i++)
                 {
-                    if (!Dataapps.getsequence("wg_feerecs_his", 14, out feeids[i]))
+                    if (!Dataapps.getsequence("wg_feerecs_his", 14, ref feeids[i]))
                     {
                         smsg = "收费流水号获取失败";
                         return false;
@@ -2327,12 +2327,12 @@ namespace BrasaTro
             // prepaid-outflow receipt. ispay_rcid_zf is stored with an "SF" prefix as the charge
             // receipt. pay_ysdkfphid and wg_feeyscx.fph_id point to the SF one, which ties the
             // three records together.
-            if (!PrintReport.Get_fph_id(out ispay_rcid, out ispayrcid))
+            if (!PrintReport.Get_fph_id(ref ispay_rcid, ref ispayrcid))
             {
                 smsg = "构造收费序列号失败";
                 return false;
             }
-            if (!PrintReport.Get_fph_id(out ispay_rcid_zf, out ispayrcid_zf))
+            if (!PrintReport.Get_fph_id(ref ispay_rcid_zf, ref ispayrcid_zf))
             {
                 smsg = "构造收费序列号失败";
                 return false;
@@ -2343,7 +2343,7 @@ namespace BrasaTro
             Fee_th_list.fph_id = ispay_rcid;
 
             string sfs_id = "";
-            if (!Dataapps.getsequence("wg_feerecs", 14, out sfs_id))
+            if (!Dataapps.getsequence("wg_feerecs", 14, ref sfs_id))
             {
                 smsg = "收费流水号获取失败";
                 return false;

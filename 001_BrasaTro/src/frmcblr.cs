@@ -1760,10 +1760,10 @@ namespace BrasaTro
         int read_dataset_jq(string file_name, ref string errmsg)
         {
             string strConn = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + file_name + ";Extended Properties=Excel 8.0;";
-            OleDbDataAdapter myCommand = new OleDbDataAdapter("SELECT * FROM [Sheet1$]", strConn);
             DataSet myDataSet = new DataSet();
             try
             {
+                OleDbDataAdapter myCommand = new OleDbDataAdapter("SELECT * FROM [Sheet1$]", strConn);
                 myCommand.Fill(myDataSet, "ExcelInfo");
             }
             catch (System.Exception e)

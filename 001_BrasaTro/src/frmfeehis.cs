@@ -9,7 +9,6 @@ using DevComponents.DotNetBar.Controls;
 
 using XPTable.Models;
 using XPTable.Renderers;
-using org.in2bits.MyXls;
 
 namespace BrasaTro
 {
@@ -17,10 +16,6 @@ namespace BrasaTro
     {
         public int sys_czmode = 0;
         PagePower pagepower = null;
-        /// <summary>
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
 
         DataTable dtcoltable = null;
         DataTable dtcoltable_list = null;

@@ -497,7 +497,7 @@ namespace BrasaTro
                         // Only the bare file name is stored, for example "C:\App\Report\a.xml"
                         // becomes "a.xml". On restore it is resolved again against the Report
                         // folder.
-                        mySqlCommand.Parameters.Add("@file_name", OdbcType.VarChar, 50, "@file_name").Value = sFile.Substring(sFile.LastIndexOf('\\') + 1);
+                        mySqlCommand.Parameters.Add("@file_name", OdbcType.VarChar, 50, "@file_name").Value = sFile.Substring(sFile.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
                         mySqlCommand.Parameters.Add("@file_mx", OdbcType.Image, 0, "@file_mx").Value = aryFile;
 
                         if (mySqlCommand.ExecuteNonQuery() < 1)

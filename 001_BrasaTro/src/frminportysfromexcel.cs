@@ -463,10 +463,10 @@ namespace BrasaTro
         {
             //限制：不能读取TXT文件
             string connectionString = "Provider=Microsoft.Jet.OLEDB.4.0;" + "Data Source=" + file_name + ";" + "Extended Properties=Excel 8.0;";
-            OleDbDataAdapter odda = new OleDbDataAdapter("SELECT * FROM [Sheet1$]", connectionString);
             DataSet dataset = new DataSet();
             try
             {
+                OleDbDataAdapter odda = new OleDbDataAdapter("SELECT * FROM [Sheet1$]", connectionString);
                 odda.Fill(dataset, "ExcelInfo");
             }
             catch (Exception e)

@@ -21,6 +21,14 @@ namespace BrasaTro
 			// (...) list of every count query.
 			AppStart.access_valid_cities=Dataapps.get_access_valid_cities();
 			InitDataGridView(table1);
+			// The filter lists getswherestring reads (filled as in frmyajincx): the compounds the login
+			// may see and the room types; city_id_SelectedIndexChanged fills the buildings.
+			city_id.Items.Add("");
+			DataSet dscity = new DataSet();
+			int ncity = AppStart.DataResp.Readdata("select * from wg_city where city_id in(" + AppStart.access_valid_cities + ") order by city_id", ref dscity);
+			for (int i = 0; i < ncity; i++) city_id.Items.Add(dscity.Tables[0].Rows[i]["city_name"].ToString());
+			house_usage.Items.Add("");
+			AppStart.setsyslbcs("house_usage", ref house_usage);
 		}
 		private void frmrmstatus_Load(object sender, System.EventArgs e)
 		{

@@ -139,7 +139,7 @@ namespace BrasaTro
 
             // This reads the saved data-source choice, but the selection below is taken from
             // sysFeedatasrc, and the list is then locked.
-            AppStart.get_user_key(AppStart.sLoginId, "frmsftj_ysws_datasrc", out sKeyValue);
+            AppStart.get_user_key(AppStart.sLoginId, "frmsftj_ysws_datasrc", ref sKeyValue);
 
             datasrc.Items.Clear();
             datasrc.Items.Add("手工录入");
@@ -467,7 +467,7 @@ namespace BrasaTro
                 }
             //先判断是否是先记录小数位数
             string sysFeeshsfee = "0";
-            Dataapps.sys_key_read("sysFeeshsfee", out sysFeeshsfee);
+            Dataapps.sys_key_read("sysFeeshsfee", ref sysFeeshsfee);
             int nCorp_FeeDotSize = 2;
             //数据源
             autocreatefeerecconfig ac = new autocreatefeerecconfig();

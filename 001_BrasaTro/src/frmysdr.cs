@@ -756,10 +756,10 @@ namespace BrasaTro
         {
             string connectionString = "";
             connectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + file_name + ";Extended Properties=Excel 8.0;";
-            OleDbDataAdapter myCommand = new OleDbDataAdapter("SELECT * FROM [Sheet1$]", connectionString);
             DataSet myDataSet = new DataSet();
             try
             {
+                OleDbDataAdapter myCommand = new OleDbDataAdapter("SELECT * FROM [Sheet1$]", connectionString);
                 myCommand.Fill(myDataSet, "ExcelInfo");
             }
             catch (Exception y)

@@ -19,16 +19,6 @@ namespace BrasaTro
         }
 
         /// <summary>
-        /// Doubles single quotes so a value can sit inside a '...' SQL literal. Null becomes an
-        /// empty string, so callers never pass null into the query text.
-        /// </summary>
-        private static string sqlvalue(string s)
-        {
-            if (s == null) return "";
-            return s.Replace("'", "''");
-        }
-
-        /// <summary>
         /// Builds candidate fee rows into dtFEETable for one unit (sRM_ID set), one building
         /// (sBuild_ID set) or a whole estate (both empty). It never writes to the database. Every
         /// unit or fee item that is skipped is reported through addbatchaddmsg with a reason, and

@@ -10,13 +10,8 @@ namespace BrasaTro
 	/// <summary>
 	/// Office 2007配色
 	/// </summary>
-	public class frmysgl : DevComponents.DotNetBar.Office2007Form
+	public partial class frmysgl : DevComponents.DotNetBar.Office2007Form
 	{
-		private XPTable.Models.Table table1;
-		private DevComponents.DotNetBar.Controls.TextBoxX user_id;
-		private TreeView tree_room;
-		private decimal fee_total = 0m;
-
 		private static string sqlEscape(string value)
 		{
 			return value == null ? "" : value.Replace("'", "''");

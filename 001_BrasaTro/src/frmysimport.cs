@@ -662,7 +662,7 @@ namespace BrasaTro
                     // The loop counter is turned into text and back to ushort to index the row. A
                     // sheet with more than 65535 rows would throw here, and the catch below then
                     // clears the table.
-                    string user_id = sheet1.Rows[ushort.Parse(ii.ToString())].GetCell(0).Value.ToString();
+                    string user_id = sheet1.Rows[ushort.Parse(ii.ToString())].GetCell(1).Value.ToString();
                     if (user_id == "") continue;
 
                     string start_time = "";
@@ -671,7 +671,7 @@ namespace BrasaTro
                         // A date that does not parse is left as an empty string and the row is
                         // still kept. The save step then rejects that row. The other two importers
                         // skip such rows here instead.
-                        start_time = DateTime.Parse(sheet1.Rows[ushort.Parse(ii.ToString())].GetCell(1).Value.ToString()).ToString("yyyy-MM-dd");
+                        start_time = DateTime.Parse(sheet1.Rows[ushort.Parse(ii.ToString())].GetCell(2).Value.ToString()).ToString("yyyy-MM-dd");
                     }
                     catch
                     {
@@ -679,12 +679,12 @@ namespace BrasaTro
                     string end_time = "";
                     try
                     {
-                        end_time = DateTime.Parse(sheet1.Rows[ushort.Parse(ii.ToString())].GetCell(2).Value.ToString()).ToString("yyyy-MM-dd");
+                        end_time = DateTime.Parse(sheet1.Rows[ushort.Parse(ii.ToString())].GetCell(3).Value.ToString()).ToString("yyyy-MM-dd");
                     }
                     catch
                     {
                     }
-                    string last_num = sheet1.Rows[ushort.Parse(ii.ToString())].GetCell(3).Value.ToString();
+                    string last_num = sheet1.Rows[ushort.Parse(ii.ToString())].GetCell(4).Value.ToString();
                     // An empty numeric cell becomes "0.00". A cell that is not empty but is not a
                     // decimal drops the whole row without any message.
                     if (last_num == "")
@@ -695,7 +695,7 @@ namespace BrasaTro
                     {
                         if (!getdecimal(last_num)) continue;
                     }
-                    string this_num = sheet1.Rows[ushort.Parse(ii.ToString())].GetCell(4).Value.ToString();
+                    string this_num = sheet1.Rows[ushort.Parse(ii.ToString())].GetCell(5).Value.ToString();
                     if (this_num == "")
                     {
                         this_num = "0.00";
@@ -704,7 +704,7 @@ namespace BrasaTro
                     {
                         if (!getdecimal(this_num)) continue;
                     }
-                    string fee_num = sheet1.Rows[ushort.Parse(ii.ToString())].GetCell(5).Value.ToString();
+                    string fee_num = sheet1.Rows[ushort.Parse(ii.ToString())].GetCell(6).Value.ToString();
                     if (fee_num == "")
                     {
                         fee_num = "0.00";
@@ -713,7 +713,7 @@ namespace BrasaTro
                     {
                         if (!getdecimal(fee_num)) continue;
                     }
-                    string fee_bl = sheet1.Rows[ushort.Parse(ii.ToString())].GetCell(6).Value.ToString();
+                    string fee_bl = sheet1.Rows[ushort.Parse(ii.ToString())].GetCell(7).Value.ToString();
                     if (fee_bl == "")
                     {
                         fee_bl = "0.00";
@@ -723,7 +723,7 @@ namespace BrasaTro
                         if (!getdecimal(fee_bl)) continue;
                     }
 
-                    string fee_price = sheet1.Rows[ushort.Parse(ii.ToString())].GetCell(7).Value.ToString();
+                    string fee_price = sheet1.Rows[ushort.Parse(ii.ToString())].GetCell(8).Value.ToString();
                     if (fee_price == "")
                     {
                         fee_price = "0.00";
@@ -733,7 +733,7 @@ namespace BrasaTro
                         if (!getdecimal(fee_price)) continue;
                     }
 
-                    string fee_total = sheet1.Rows[ushort.Parse(ii.ToString())].GetCell(8).Value.ToString();
+                    string fee_total = sheet1.Rows[ushort.Parse(ii.ToString())].GetCell(9).Value.ToString();
                     if (fee_total == "")
                     {
                         fee_total = "0.00";
@@ -743,7 +743,7 @@ namespace BrasaTro
                         if (!getdecimal(fee_total)) continue;
                     }
 
-                    string fee_note = sheet1.Rows[ushort.Parse(ii.ToString())].GetCell(9).Value.ToString();
+                    string fee_note = sheet1.Rows[ushort.Parse(ii.ToString())].GetCell(10).Value.ToString();
 
                     table1.BeginUpdate();
                     Row nrow2 = new Row(new string[]{(rec_count+1).ToString(),"","",user_id,
@@ -788,10 +788,10 @@ namespace BrasaTro
             // Reads the sheet named Sheet1 through the Jet Excel 8.0 provider. This needs that
             // provider to be installed, and the sheet must have that exact name.
             string strCon = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + file_name + ";Extended Properties=Excel 8.0;";
-            System.Data.OleDb.OleDbDataAdapter myDataAdapter = new System.Data.OleDb.OleDbDataAdapter("SELECT * FROM [Sheet1$]", strCon);
             DataSet myDataSet = new DataSet();
             try
             {
+                System.Data.OleDb.OleDbDataAdapter myDataAdapter = new System.Data.OleDb.OleDbDataAdapter("SELECT * FROM [Sheet1$]", strCon);
                 myDataAdapter.Fill(myDataSet, "ExcelInfo");
             }
             catch (Exception ex)

@@ -43,9 +43,26 @@ namespace DevComponents.DotNetBar
             if (menu == null) menu = new ContextMenuStrip();
             BaseItem.FillStrip(menu.Items, SubItems, true);
         }
+        // Mono closes a modal form as soon as a button gives it its DialogResult, before the Click
+        // handlers run, so a handler's "DialogResult = None" (keep the dialog open after a failed
+        // check) came too late. As on .NET: the form holds the button's result while the handlers
+        // run and closes after them unless one set it back to None.
+        private static readonly System.Reflection.FieldInfo formResult = typeof(Form).GetField("dialog_result",
+            System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
         protected override void OnClick(EventArgs e)
         {
-            base.OnClick(e);
+            Form f = FindForm();
+            DialogResult dr = DialogResult;
+            if (formResult != null && f != null && f.Modal && dr != DialogResult.None)
+            {
+                formResult.SetValue(f, dr);
+                DialogResult = DialogResult.None;
+                try { base.OnClick(e); }
+                finally { DialogResult = dr; }
+                DialogResult res = f.DialogResult;
+                if (res != DialogResult.None) { formResult.SetValue(f, DialogResult.None); f.DialogResult = res; }
+            }
+            else base.OnClick(e);
             if (menu != null && SubItems.Count > 0) menu.Show(this, new Point(0, Height));
         }
     }

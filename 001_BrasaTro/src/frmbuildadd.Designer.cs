@@ -1,0 +1,156 @@
+namespace BrasaTro
+{
+    partial class frmbuildadd
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.BN_Cancel = new DevComponents.DotNetBar.ButtonX();
+            this.BN_OK = new DevComponents.DotNetBar.ButtonX();
+            this.groupPanel1 = new DevComponents.DotNetBar.Controls.GroupPanel();
+            this.labelX1 = new DevComponents.DotNetBar.LabelX();
+            this.city_name = new DevComponents.DotNetBar.Controls.ComboBoxEx();
+            this.labelX2 = new DevComponents.DotNetBar.LabelX();
+            this.wb_name = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.labelX3 = new DevComponents.DotNetBar.LabelX();
+            this.wb_note = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.groupPanel1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // BN_Cancel
+            // 
+            this.BN_Cancel.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.BN_Cancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.BN_Cancel.Image = global::BrasaTro.Properties.Resources.rec_unselectall;
+            this.BN_Cancel.Location = new System.Drawing.Point(233, 127);
+            this.BN_Cancel.Name = "BN_Cancel";
+            this.BN_Cancel.Size = new System.Drawing.Size(75, 23);
+            this.BN_Cancel.TabIndex = 201;
+            this.BN_Cancel.Text = "取消";
+            // 
+            // BN_OK
+            // 
+            this.BN_OK.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.BN_OK.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.BN_OK.Image = global::BrasaTro.Properties.Resources.rec_selectall;
+            this.BN_OK.Location = new System.Drawing.Point(152, 127);
+            this.BN_OK.Name = "BN_OK";
+            this.BN_OK.Size = new System.Drawing.Size(75, 23);
+            this.BN_OK.TabIndex = 200;
+            this.BN_OK.Text = "确定";
+            this.BN_OK.Click += new System.EventHandler(this.BN_OK_Click);
+            // 
+            // groupPanel1
+            // 
+            this.groupPanel1.CanvasColor = System.Drawing.SystemColors.Control;
+            this.groupPanel1.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
+            this.groupPanel1.Controls.Add(this.labelX1);
+            this.groupPanel1.Controls.Add(this.city_name);
+            this.groupPanel1.Controls.Add(this.labelX2);
+            this.groupPanel1.Controls.Add(this.wb_name);
+            this.groupPanel1.Controls.Add(this.labelX3);
+            this.groupPanel1.Controls.Add(this.wb_note);
+            this.groupPanel1.DrawTitleBox = false;
+            this.groupPanel1.Location = new System.Drawing.Point(7, 9);
+            this.groupPanel1.Name = "groupPanel1";
+            this.groupPanel1.Size = new System.Drawing.Size(306, 110);
+            this.groupPanel1.TabIndex = 0;
+            // 
+            // labelX1
+            // 
+            this.labelX1.BackColor = System.Drawing.Color.Transparent;
+            this.labelX1.Location = new System.Drawing.Point(10, 12);
+            this.labelX1.Name = "labelX1";
+            this.labelX1.Size = new System.Drawing.Size(80, 23);
+            this.labelX1.TabIndex = 100;
+            this.labelX1.Text = "所在小区:";
+            // 
+            // city_name
+            // 
+            this.city_name.DisplayMember = "Text";
+            this.city_name.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+            this.city_name.FormattingEnabled = true;
+            this.city_name.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.city_name.Location = new System.Drawing.Point(95, 13);
+            this.city_name.Name = "city_name";
+            this.city_name.Size = new System.Drawing.Size(180, 21);
+            this.city_name.TabIndex = 0;
+            // 
+            // labelX2
+            // 
+            this.labelX2.BackColor = System.Drawing.Color.Transparent;
+            this.labelX2.Location = new System.Drawing.Point(10, 44);
+            this.labelX2.Name = "labelX2";
+            this.labelX2.Size = new System.Drawing.Size(80, 23);
+            this.labelX2.TabIndex = 101;
+            this.labelX2.Text = "楼宇名称:";
+            // 
+            // wb_name
+            // 
+            this.wb_name.Border.Class = "TextBoxBorder";
+            this.wb_name.Location = new System.Drawing.Point(95, 45);
+            this.wb_name.Name = "wb_name";
+            this.wb_name.Size = new System.Drawing.Size(180, 21);
+            this.wb_name.TabIndex = 1;
+            // 
+            // labelX3
+            // 
+            this.labelX3.BackColor = System.Drawing.Color.Transparent;
+            this.labelX3.Location = new System.Drawing.Point(10, 76);
+            this.labelX3.Name = "labelX3";
+            this.labelX3.Size = new System.Drawing.Size(80, 23);
+            this.labelX3.TabIndex = 102;
+            this.labelX3.Text = "备注:";
+            // 
+            // wb_note
+            // 
+            this.wb_note.Border.Class = "TextBoxBorder";
+            this.wb_note.Location = new System.Drawing.Point(95, 77);
+            this.wb_note.Name = "wb_note";
+            this.wb_note.Size = new System.Drawing.Size(180, 21);
+            this.wb_note.TabIndex = 2;
+            // 
+            // frmbuildadd
+            // 
+            this.AcceptButton = this.BN_OK;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.CancelButton = this.BN_Cancel;
+            this.ClientSize = new System.Drawing.Size(320, 158);
+            this.Controls.Add(this.BN_Cancel);
+            this.Controls.Add(this.BN_OK);
+            this.Controls.Add(this.groupPanel1);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "frmbuildadd";
+            this.ShowIcon = false;
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "楼宇";
+            this.Load += new System.EventHandler(this.frmbuildadd_Load);
+            this.groupPanel1.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+
+        private DevComponents.DotNetBar.ButtonX BN_Cancel;
+        private DevComponents.DotNetBar.ButtonX BN_OK;
+        private DevComponents.DotNetBar.Controls.GroupPanel groupPanel1;
+        private DevComponents.DotNetBar.LabelX labelX1;
+        public DevComponents.DotNetBar.Controls.ComboBoxEx city_name;
+        private DevComponents.DotNetBar.LabelX labelX2;
+        public DevComponents.DotNetBar.Controls.TextBoxX wb_name;
+        private DevComponents.DotNetBar.LabelX labelX3;
+        public DevComponents.DotNetBar.Controls.TextBoxX wb_note;
+    }
+}
