@@ -31,7 +31,7 @@ namespace BrasaTro
             this.table1.GridLineStyle = XPTable.Models.GridLineStyle.Solid;
             this.table1.Location = new System.Drawing.Point(0, 0);
             this.table1.Name = "table1";
-            this.table1.Size = new System.Drawing.Size(784, 326);
+            this.table1.Size = new System.Drawing.Size(960, 326);
             this.table1.TabIndex = 0;
             this.table1.Text = "table1";
             // 
@@ -44,7 +44,7 @@ namespace BrasaTro
             this.P_Bottom.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.P_Bottom.Location = new System.Drawing.Point(0, 326);
             this.P_Bottom.Name = "P_Bottom";
-            this.P_Bottom.Size = new System.Drawing.Size(784, 36);
+            this.P_Bottom.Size = new System.Drawing.Size(960, 36);
             this.P_Bottom.Style.Alignment = System.Drawing.StringAlignment.Center;
             this.P_Bottom.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
             this.P_Bottom.Style.BackColor2.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
@@ -69,7 +69,7 @@ namespace BrasaTro
             this.BN_Close.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.BN_Close.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.BN_Close.Image = BrasaTro.Properties.Resources.win_close;
-            this.BN_Close.Location = new System.Drawing.Point(700, 6);
+            this.BN_Close.Location = new System.Drawing.Point(876, 6);
             this.BN_Close.Name = "BN_Close";
             this.BN_Close.Size = new System.Drawing.Size(75, 23);
             this.BN_Close.TabIndex = 1;
@@ -80,7 +80,7 @@ namespace BrasaTro
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.BN_Close;
-            this.ClientSize = new System.Drawing.Size(784, 362);
+            this.ClientSize = new System.Drawing.Size(960, 362);
             this.Controls.Add(this.table1);
             this.Controls.Add(this.P_Bottom);
             this.MinimizeBox = false;

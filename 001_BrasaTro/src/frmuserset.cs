@@ -401,6 +401,9 @@ namespace BrasaTro
                         NewRows[i].Cells.Add(new XPTable.Models.Cell(tmpdst.Tables[0].Rows[i]["ps_guige"].ToString()));
                         NewRows[i].Cells.Add(new XPTable.Models.Cell(tmpdst.Tables[0].Rows[i]["ps_setid"].ToString()));
                         NewRows[i].Cells.Add(new XPTable.Models.Cell(tmpdst.Tables[0].Rows[i]["ps_note"].ToString()));
+                        NewRows[i].Cells.Add(new XPTable.Models.Cell(tmpdst.Tables[0].Rows[i]["ps_lastread"].ToString()));
+                        NewRows[i].Cells.Add(new XPTable.Models.Cell(tmpdst.Tables[0].Rows[i]["ps_thisread"].ToString()));
+                        NewRows[i].Cells.Add(new XPTable.Models.Cell(tmpdst.Tables[0].Rows[i]["ps_thisreadtime"].ToString()));
                     }
                     table1.BeginUpdate();
                     table1.TableModel = new TableModel(NewRows);
@@ -785,6 +788,9 @@ namespace BrasaTro
                     NewRows[i].Cells.Add(new XPTable.Models.Cell(tmpds.Tables[0].Rows[i]["ps_guige"].ToString()));
                     NewRows[i].Cells.Add(new XPTable.Models.Cell(tmpds.Tables[0].Rows[i]["ps_setid"].ToString()));
                     NewRows[i].Cells.Add(new XPTable.Models.Cell(tmpds.Tables[0].Rows[i]["ps_note"].ToString()));
+                    NewRows[i].Cells.Add(new XPTable.Models.Cell(tmpds.Tables[0].Rows[i]["ps_lastread"].ToString()));
+                    NewRows[i].Cells.Add(new XPTable.Models.Cell(tmpds.Tables[0].Rows[i]["ps_thisread"].ToString()));
+                    NewRows[i].Cells.Add(new XPTable.Models.Cell(tmpds.Tables[0].Rows[i]["ps_thisreadtime"].ToString()));
                 }
                 selectTable.BeginUpdate();
                 selectTable.TableModel = new TableModel(NewRows);

@@ -13,7 +13,7 @@ namespace BrasaTro.Tests
     /// through the forms as the program opens them. Room mt101 (100 m², 80 m² inside) in building M栋
     /// has the periodic items 物业费M (2.00 a m² a month) and 公摊费M (formula {建筑面积}*0.5) and is
     /// billed 物业费M for January 2026; 装修费M is a one-off item of 300.00.</summary>
-    public class M_ReceivablesTests
+    public class M_ReceivablesTests : IDisposable
     {
         const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
@@ -40,15 +40,26 @@ namespace BrasaTro.Tests
             if (AppStart.fsApp == null) AppStart.fsApp = new frmMain();
         }
 
-        static void Seed()
+        /// <summary>Leaves no rows of part M behind for the other parts' tests (its own city above all).</summary>
+        public void Dispose()
         {
-            Init();
+            if (AppStart.DataResp != null) Clean();
+        }
+
+        static void Clean()
+        {
             foreach (var t in new[] { "wg_feerecs", "wg_feerecs_his", "wg_feermmx", "wg_userinit" })
                 Exec("delete from " + t + " where user_id like 'mt%'");
             Exec("delete from wg_feeitem where fee_no like 'MT%'");
             Exec("delete from wg_building where wb_id='mt1'");
             Exec("delete from wg_city where city_id='mtc'");
             Exec("delete from wg_logincity where city_id='mtc'");
+        }
+
+        static void Seed()
+        {
+            Init();
+            Clean();
             Exec("insert into wg_city(city_id,city_name) values('mtc','M花园')");
             Exec("insert into wg_logincity(user_id,city_id) values('admin','mtc')");
             Exec("insert into wg_building(wb_id,city_id,wb_name) values('mt1','mtc','M栋')");

@@ -89,6 +89,8 @@ namespace BrasaTro.Tests
             }));
         }
 
+        /// <summary>收款 and 退款 through frmprefeeadd, 删除 of the receipt, then the room's list as the
+        /// welcome page's 押金(预收款) button opens it.</summary>
         [Fact]
         public void DepositIsReceivedRefundedAndDeleted()
         {
@@ -111,6 +113,14 @@ namespace BrasaTro.Tests
             TestUi.Run(() => Call(f, "BN_Delete_Click"));
             Assert.Equal(0, Read("select * from wg_feefph where fph_id='" + fph + "'").Rows.Count);
             Assert.Equal(1, Read("select * from wg_feerecs_his where user_id='ot101' and fee_classid='02'").Rows.Count);
+            f.Close();
+
+            // as the welcome page opens it for a room: the room's remaining refund row and the total row
+            AppStart.fsApp.ShowPreFeeWindow("ot101", "无权限");
+            f = AppStart.fsApp.MdiChildren.OfType<frmPREFee>().Single();
+            t = Get<XPTable.Models.Table>(f, "table2");
+            Assert.Equal(2, t.TableModel.Rows.Count);
+            Assert.Equal(-100m, (decimal)t.TableModel.Rows[0].Cells[12].Data);
             f.Close();
         }
 

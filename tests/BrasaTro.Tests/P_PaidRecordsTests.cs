@@ -199,22 +199,29 @@ namespace BrasaTro.Tests
                 TestUi.Run(() => Call(f, "BN_kpbz_Click"), d =>
                 {
                     var k = (frmFeehiskpbz)d;
-                    k.fph_fpamount.Text = "abc";
-                    k.DialogResult = DialogResult.OK;
-                    Call(k, "BN_OK_Click");
-                    kept = k.DialogResult;
-                    k.DialogResult = DialogResult.Cancel;
+                    // after this tick, so the timer can close the refusal's message box
+                    k.BeginInvoke(new Action(() =>
+                    {
+                        k.fph_fpamount.Text = "abc";
+                        k.DialogResult = DialogResult.OK;
+                        Call(k, "BN_OK_Click");
+                        kept = k.DialogResult;
+                        k.DialogResult = DialogResult.Cancel;
+                    }));
                 });
                 Assert.Equal(DialogResult.None, kept);
                 Assert.Contains("开票金额必须是数字", TestUi.LastMessage);
                 TestUi.Run(() => Call(f, "BN_fphxg_Click"), d =>
                 {
                     var x = (frmfeehisxg)d;
-                    x.t_payment.Text = "";
-                    x.DialogResult = DialogResult.OK;
-                    Call(x, "BN_OK_Click");
-                    kept = x.DialogResult;
-                    x.DialogResult = DialogResult.Cancel;
+                    x.BeginInvoke(new Action(() =>
+                    {
+                        x.t_payment.Text = "";
+                        x.DialogResult = DialogResult.OK;
+                        Call(x, "BN_OK_Click");
+                        kept = x.DialogResult;
+                        x.DialogResult = DialogResult.Cancel;
+                    }));
                 });
                 Assert.Equal(DialogResult.None, kept);
                 Assert.Contains("请选择收款方式", TestUi.LastMessage);
