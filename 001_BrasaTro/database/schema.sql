@@ -141,7 +141,7 @@ CREATE INDEX ix_sysserverlogs_corp_id_log_cid ON sysserverlogs (corp_id, log_cid
 CREATE TABLE syssms (
     sms_id VARCHAR(50) NOT NULL,  -- GUESS
     sms_degree VARCHAR(50),  -- GUESS
-    sms_note VARCHAR(200),  -- GUESS
+    sms_note VARCHAR(500),  -- frmsendsmsxg: up to 500 bytes
     sms_slogin VARCHAR(50),  -- GUESS
     sms_startdate VARCHAR(20),
     sms_stime VARCHAR(20),  -- GUESS

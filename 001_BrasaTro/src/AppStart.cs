@@ -287,19 +287,14 @@ namespace BrasaTro
         }
 
         /// <summary>
-        /// 打开帮助文件(程序目录下 help.chm)中的主题
+        /// 打开帮助窗口(frmhelp)中的主题
         /// </summary>
         public static void showhelp(string stopic)
         {
             if (is_oem) return;
-            string shelp = Application.StartupPath + "\\help.chm";
-            if (!File.Exists(shelp)) return;
-            try
+            using (frmhelp f = new frmhelp(stopic))
             {
-                Help.ShowHelp(fsApp, shelp, HelpNavigator.KeywordIndex, stopic);
-            }
-            catch
-            {
+                f.ShowDialog();
             }
         }
 

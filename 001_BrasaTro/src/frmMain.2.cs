@@ -211,6 +211,7 @@ namespace BrasaTro
         {
 
             taskcheck = new taskserver();
+            taskcheck.ontaskmsgdelegate += new taskserverMsgDelegate(taskcheck_ontaskmsgdelegate);
             taskcheck.Start();
         }
         public void start_check()

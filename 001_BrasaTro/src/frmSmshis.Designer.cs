@@ -175,6 +175,8 @@ namespace BrasaTro
             // 
             // t_time_start
             // 
+            this.t_time_start.CustomFormat = "yyyy-MM-dd";
+            this.t_time_start.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.t_time_start.Location = new System.Drawing.Point(68, 102);
             this.t_time_start.Name = "t_time_start";
             this.t_time_start.Size = new System.Drawing.Size(150, 21);
@@ -189,6 +191,8 @@ namespace BrasaTro
             // 
             // t_time_end
             // 
+            this.t_time_end.CustomFormat = "yyyy-MM-dd";
+            this.t_time_end.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.t_time_end.Location = new System.Drawing.Point(68, 132);
             this.t_time_end.Name = "t_time_end";
             this.t_time_end.Size = new System.Drawing.Size(150, 21);

@@ -528,7 +528,8 @@ namespace BrasaTro
             // 
             // t_time_start
             // 
-            this.t_time_start.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.t_time_start.CustomFormat = "yyyy-MM-dd";
+            this.t_time_start.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.t_time_start.Location = new System.Drawing.Point(436, 9);
             this.t_time_start.Name = "t_time_start";
             this.t_time_start.ShowCheckBox = true;
@@ -546,7 +547,8 @@ namespace BrasaTro
             // 
             // t_time_end
             // 
-            this.t_time_end.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.t_time_end.CustomFormat = "yyyy-MM-dd";
+            this.t_time_end.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.t_time_end.Location = new System.Drawing.Point(582, 9);
             this.t_time_end.Name = "t_time_end";
             this.t_time_end.ShowCheckBox = true;

@@ -73,6 +73,8 @@ namespace BrasaTro
             // 
             // t_cbdate
             // 
+            this.t_cbdate.CustomFormat = "yyyy-MM-dd";
+            this.t_cbdate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.t_cbdate.Location = new System.Drawing.Point(91, 19);
             this.t_cbdate.Name = "t_cbdate";
             this.t_cbdate.Size = new System.Drawing.Size(140, 21);

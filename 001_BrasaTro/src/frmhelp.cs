@@ -22,6 +22,12 @@ namespace BrasaTro
             list_topics.SelectedIndex = 0;
         }
 
+        /// <summary>打开时显示指定主题(AppStart.showhelp)</summary>
+        public frmhelp(string stopic) : this()
+        {
+            if (list_topics.Items.Contains(stopic)) list_topics.SelectedItem = stopic;
+        }
+
         private void frmhelp_Load(object sender, EventArgs e)
         {
             this.WindowState = FormWindowState.Maximized;

@@ -9,10 +9,38 @@ namespace BrasaTro
     /// </summary>
     public class frmsendmsg : frmsendsmsxg
     {
+        private DevComponents.DotNetBar.ButtonX BN_selectlogin;
+
         public frmsendmsg()
         {
             this.Text = "发送消息";
             this.FormClosing += new FormClosingEventHandler(this.frmsendmsg_FormClosing);
+            // 消息按登录账号接收(frmsendmsghis 读 rev_userid=登录账号), 接收人从登录账号中选择(frmsms_sellogin),
+            // 在修改窗口的选择按钮(选同事)位置放选择账号的按钮
+            Control bn = this.Controls.Find("BN_select", true)[0];
+            bn.Visible = false;
+            this.BN_selectlogin = new DevComponents.DotNetBar.ButtonX();
+            this.BN_selectlogin.AccessibleRole = AccessibleRole.PushButton;
+            this.BN_selectlogin.Location = bn.Location;
+            this.BN_selectlogin.Name = "BN_selectlogin";
+            this.BN_selectlogin.Size = bn.Size;
+            this.BN_selectlogin.TabIndex = bn.TabIndex;
+            this.BN_selectlogin.Text = "选择>>";
+            this.BN_selectlogin.Click += new EventHandler(this.BN_selectlogin_Click);
+            bn.Parent.Controls.Add(this.BN_selectlogin);
+        }
+
+        private void BN_selectlogin_Click(object sender, EventArgs e)
+        {
+            this.Cursor = Cursors.WaitCursor;
+            BN_selectlogin.Enabled = false;
+            frmsms_sellogin fLogin = new frmsms_sellogin();
+            fLogin.select_type = "id";
+            if (fLogin.ShowDialog() == DialogResult.OK)
+                this.rev_userid.Text = fLogin.s_resp_id;
+            this.sms_note.Focus();
+            this.Cursor = Cursors.Arrow;
+            BN_selectlogin.Enabled = true;
         }
 
         /// <summary>

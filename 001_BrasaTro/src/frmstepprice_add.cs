@@ -8,13 +8,10 @@ namespace BrasaTro
     /// </summary>
     public partial class frmstepprice_add : Form
     {
-        private bool bz_add_status = true;
-
         public frmstepprice_add(string sTitle, bool isAdd)
         {
             InitializeComponent();
             this.Text = sTitle;
-            bz_add_status = isAdd;
             step_id.Items.Clear();
             for (int i = 1; i <= 10; i++)
             {

@@ -586,12 +586,12 @@ namespace BrasaTro
                 for (int j_row = 2; j_row < sheet.Rows.Count; j_row++)
                 {
                     Application.DoEvents();
-                    string srm_id = sheet.Rows[ushort.Parse(j_row.ToString())].GetCell(0).Value.ToString();
+                    string srm_id = sheet.Rows[ushort.Parse(j_row.ToString())].GetCell(1).Value.ToString();
                     if (srm_id == "")
                     {
                         continue;
                     }
-                    string sfee_name = sheet.Rows[ushort.Parse(j_row.ToString())].GetCell(1).Value.ToString();
+                    string sfee_name = sheet.Rows[ushort.Parse(j_row.ToString())].GetCell(2).Value.ToString();
                     if (sfee_name == "")
                     {
                         continue;
@@ -600,16 +600,16 @@ namespace BrasaTro
                     try
                     {
                         // An unparsable date is not an error here: the field is simply left empty.
-                        sbegintime = DateTime.Parse(sheet.Rows[ushort.Parse(j_row.ToString())].GetCell(2).Value.ToString()).ToString("yyyy-MM-dd");
+                        sbegintime = DateTime.Parse(sheet.Rows[ushort.Parse(j_row.ToString())].GetCell(3).Value.ToString()).ToString("yyyy-MM-dd");
                     }
                     catch { }
                     string sendtime = "";
                     try 
                     {
-                        sendtime = DateTime.Parse(sheet.Rows[ushort.Parse(j_row.ToString())].GetCell(3).Value.ToString()).ToString("yyyy-MM-dd");
+                        sendtime = DateTime.Parse(sheet.Rows[ushort.Parse(j_row.ToString())].GetCell(4).Value.ToString()).ToString("yyyy-MM-dd");
                     }
                     catch { }
-                    string last_num = sheet.Rows[ushort.Parse(j_row.ToString())].GetCell(4).Value.ToString();
+                    string last_num = sheet.Rows[ushort.Parse(j_row.ToString())].GetCell(5).Value.ToString();
                     // An empty numeric cell defaults to "0.00". Non-empty text that does not parse
                     // drops the whole row.
                     if (last_num == "")
@@ -623,7 +623,7 @@ namespace BrasaTro
                             continue;
                         }
                     }
-                    string this_num = sheet.Rows[ushort.Parse(j_row.ToString())].GetCell(5).Value.ToString();
+                    string this_num = sheet.Rows[ushort.Parse(j_row.ToString())].GetCell(6).Value.ToString();
                     if (this_num == "")
                     {
                         this_num = "0.00";
@@ -635,7 +635,7 @@ namespace BrasaTro
                             continue;
                         }
                     }
-                    string fee_num = sheet.Rows[ushort.Parse(j_row.ToString())].GetCell(6).Value.ToString();
+                    string fee_num = sheet.Rows[ushort.Parse(j_row.ToString())].GetCell(7).Value.ToString();
                     if (fee_num == "")
                     {
                         fee_num = "0.00";
@@ -647,7 +647,7 @@ namespace BrasaTro
                             continue;
                         }
                     }
-                    string fee_bl = sheet.Rows[ushort.Parse(j_row.ToString())].GetCell(7).Value.ToString();
+                    string fee_bl = sheet.Rows[ushort.Parse(j_row.ToString())].GetCell(8).Value.ToString();
                     if (fee_bl == "")
                     {
                         fee_bl = "0.00";
@@ -659,7 +659,7 @@ namespace BrasaTro
                             continue;
                         }
                     }
-                    string fee_price = sheet.Rows[ushort.Parse(j_row.ToString())].GetCell(8).Value.ToString();
+                    string fee_price = sheet.Rows[ushort.Parse(j_row.ToString())].GetCell(9).Value.ToString();
                     if (fee_price == "")
                     {
                         fee_price = "0.00";
@@ -671,7 +671,7 @@ namespace BrasaTro
                             continue;
                         }
                     }
-                    string fee_total = sheet.Rows[ushort.Parse(j_row.ToString())].GetCell(9).Value.ToString();
+                    string fee_total = sheet.Rows[ushort.Parse(j_row.ToString())].GetCell(10).Value.ToString();
                     if (fee_total == "")
                     {
                         fee_total = "0.00";
@@ -683,7 +683,7 @@ namespace BrasaTro
                             continue;
                         }
                     }
-                    string fee_znj = sheet.Rows[ushort.Parse(j_row.ToString())].GetCell(10).Value.ToString();
+                    string fee_znj = sheet.Rows[ushort.Parse(j_row.ToString())].GetCell(11).Value.ToString();
                     if (fee_znj == "")
                     {
                         fee_znj = "0.00";
@@ -695,7 +695,7 @@ namespace BrasaTro
                             continue;
                         }
                     }
-                    string fee_youhui = sheet.Rows[ushort.Parse(j_row.ToString())].GetCell(11).Value.ToString();
+                    string fee_youhui = sheet.Rows[ushort.Parse(j_row.ToString())].GetCell(12).Value.ToString();
                     if (fee_youhui == "")
                     {
                         fee_youhui = "0.00";
@@ -707,7 +707,7 @@ namespace BrasaTro
                             continue;
                         }
                     }
-                    string fee_ss = sheet.Rows[ushort.Parse(j_row.ToString())].GetCell(12).Value.ToString();
+                    string fee_ss = sheet.Rows[ushort.Parse(j_row.ToString())].GetCell(13).Value.ToString();
                     if (fee_ss == "")
                     {
                         fee_ss = "0.00";
@@ -719,10 +719,10 @@ namespace BrasaTro
                             continue;
                         }
                     }
-                    string payment = sheet.Rows[ushort.Parse(j_row.ToString())].GetCell(13).Value.ToString();
-                    string snote = sheet.Rows[ushort.Parse(j_row.ToString())].GetCell(14).Value.ToString();
-                    string pay_date = sheet.Rows[ushort.Parse(j_row.ToString())].GetCell(15).Value.ToString();
-                    string pay_man = sheet.Rows[ushort.Parse(j_row.ToString())].GetCell(16).Value.ToString();
+                    string payment = sheet.Rows[ushort.Parse(j_row.ToString())].GetCell(14).Value.ToString();
+                    string snote = sheet.Rows[ushort.Parse(j_row.ToString())].GetCell(15).Value.ToString();
+                    string pay_date = sheet.Rows[ushort.Parse(j_row.ToString())].GetCell(16).Value.ToString();
+                    string pay_man = sheet.Rows[ushort.Parse(j_row.ToString())].GetCell(17).Value.ToString();
                     table1.BeginUpdate();
                     // This reader leaves the fee item number (cell 3) empty and fills only up to
                     // the cashier. The receipt and record id cells are not set.

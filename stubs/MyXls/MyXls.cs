@@ -4,6 +4,7 @@
 // named so that they don't clash with XPTable.Models (Row) or System.Drawing (Color).
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.IO;
 using NPOI.HSSF.UserModel;
 using NPOI.HSSF.Util;
@@ -109,8 +110,9 @@ namespace org.in2bits.MyXls
     {
         private readonly Cells _cells;
         internal Rows(Cells cells) { _cells = cells; }
-        /// <summary>The number of rows that hold at least one cell.</summary>
-        public int Count { get { return _cells.ByRow.Count; } }
+        /// <summary>One more than the last row's 1-based index (0 for an empty sheet): the callers read
+        /// their data rows with <c>for (i = 2; i &lt; Rows.Count; i++)</c>, so that reaches the last row.</summary>
+        public int Count { get { return _cells.ByRow.Count == 0 ? 0 : _cells.ByRow.Keys.Last() + 1; } }
         /// <summary>The row with the given 1-based index (empty when the sheet has none there).</summary>
         public SheetRow this[ushort index]
         {

@@ -44,6 +44,9 @@ namespace TOPReport
         private Hashtable _params = new Hashtable();
         private float _pageW = 210, _pageH = 297;
         private float _ml = 10, _mt = 10, _mr = 10, _mb = 10;
+        // Mono's printer graphics (Unix) place text in points where lines and the preview use
+        // hundredths of an inch: there a text's rectangle is given at 72/100 of its place.
+        private float _textScale = 1;
 
         // paging state
         private int _page, _tableIndex, _rowIndex;
@@ -126,6 +129,8 @@ namespace TOPReport
             base.OnPrintPage(e);
             Graphics g = e.Graphics;
             if (e.PageBounds.Height > 0) _pageH = e.PageBounds.Height * 0.254f;
+            _textScale = Type.GetType("Mono.Runtime") != null && Environment.OSVersion.Platform == PlatformID.Unix
+                && !PrintController.IsPreview ? 0.72f : 1f;
             _page++;
             XmlElement header = _root["pageheader"], footer = _root["reportfooter"], pageFooter = _root["pagefooter"];
             float left = _ml, y = _mt;
@@ -220,7 +225,7 @@ namespace TOPReport
             return y;
         }
 
-        private static void DrawRow(Graphics g, List<Col> cols, float x, float y, float h, Font f, Pen pen, bool border,
+        private void DrawRow(Graphics g, List<Col> cols, float x, float y, float h, Font f, Pen pen, bool border,
             Func<Col, string> text, bool head)
         {
             foreach (Col c in cols)
@@ -229,7 +234,7 @@ namespace TOPReport
                 if (border) g.DrawRectangle(pen, U(r.X), U(r.Y), U(r.Width), U(r.Height));
                 var inner = new RectangleF(r.X + 0.8f, r.Y, r.Width - 1.6f, r.Height);
                 using (var sf = Format(head ? StringAlignment.Center : c.Align))
-                    g.DrawString(text(c), f, Brushes.Black, U(inner), sf);
+                    g.DrawString(text(c), f, Brushes.Black, T(inner), sf);
                 x += c.Width;
             }
         }
@@ -246,7 +251,7 @@ namespace TOPReport
                     using (var sf = Format(Align(el.GetAttribute("align"))))
                     {
                         var r = new RectangleF(ox + Num(el, "x", 0), oy + Num(el, "y", 0), Num(el, "width", 100), Num(el, "height", 6));
-                        g.DrawString(Fill(el.InnerText), f, Brushes.Black, U(r), sf);
+                        g.DrawString(Fill(el.InnerText), f, Brushes.Black, T(r), sf);
                     }
                 }
                 else if (el.Name == "line")
@@ -268,7 +273,9 @@ namespace TOPReport
             });
         }
 
-        private static readonly string[] CjkFallback = { "SimSun", "WenQuanYi Zen Hei", "Noto Sans CJK SC", "AR PL UMing CN" };
+        // Droid Sans Fallback before WenQuanYi: the printer path embeds WenQuanYi's (.ttc) Chinese
+        // glyphs as unnamed Type 3 glyphs, so the printed text can't be searched or copied.
+        private static readonly string[] CjkFallback = { "SimSun", "Droid Sans Fallback", "WenQuanYi Zen Hei", "Noto Sans CJK SC", "AR PL UMing CN" };
 
         private static Font MakeFont(string family, float size, bool bold)
         {
@@ -288,7 +295,9 @@ namespace TOPReport
 
         private static StringFormat Format(StringAlignment a)
         {
-            return new StringFormat { Alignment = a, LineAlignment = StringAlignment.Center, Trimming = StringTrimming.Character };
+            // NoClip: Mono's printer graphics have an empty visible clip, so text laid out in a
+            // rectangle with clipping comes out on paper as nothing (the preview shows it).
+            return new StringFormat(StringFormatFlags.NoClip) { Alignment = a, LineAlignment = StringAlignment.Center, Trimming = StringTrimming.Character };
         }
 
         private static StringAlignment Align(string a)
@@ -307,7 +316,10 @@ namespace TOPReport
         // The page is drawn in the print graphics' own unit, hundredths of an inch (a page unit of
         // millimetres misplaces text under Mono's System.Drawing).
         private static float U(float mm) { return mm / 0.254f; }
-        private static RectangleF U(RectangleF r) { return new RectangleF(U(r.X), U(r.Y), U(r.Width), U(r.Height)); }
+        private RectangleF T(RectangleF r)
+        {
+            return new RectangleF(U(r.X) * _textScale, U(r.Y) * _textScale, U(r.Width) * _textScale, U(r.Height) * _textScale);
+        }
 
         private static int Hundredths(float mm)
         {

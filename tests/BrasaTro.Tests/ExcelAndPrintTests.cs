@@ -35,7 +35,8 @@ namespace BrasaTro.Tests
                 Assert.True(DataToXSL.CreateXLS("收费统计报表", cols, FeeList(), path, true));
 
                 Worksheet sheet = new XlsDocument(path).Workbook.Worksheets["Sheet1"];
-                Assert.Equal(4, sheet.Rows.Count);
+                // one more than the last row's 1-based index, as the import screens' loops take it
+                Assert.Equal(5, sheet.Rows.Count);
                 Assert.Equal("收费统计报表", sheet.Rows[1].GetCell(1).Value.ToString());
                 Assert.Equal("收费项目", sheet.Rows[2].GetCell(2).Value.ToString());
                 Assert.Equal("物业管理费", sheet.Rows[3].GetCell(2).Value.ToString());
@@ -54,7 +55,7 @@ namespace BrasaTro.Tests
             {
                 Assert.True(DataToXSL.CreateXLS(FeeList(), path));
                 Worksheet sheet = new XlsDocument(path).Workbook.Worksheets["Sheet1"];
-                Assert.Equal(3, sheet.Rows.Count);
+                Assert.Equal(4, sheet.Rows.Count);
                 Assert.Equal("user_id", sheet.Rows[1].GetCell(1).Value.ToString());
                 Assert.Equal("-", sheet.Rows[3].GetCell(2).Value.ToString());
 
@@ -64,6 +65,42 @@ namespace BrasaTro.Tests
                 Assert.Equal(size, new FileInfo(path).Length);
             }
             finally { File.Delete(path); }
+        }
+
+        [Fact]
+        public void ImportLoopFromRowTwoReadsEveryDataRow()
+        {
+            string path = TempXls();
+            try
+            {
+                // a header and three data rows, read as frmUserFromExcel, frmcblr, frmysimport... read them
+                var t = FeeList(); t.Rows.Add("1-1-103", "水费", "9.50");
+                Assert.True(DataToXSL.CreateXLS(t, path));
+                Worksheet sheet = new XlsDocument(path).Workbook.Worksheets["Sheet1"];
+                var read = new System.Collections.Generic.List<string>();
+                for (int i = 2; i < sheet.Rows.Count; i++)
+                    read.Add(sheet.Rows[ushort.Parse(i.ToString())].GetCell((ushort)1).Value.ToString());
+                Assert.Equal(new[] { "1-1-101", "1-1-102", "1-1-103" }, read);
+                Assert.Equal(0, new XlsDocument().Workbook.Worksheets.Add("Sheet1").Rows.Count);
+            }
+            finally { File.Delete(path); }
+        }
+
+        [Fact]
+        public void GetFphIdGivesTheNextReceiptNumberOfTheMonth()
+        {
+            if (AppStart.DataResp == null)
+                AppStart.DataResp = new DataOdbc("BrasaTro", "brasatro", Encryptclass.Encrypt("brasatro"));
+            DateTime now = DateTime.Now;
+            Assert.True(Dataapps.getserver_time(AppStart.DataResp, ref now));
+            string a = "", b = "";
+            long na = 0, nb = 0;
+            Assert.True(PrintReport.Get_fph_id(ref a, ref na));
+            Assert.True(PrintReport.Get_fph_id(ref b, ref nb));
+            Assert.True(na >= 1);
+            Assert.Equal(na + 1, nb);
+            Assert.Equal(now.ToString("yyyyMM") + na.ToString("000000"), a);
+            Assert.Equal(now.ToString("yyyyMM") + nb.ToString("000000"), b);
         }
 
         /// <summary>The receipt layout the program prints payments with, filled with a payment's

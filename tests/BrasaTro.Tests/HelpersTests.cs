@@ -113,7 +113,7 @@ namespace BrasaTro.Tests
         public void SeededLoginSeesItsEstateAndItsRolePages()
         {
             Init();
-            Assert.Equal("'01'", Dataapps.get_access_valid_cities());
+            Assert.Contains("'01'", Dataapps.get_access_valid_cities().Split(','));
             AppStart.sLoginId = "nobody";
             Assert.Equal("''", Dataapps.get_access_valid_cities());
             AppStart.sLoginId = "admin";

@@ -34,6 +34,11 @@ namespace BrasaTro.Tests
             typeof(XPTable.Models.Row).GetField("Selected", All).SetValue(r, true);
         }
 
+        // The MDI children of a main window that is never shown have no handles, so a tree's
+        // AfterSelect is raised by hand.
+        static void Select(Form f, TreeNode n) =>
+            f.GetType().GetMethod("treeView1_AfterSelect", All).Invoke(f, new object[] { null, new TreeViewEventArgs(n) });
+
         static void Init()
         {
             if (AppStart.DataResp == null)
@@ -55,6 +60,7 @@ namespace BrasaTro.Tests
         {
             Exec("delete from wg_feerecs where fee_no='" + fee_no + "'");
             Exec("delete from wg_stepsz where fee_no='" + fee_no + "'");
+            Exec("delete from wglx_feeno where fee_no='" + fee_no + "'");
             Exec("delete from wg_feeitem where fee_no='" + fee_no + "'");
         }
 
@@ -71,6 +77,7 @@ namespace BrasaTro.Tests
                 Pick(w.fee_sffs, "临时性");
                 Pick(w.fee_dotsize, "分");
                 Click(w, "BN_OK");
+                if (w.DialogResult == DialogResult.None) Click(w, "BN_Cancel");
             });
         }
 
@@ -80,13 +87,14 @@ namespace BrasaTro.Tests
             Init();
             DropItem("K901");
             var f = OpenMdi<frmFeeItem>("BN_FeeItem_Click");
-            TestUi.Run(() => Call(f, "tsb_Add_Click"), FeeItemDialog("K901", "清洁费K", "普通费用", "默认计费"));
+            TestUi.Run(() => Call(f, "tsb_Add_Click"), FeeItemDialog("K901", "清洁费K", "普通费用", "建筑面积计费"));
             var dt = Read("select fee_name, fee_style, fee_sffs, fee_price from wg_feeitem where fee_no='K901'");
             Assert.Equal(1, dt.Rows.Count);
-            Assert.Equal("04", dt.Rows[0]["fee_style"]);
+            Assert.Equal("02", dt.Rows[0]["fee_style"]);
             Assert.Equal(2.5m, Convert.ToDecimal(dt.Rows[0]["fee_price"]));
             Assert.Contains(Get<XPTable.Models.Table>(f, "table1").TableModel.Rows.Cast<XPTable.Models.Row>(), r => r.Cells[2].Text == "K901");
             f.Close();
+            DropItem("K901");
         }
 
         [Fact]
@@ -124,7 +132,7 @@ namespace BrasaTro.Tests
             if (Read("select * from wg_feeitem where fee_type='预收款'").Rows.Count == 0)
                 Exec("insert into wg_feeitem(fee_no, fee_name, fee_price, fee_style, fee_type, fee_sffs, fee_dotsize) values('K905', '预收款K', 0, '04', '预收款', '临时性', '分')");
             var f = OpenMdi<frmFeeItem>("BN_FeeItem_Click");
-            TestUi.Run(() => Call(f, "tsb_Add_Click"), FeeItemDialog("K904", "预收款K2", "预收款", "默认计费"));
+            TestUi.Run(() => Call(f, "tsb_Add_Click"), FeeItemDialog("K904", "预收款K2", "预收款", "建筑面积计费"));
             Assert.Equal("预收款项目已存在,系统只允许存在一个类别为预收款的收费项目!", TestUi.LastMessage);
             Assert.Equal(0, Read("select * from wg_feeitem where fee_no='K904'").Rows.Count);
             f.Close();
@@ -213,50 +221,70 @@ namespace BrasaTro.Tests
             Init();
             Exec("delete from sysPrintsomx where so_name='方案K'");
             Exec("delete from sysPrintso where so_name='方案K'");
-            TestUi.Run(() => Call(AppStart.fsApp, "BN_fpcs_Click"), Later(d =>
+            // The layouts are archived from the Report folder beside Application.StartupPath (the
+            // test host's folder here): give it a copy of the program's for the test.
+            string rep = System.IO.Path.Combine(Application.StartupPath, "Report");
+            bool made = !System.IO.Directory.Exists(rep);
+            if (made)
             {
-                if (d is frmfamc n)
+                System.IO.Directory.CreateDirectory(rep);
+                foreach (var x in System.IO.Directory.GetFiles(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Report")))
+                    System.IO.File.Copy(x, System.IO.Path.Combine(rep, System.IO.Path.GetFileName(x)));
+            }
+            try
+            {
+                TestUi.Run(() => Call(AppStart.fsApp, "BN_fpcs_Click"), Later(d =>
                 {
-                    n.t_name.Text = "方案K";
-                    Click(n, "BN_OK");
-                }
-                else if (d is frmfpset)
-                {
-                    Call(d, "BN_savemo_Click");
-                    Click(d, "BN_Cancel");
-                }
-            }));
+                    if (d is frmfamc n)
+                    {
+                        n.t_name.Text = "方案K";
+                        Click(n, "BN_OK");
+                    }
+                    else if (d is frmfpset)
+                    {
+                        try { Call(d, "BN_savemo_Click"); }
+                        finally { AppStart.HideWait(); Click(d, "BN_Cancel"); }
+                    }
+                }));
+            }
+            finally
+            {
+                if (made) System.IO.Directory.Delete(rep, true);
+            }
+            Assert.Equal("方案保存成功!", TestUi.LastMessage);
             Assert.Equal(1, Read("select * from sysPrintso where so_name='方案K'").Rows.Count);
             var files = Read("select file_name from sysPrintsomx where so_name='方案K'");
             Assert.Contains(files.Rows.Cast<DataRow>(), r => r["file_name"].ToString() == "TOPRep.xml");
+            Exec("delete from sysPrintsomx where so_name='方案K'");
+            Exec("delete from sysPrintso where so_name='方案K'");
         }
 
         [Fact]
         public void LookupValueMovedUpKeepsItsOrderAfterReload()
         {
             Init();
-            Exec("delete from sysblcs where blcs_value in ('支付宝K')");
+            Exec("delete from sysblcs where blcs_value in ('微信K')");
             var f = OpenMdi<frmsysbl>("BN_blcs_Click");
             var tree = Get<TreeView>(f, "treeView1");
             var node = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Text == "收款方式");
-            tree.SelectedNode = node;
+            Select(f, node);
             var t = Get<XPTable.Models.Table>(f, "table1");
             int before = t.TableModel.Rows.Count;
             TestUi.Run(() => Call(f, "BN_add_Click"), Later(d =>
             {
-                ((frmrandins)d).t_value.Text = "支付宝K";
+                ((frmrandins)d).t_value.Text = "微信K";
                 Click(d, "BN_OK");
             }));
             Assert.Equal(before + 1, t.TableModel.Rows.Count);
-            SelectRow(t, r => r.Cells[3].Text == "支付宝K");
+            SelectRow(t, r => r.Cells[3].Text == "微信K");
             Call(f, "BN_moveup_Click");
 
-            tree.SelectedNode = tree.Nodes[0];
-            tree.SelectedNode = node;
+            Select(f, tree.Nodes[0]);
+            Select(f, node);
             var values = t.TableModel.Rows.Cast<XPTable.Models.Row>().Select(r => r.Cells[3].Text).ToList();
-            Assert.Equal(before - 1, values.IndexOf("支付宝K"));
+            Assert.Equal(before - 1, values.IndexOf("微信K"));
             f.Close();
-            Exec("delete from sysblcs where blcs_value in ('支付宝K')");
+            Exec("delete from sysblcs where blcs_value in ('微信K')");
         }
 
         [Fact]

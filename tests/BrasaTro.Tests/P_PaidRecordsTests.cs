@@ -122,6 +122,7 @@ namespace BrasaTro.Tests
                 // read only: no edit, invoice note, audit or reprint
                 Assert.False(Get<DevComponents.DotNetBar.ButtonItem>(f, "BN_fphxg").Visible);
                 Assert.False(Get<DevComponents.DotNetBar.ButtonItem>(f, "tsb_Printfp").Visible);
+                P_QueriesTests.Export(f, "BN_Export_Click");
             }
             finally { f.Close(); }
         }
@@ -250,6 +251,7 @@ namespace BrasaTro.Tests
                 DataTable x = (DataTable)f.GetType().GetMethod("getprinttable2", All).Invoke(f, null);
                 Assert.Equal(17, x.Columns.Count);
                 Assert.Equal("150.00", x.Rows[2][15].ToString());
+                P_QueriesTests.Export(f, "BN_ExportMX_Click");
             }
             finally { f.Close(); }
         }

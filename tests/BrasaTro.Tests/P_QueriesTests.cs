@@ -35,7 +35,7 @@ namespace BrasaTro.Tests
         static string Text(XPTable.Models.Cell c) => c.Text ?? (c.Data is decimal d ? d.ToString("0.00") : c.Data?.ToString());
 
         /// <summary>Runs an export handler, answering the save dialog with a new file.</summary>
-        static string Export(Form f, string handler)
+        internal static string Export(Form f, string handler)
         {
             string path = Path.Combine(Path.GetTempPath(), "brasatro-p-" + Guid.NewGuid().ToString("N") + ".xls");
             TestUi.Messages.Clear();
@@ -79,6 +79,7 @@ namespace BrasaTro.Tests
                 Assert.Equal("150.00", Text(paid.Cells[8]));   // paid
                 Assert.Equal("80.00", Text(Row(f, 1, "pt102").Cells[5]));
                 Export(f, "BN_export_list_Click");
+                Export(f, "BN_export_mx_Click");
             }
             finally { f.Close(); }
         }
@@ -189,6 +190,7 @@ namespace BrasaTro.Tests
                         mx.Close();
                     });
                     Assert.EndsWith("余额:" + expect, total);
+                    Export(f, "BN_Export_Click");
                 }
                 finally { f.Close(); }
             }

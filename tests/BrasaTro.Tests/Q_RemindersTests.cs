@@ -47,6 +47,8 @@ namespace BrasaTro.Tests
             Exec("insert into wg_city(city_id,city_name) values('qtc','提醒小区')");
             Exec("delete from wg_logincity where user_id='qtuser'");
             Exec("insert into wg_logincity(user_id,city_id) values('qtuser','qtc')");
+            Exec("delete from sysuserrole where user_id='qtuser'");
+            Exec("insert into sysuserrole(user_id,role_id) values('qtuser','01')");
             Exec("delete from wg_building where wb_id='qt1'");
             Exec("insert into wg_building(wb_id,city_id,wb_name) values('qt1','qtc','Q栋')");
             Exec("insert into wg_userinit(user_id,user_name,city_id,build_id,user_listid,rm_srvid,tryzero,build_area,in_area,fee_ksdate,fee_jsdate) " +
@@ -136,7 +138,7 @@ namespace BrasaTro.Tests
             var t = Get<XPTable.Models.Table>(w, "t_rzdqtx");
             int idx = t.TableModel.Rows.Cast<XPTable.Models.Row>().ToList().FindIndex(r => r.Cells[1].Text == "khhtdqtx");
             typeof(XPTable.Models.Row).GetField("Selected", All).SetValue(t.TableModel.Rows[idx], true);
-            Call(w, "t_rzdqtx_DoubleClick");
+            TestUi.Run(() => Call(w, "t_rzdqtx_DoubleClick"));
             var k = AppStart.fsApp.MdiChildren.OfType<frmswtxkhht>().Single();
             k.Close();
         }

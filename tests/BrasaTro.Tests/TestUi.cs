@@ -28,7 +28,10 @@ namespace BrasaTro.Tests
                     if (f.GetType().FullName.Contains("MessageBox"))
                     {
                         Messages.Add(MessageText(f));
-                        f.DialogResult = DialogResult.Yes;
+                        // The default answer: OK for OK/OKCancel boxes (code tests "== OK"), else Yes.
+                        var bf = f.GetType().GetField("msgbox_buttons", BindingFlags.Instance | BindingFlags.NonPublic);
+                        var bt = bf == null ? MessageBoxButtons.YesNo : (MessageBoxButtons)bf.GetValue(f);
+                        f.DialogResult = bt == MessageBoxButtons.OK || bt == MessageBoxButtons.OKCancel ? DialogResult.OK : DialogResult.Yes;
                         f.Close();
                     }
                     else if (OnDialog != null)
