@@ -5,8 +5,8 @@ using System.Data.Odbc;
 namespace BrasaTro
 {
     /// <summary>
-    /// Reads and commands with ? parameters over AppStart.DataResp's connection, for the room
-    /// register screens (part J). Values bind by position.
+    /// Reads and commands with ? parameters over AppStart.DataResp's connection, for the screens
+    /// written anew. Values bind by position.
     /// </summary>
     internal static class DataParam
     {
@@ -37,6 +37,13 @@ namespace BrasaTro
                     return -1;
                 }
             }
+        }
+
+        /// <summary>The rows read; null on an error (AppStart.DataResp.sMsg).</summary>
+        public static DataTable Read(string ssql, params object[] args)
+        {
+            DataSet ds = new DataSet();
+            return Readdata(ssql, ref ds, args) < 0 ? null : ds.Tables[0];
         }
 
         /// <summary>Affected rows, as DataOdbc.Execcommand.</summary>

@@ -129,7 +129,7 @@ namespace BrasaTro
             if (t_time_end.Checked) { sSql += "and wg_feeback.back_time<=? "; args.Add(t_time_end.Value.ToString("yyyy-MM-dd") + " 23:59:59"); }
             sSql += "order by wg_feeback.back_time desc, wg_feeback.fph_id asc";
 
-            DataTable dt = ParamSql.Read(sSql, args.ToArray());
+            DataTable dt = DataParam.Read(sSql, args.ToArray());
             if (dt == null || dt.Rows.Count < 1)
             {
                 AddMsg(dt == null ? "查询失败!" + AppStart.DataResp.sMsg : "无撤销记录!");
@@ -215,7 +215,7 @@ namespace BrasaTro
             if (indexs == null || indexs.Length < 1) return;
             string sfph_id = table1.TableModel.Rows[indexs[0]].Cells[1].Text;
             string suser_id = table1.TableModel.Rows[indexs[0]].Cells[2].Text;
-            DataTable dt = ParamSql.Read("select * from wg_feerecs_back where user_id=? and fph_id=? order by fee_no asc, end_time asc", suser_id, sfph_id);
+            DataTable dt = DataParam.Read("select * from wg_feerecs_back where user_id=? and fph_id=? order by fee_no asc, end_time asc", suser_id, sfph_id);
             if (dt == null || dt.Rows.Count < 1)
             {
                 MessageBox.Show("该流水无费用明细!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -116,7 +116,7 @@ namespace BrasaTro
                 // parameter markers above, which take their values in order.
                 sqlstr += getswherestring() + " order by wg_feefph.pay_time desc, wg_feerecs_his.fph_id asc, wg_feerecs_his.fee_no";
 
-                DataTable dt = ParamRead.Table(sqlstr, args.ToArray());
+                DataTable dt = DataParam.Read(sqlstr, args.ToArray());
                 if (dt == null || dt.Rows.Count < 1)
                 {
                     ResetTable(this.table3);

@@ -155,7 +155,7 @@ namespace BrasaTro
             }
             sqlstr += "group by " + skey + ", wg_feerecs_his.fee_status order by " + skey;
 
-            DataTable dt = ParamRead.Table(sqlstr, args.ToArray());
+            DataTable dt = DataParam.Read(sqlstr, args.ToArray());
             if (dt == null || dt.Rows.Count < 1) return 0;
 
             // Income and expense of one key come as two rows; they are put side by side here.

@@ -132,7 +132,7 @@ namespace BrasaTro
 
             Repare_man.Items.Clear();
             Repare_man.Items.Add("");
-            dt_staff = ParamSql.Read("select st_id, st_name from bas_staff order by st_id");
+            dt_staff = DataParam.Read("select st_id, st_name from bas_staff order by st_id");
             if (dt_staff != null)
                 foreach (DataRow dr in dt_staff.Rows) Repare_man.Items.Add(dr["st_name"].ToString());
 
@@ -193,7 +193,7 @@ namespace BrasaTro
             BN_Modify.Enabled = false;
             BN_Delete.Enabled = false;
             BN_clmx.Enabled = false;
-            DataTable dt = ParamSql.Read("select T_Repare.*, wg_city.city_name as city_name, wg_userinit.user_name as user_name from T_Repare"
+            DataTable dt = DataParam.Read("select T_Repare.*, wg_city.city_name as city_name, wg_userinit.user_name as user_name from T_Repare"
                 + " inner join wg_city on wg_city.city_id=T_Repare.city_id left join wg_userinit on wg_userinit.user_id=T_Repare.user_id"
                 + " where T_Repare.city_id in(" + AppStart.access_valid_cities + ")" + swhere + " order by T_Repare.report_date desc", args);
             Lab_total.Text = "查询结果: 0 条";
@@ -381,7 +381,7 @@ namespace BrasaTro
             AppStart.sysShowDialogBox = false;
             if (s == "") return;
             user_id.Text = s;
-            DataTable dt = ParamSql.Read("select wg_userinit.user_name, wg_userinit.user_tel, wg_city.city_name from wg_userinit left join wg_city on wg_city.city_id=wg_userinit.city_id where wg_userinit.user_id=?", s);
+            DataTable dt = DataParam.Read("select wg_userinit.user_name, wg_userinit.user_tel, wg_city.city_name from wg_userinit left join wg_city on wg_city.city_id=wg_userinit.city_id where wg_userinit.user_id=?", s);
             if (dt == null || dt.Rows.Count < 1) return;
             if (dt.Rows[0]["city_name"].ToString() != "") city_name.Text = dt.Rows[0]["city_name"].ToString();
             if (Repare_lxr.Text == "") Repare_lxr.Text = dt.Rows[0]["user_name"].ToString();
@@ -399,7 +399,7 @@ namespace BrasaTro
 
         private void BN_Save_Click(object sender, EventArgs e)
         {
-            DataTable dtc = ParamSql.Read("select city_id from wg_city where city_name=?", city_name.Text);
+            DataTable dtc = DataParam.Read("select city_id from wg_city where city_name=?", city_name.Text);
             if (dtc == null || dtc.Rows.Count != 1)
             {
                 city_name.Focus();
@@ -446,7 +446,7 @@ namespace BrasaTro
                 bok = Dataapps.T_Repare_update(edit_id, edit_userid, Repare_status.Text, dthing, dservice, sman, gettime(ok_date), Repare_Note.Text.Trim(),
                     Repare_lxr.Text.Trim(), Repare_lxtel.Text.Trim(), Repare_back.Text, gettime(order_date), gettime(reception_date), Repare_lb.Text, kh_lb.Text,
                     Repare_issecond.Text, gettime(repget_date), Repare_doinfo.Text, kh_yijian.Text, kh_myd.Text, Repare_bz.Text)
-                    && ParamSql.Exec("update T_Repare set report_date=?, Repare_backman=?, Repare_backdate=?, Repare_depart=?, Repare_no=? where Repare_id=?",
+                    && DataParam.Execcommand("update T_Repare set report_date=?, Repare_backman=?, Repare_backdate=?, Repare_depart=?, Repare_no=? where Repare_id=?",
                         gettime(report_date), Repare_backman.Text, gettime(Repare_backdate), Repare_depart.Text, Repare_no.Text, edit_id) >= 0;
                 if (bok) Dataapps.add_worklog(edit_userid, Basicfs.GetTimeString(), "维修修改:" + edit_id);
             }
@@ -473,8 +473,8 @@ namespace BrasaTro
             string sid = table1.TableModel.Rows[idx[0]].Cells[1].Text;
             if (MessageBox.Show("确定要删除维修单 " + sid + " 及其材料明细吗?", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Cancel)
                 return;
-            ParamSql.Exec("delete from T_repare_clmx where Repare_id=?", sid);
-            if (ParamSql.Exec("delete from T_Repare where Repare_id=?", sid) != 1)
+            DataParam.Execcommand("delete from T_repare_clmx where Repare_id=?", sid);
+            if (DataParam.Execcommand("delete from T_Repare where Repare_id=?", sid) != 1)
             {
                 MessageBox.Show("删除失败!" + AppStart.DataResp.sMsg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;

@@ -116,7 +116,7 @@ namespace BrasaTro
             AppStart.ShowWait();
             string bakname = "bak_" + DateTime.Now.ToString("yyyyMMddHHmmss");
             string sroot = Path.Combine(sDisk, bakname);
-            int iret = ParamSql.Exec("BACKUP DATABASE TO ?", sroot);
+            int iret = DataParam.Execcommand("BACKUP DATABASE TO ?", sroot);
             string smsg = AppStart.DataResp.sMsg;
             bool bok = false;
             FileInfo fi = new FileInfo(sroot + ".1");
@@ -161,7 +161,7 @@ namespace BrasaTro
             this.Cursor = Cursors.WaitCursor;
             AddMsg("正在恢复,请稍候...");
             AppStart.ShowWait();
-            int iret = ParamSql.Exec("RESTORE DATABASE FROM ?", sfile);
+            int iret = DataParam.Execcommand("RESTORE DATABASE FROM ?", sfile);
             string smsg = AppStart.DataResp.sMsg;
             AppStart.HideWait();
             AddMsg("Ready");
@@ -192,7 +192,7 @@ namespace BrasaTro
             string sfile = table1.TableModel.Rows[idx[0]].Cells[2].Text;
             if (MessageBox.Show("确定要删除备份 " + sid + " 及其文件吗?", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Cancel)
                 return;
-            if (ParamSql.Exec("delete from DbBackup where File_Id=?", sid) < 1)
+            if (DataParam.Execcommand("delete from DbBackup where File_Id=?", sid) < 1)
             {
                 MessageBox.Show("删除失败!" + AppStart.DataResp.sMsg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;

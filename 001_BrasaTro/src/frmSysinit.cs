@@ -65,7 +65,7 @@ namespace BrasaTro
         {
             commonclass.ResetTable(table1, commonclass.TableRowDefaultHeight, "");
             if (t_fphuser.Text.Trim() == "") return;
-            DataTable dt = ParamSql.Read("select fph_id, pay_time, fee_total, fee_total_ss, fee_man from wg_feefph where user_id=? order by pay_time desc", t_fphuser.Text.Trim());
+            DataTable dt = DataParam.Read("select fph_id, pay_time, fee_total, fee_total_ss, fee_man from wg_feefph where user_id=? order by pay_time desc", t_fphuser.Text.Trim());
             if (dt == null)
             {
                 MessageBox.Show("查询失败!" + AppStart.DataResp.sMsg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -144,9 +144,9 @@ namespace BrasaTro
         public void ListLogins()
         {
             commonclass.ResetTable(table1, commonclass.TableRowDefaultHeight, "");
-            DataTable dt = ParamSql.Read("select sysUser.*, sysRole.Role_Name as role_name from sysUser left join sysUserRole on sysUserRole.user_id=sysUser.user_id left join sysRole on sysRole.Role_ID=sysUserRole.role_id order by sysUser.user_id");
+            DataTable dt = DataParam.Read("select sysUser.*, sysRole.Role_Name as role_name from sysUser left join sysUserRole on sysUserRole.user_id=sysUser.user_id left join sysRole on sysRole.Role_ID=sysUserRole.role_id order by sysUser.user_id");
             if (dt == null || dt.Rows.Count < 1) return;
-            DataTable dtc = ParamSql.Read("select wg_logincity.user_id, wg_city.city_name from wg_logincity, wg_city where wg_city.city_id=wg_logincity.city_id order by wg_logincity.city_id");
+            DataTable dtc = DataParam.Read("select wg_logincity.user_id, wg_city.city_name from wg_logincity, wg_city where wg_city.city_id=wg_logincity.city_id order by wg_logincity.city_id");
             Row[] rows = new Row[dt.Rows.Count];
             for (int i = 0; i < dt.Rows.Count; i++)
             {
@@ -178,7 +178,7 @@ namespace BrasaTro
 
         private static string get_roleid(string srole_name)
         {
-            DataTable dt = ParamSql.Read("select Role_ID from sysRole where Role_Name=?", srole_name);
+            DataTable dt = DataParam.Read("select Role_ID from sysRole where Role_Name=?", srole_name);
             if (dt == null || dt.Rows.Count != 1) return "";
             return dt.Rows[0]["Role_ID"].ToString();
         }
@@ -186,12 +186,12 @@ namespace BrasaTro
         //保存账号的角色与管辖小区
         private static bool save_login_links(string suser_id, string srole_id, string citys_list)
         {
-            if (ParamSql.Exec("delete from sysUserRole where user_id=?", suser_id) < 0) return false;
-            if (ParamSql.Exec("insert into sysUserRole(user_id, role_id) values(?, ?)", suser_id, srole_id) != 1) return false;
-            if (ParamSql.Exec("delete from wg_logincity where user_id=?", suser_id) < 0) return false;
+            if (DataParam.Execcommand("delete from sysUserRole where user_id=?", suser_id) < 0) return false;
+            if (DataParam.Execcommand("insert into sysUserRole(user_id, role_id) values(?, ?)", suser_id, srole_id) != 1) return false;
+            if (DataParam.Execcommand("delete from wg_logincity where user_id=?", suser_id) < 0) return false;
             if (citys_list != "")
                 foreach (string c in citys_list.Split(','))
-                    if (ParamSql.Exec("insert into wg_logincity(user_id, city_id) values(?, ?)", suser_id, c) != 1) return false;
+                    if (DataParam.Execcommand("insert into wg_logincity(user_id, city_id) values(?, ?)", suser_id, c) != 1) return false;
             return true;
         }
 
@@ -203,7 +203,7 @@ namespace BrasaTro
             while (true)
             {
                 if (f.ShowDialog() != DialogResult.OK) { AppStart.sysShowDialogBox = false; return; }
-                DataTable dt = ParamSql.Read("select user_id from sysUser where user_id=?", f.user_id.Text.Trim());
+                DataTable dt = DataParam.Read("select user_id from sysUser where user_id=?", f.user_id.Text.Trim());
                 if (dt != null && dt.Rows.Count > 0)
                 {
                     MessageBox.Show("该账号已经存在!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -214,7 +214,7 @@ namespace BrasaTro
             AppStart.sysShowDialogBox = false;
             string suser_id = f.user_id.Text.Trim();
             string srole_id = get_roleid(f.role_id.Text);
-            bool bok = srole_id != "" && ParamSql.Exec("insert into sysUser(user_id, user_name, user_password, user_status, user_officephone, user_mobilephone, user_email, user_postcode, user_addr, user_note) values(?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
+            bool bok = srole_id != "" && DataParam.Execcommand("insert into sysUser(user_id, user_name, user_password, user_status, user_officephone, user_mobilephone, user_email, user_postcode, user_addr, user_note) values(?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
                 suser_id, f.user_name.Text.Trim(), MD5Key.GetKeyPass(default_pass), f.user_status.Text == "正常" ? 1 : 0, f.user_officephone.Text, f.user_mobilephone.Text,
                 f.user_email.Text, f.user_postcode.Text, f.user_addr.Text, f.user_note.Text) == 1;
             bok = bok && save_login_links(suser_id, srole_id, f.citys_list);
@@ -262,7 +262,7 @@ namespace BrasaTro
             }
             AppStart.sysShowDialogBox = false;
             string srole_id = get_roleid(f.role_id.Text);
-            bool bok = srole_id != "" && ParamSql.Exec("update sysUser set user_name=?, user_status=?, user_officephone=?, user_mobilephone=?, user_email=?, user_postcode=?, user_addr=?, user_note=? where user_id=?",
+            bool bok = srole_id != "" && DataParam.Execcommand("update sysUser set user_name=?, user_status=?, user_officephone=?, user_mobilephone=?, user_email=?, user_postcode=?, user_addr=?, user_note=? where user_id=?",
                 f.user_name.Text.Trim(), f.user_status.Text == "正常" ? 1 : 0, f.user_officephone.Text, f.user_mobilephone.Text, f.user_email.Text,
                 f.user_postcode.Text, f.user_addr.Text, f.user_note.Text, suser_id) >= 1;
             bok = bok && save_login_links(suser_id, srole_id, f.citys_list);
@@ -292,9 +292,9 @@ namespace BrasaTro
             }
             if (MessageBox.Show("确定要删除账号 " + suser_id + " 吗?", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Cancel)
                 return;
-            ParamSql.Exec("delete from sysUserRole where user_id=?", suser_id);
-            ParamSql.Exec("delete from wg_logincity where user_id=?", suser_id);
-            if (ParamSql.Exec("delete from sysUser where user_id=?", suser_id) != 1)
+            DataParam.Execcommand("delete from sysUserRole where user_id=?", suser_id);
+            DataParam.Execcommand("delete from wg_logincity where user_id=?", suser_id);
+            if (DataParam.Execcommand("delete from sysUser where user_id=?", suser_id) != 1)
             {
                 MessageBox.Show("删除失败!" + AppStart.DataResp.sMsg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -310,7 +310,7 @@ namespace BrasaTro
             commonclass.ResetTable(table2, commonclass.TableRowDefaultHeight, "");
             commonclass.ResetTable(table3, commonclass.TableRowDefaultHeight, "");
             Lab_role.Text = "组权限:";
-            DataTable dt = ParamSql.Read("select * from sysRole order by Role_ID");
+            DataTable dt = DataParam.Read("select * from sysRole order by Role_ID");
             if (dt == null || dt.Rows.Count < 1) return;
             Row[] rows = new Row[dt.Rows.Count];
             for (int i = 0; i < dt.Rows.Count; i++)
@@ -337,7 +337,7 @@ namespace BrasaTro
         //列出组的页面权限
         public void ListPowers(string srole_id)
         {
-            DataTable dt = ParamSql.Read("select * from sysPower where Role_id=?", srole_id);
+            DataTable dt = DataParam.Read("select * from sysPower where Role_id=?", srole_id);
             Row[] rows = new Row[pages.GetLength(0)];
             for (int i = 0; i < rows.Length; i++)
             {
@@ -375,12 +375,12 @@ namespace BrasaTro
                 return;
             }
             this.Cursor = Cursors.WaitCursor;
-            bool bok = ParamSql.Exec("delete from sysPower where Role_id=?", srole_id) >= 0;
+            bool bok = DataParam.Execcommand("delete from sysPower where Role_id=?", srole_id) >= 0;
             for (int i = 0; bok && i < table3.TableModel.Rows.Count; i++)
             {
                 Row r = table3.TableModel.Rows[i];
                 if (!r.Cells[3].Checked && !r.Cells[4].Checked && !r.Cells[5].Checked && !r.Cells[6].Checked) continue;
-                bok = ParamSql.Exec("insert into sysPower(role_id, page_id, ipower, insertpower, modifypower, deletepower) values(?, ?, ?, ?, ?, ?)",
+                bok = DataParam.Execcommand("insert into sysPower(role_id, page_id, ipower, insertpower, modifypower, deletepower) values(?, ?, ?, ?, ?, ?)",
                     srole_id, r.Cells[1].Text, r.Cells[3].Checked ? 1 : 0, r.Cells[4].Checked ? 1 : 0, r.Cells[5].Checked ? 1 : 0, r.Cells[6].Checked ? 1 : 0) == 1;
             }
             this.Cursor = Cursors.Arrow;
@@ -400,7 +400,7 @@ namespace BrasaTro
             while (true)
             {
                 if (f.ShowDialog() != DialogResult.OK) { AppStart.sysShowDialogBox = false; return; }
-                DataTable dt = ParamSql.Read("select Role_ID from sysRole where Role_ID=? or Role_Name=?", f.t_Role_ID.Text.Trim(), f.t_Role_Name.Text.Trim());
+                DataTable dt = DataParam.Read("select Role_ID from sysRole where Role_ID=? or Role_Name=?", f.t_Role_ID.Text.Trim(), f.t_Role_Name.Text.Trim());
                 if (dt != null && dt.Rows.Count > 0)
                 {
                     MessageBox.Show("组编号或名称已经存在!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -409,7 +409,7 @@ namespace BrasaTro
                 break;
             }
             AppStart.sysShowDialogBox = false;
-            if (ParamSql.Exec("insert into sysRole(Role_ID, Role_Name, Role_Note) values(?, ?, ?)", f.t_Role_ID.Text.Trim(), f.t_Role_Name.Text.Trim(), f.t_Role_Note.Text) != 1)
+            if (DataParam.Execcommand("insert into sysRole(Role_ID, Role_Name, Role_Note) values(?, ?, ?)", f.t_Role_ID.Text.Trim(), f.t_Role_Name.Text.Trim(), f.t_Role_Note.Text) != 1)
             {
                 MessageBox.Show("添加失败!" + AppStart.DataResp.sMsg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -433,7 +433,7 @@ namespace BrasaTro
             while (true)
             {
                 if (f.ShowDialog() != DialogResult.OK) { AppStart.sysShowDialogBox = false; return; }
-                DataTable dt = ParamSql.Read("select Role_ID from sysRole where Role_ID<>? and Role_Name=?", srole_id, f.t_Role_Name.Text.Trim());
+                DataTable dt = DataParam.Read("select Role_ID from sysRole where Role_ID<>? and Role_Name=?", srole_id, f.t_Role_Name.Text.Trim());
                 if (dt != null && dt.Rows.Count > 0)
                 {
                     MessageBox.Show("组名称已经存在!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -442,7 +442,7 @@ namespace BrasaTro
                 break;
             }
             AppStart.sysShowDialogBox = false;
-            if (ParamSql.Exec("update sysRole set Role_Name=?, Role_Note=? where Role_ID=?", f.t_Role_Name.Text.Trim(), f.t_Role_Note.Text, srole_id) < 1)
+            if (DataParam.Execcommand("update sysRole set Role_Name=?, Role_Note=? where Role_ID=?", f.t_Role_Name.Text.Trim(), f.t_Role_Note.Text, srole_id) < 1)
             {
                 MessageBox.Show("修改失败!" + AppStart.DataResp.sMsg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -455,7 +455,7 @@ namespace BrasaTro
         {
             string srole_id = selected_roleid();
             if (srole_id == "") return;
-            DataTable dt = ParamSql.Read("select user_id from sysUserRole where role_id=?", srole_id);
+            DataTable dt = DataParam.Read("select user_id from sysUserRole where role_id=?", srole_id);
             if (dt != null && dt.Rows.Count > 0)
             {
                 MessageBox.Show("该组下还有账号,不能删除!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -463,8 +463,8 @@ namespace BrasaTro
             }
             if (MessageBox.Show("确定要删除组 " + srole_id + " 及其权限吗?", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Cancel)
                 return;
-            ParamSql.Exec("delete from sysPower where Role_id=?", srole_id);
-            if (ParamSql.Exec("delete from sysRole where Role_ID=?", srole_id) != 1)
+            DataParam.Execcommand("delete from sysPower where Role_id=?", srole_id);
+            if (DataParam.Execcommand("delete from sysRole where Role_ID=?", srole_id) != 1)
             {
                 MessageBox.Show("删除失败!" + AppStart.DataResp.sMsg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;

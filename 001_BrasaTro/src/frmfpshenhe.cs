@@ -43,7 +43,7 @@ namespace BrasaTro
         /// </summary>
         public bool loaddata(string user_id, string fph_id, string user_name)
         {
-            DataTable dt = ParamRead.Table("select * from wg_feefph where fph_id=? and user_id=?", fph_id, user_id);
+            DataTable dt = DataParam.Read("select * from wg_feefph where fph_id=? and user_id=?", fph_id, user_id);
             if (dt == null || dt.Rows.Count != 1)
             {
                 MessageBox.Show("系统错误,单据不存在!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -69,7 +69,7 @@ namespace BrasaTro
                 lab_shenhe.Text = "未审核";
             }
 
-            DataTable dtmx = ParamRead.Table("select * from wg_feerecs_his where fph_id=? order by fee_no, start_time", fph_id);
+            DataTable dtmx = DataParam.Read("select * from wg_feerecs_his where fph_id=? order by fee_no, start_time", fph_id);
             table1.BeginUpdate();
             table1.TableModel.Rows.Clear();
             if (dtmx != null)

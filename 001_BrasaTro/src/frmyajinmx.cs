@@ -41,7 +41,7 @@ namespace BrasaTro
         public void loaddata()
         {
             decimal dec_in = 0.00m, dec_out = 0.00m;
-            DataTable dt = ParamRead.Table("select * from wg_feerecs_his where fee_classid=? and user_id=? order by pay_time, fph_id", fee_lb, user_id);
+            DataTable dt = DataParam.Read("select * from wg_feerecs_his where fee_classid=? and user_id=? order by pay_time, fph_id", fee_lb, user_id);
             table1.BeginUpdate();
             table1.TableModel.Rows.Clear();
             if (dt != null)

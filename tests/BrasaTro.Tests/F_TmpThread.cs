@@ -31,7 +31,7 @@ namespace BrasaTro.Tests
             t.Start();
             var end = DateTime.Now.AddSeconds(20);
             while (t.IsAlive && DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(20); }
-            for (int i = 0; i < 50; i++) { Application.DoEvents(); Thread.Sleep(20); }
+            for (int i = 0; i < 400; i++) { Application.DoEvents(); Thread.Sleep(20); }
             o.WriteLine("alive=" + t.IsAlive + " err=" + err);
             o.WriteLine("after: " + string.Join(",", m.MdiChildren.Select(c => c.Name)) + " reg=" + m.GetType().GetField("Lab_sysRegInfo", BindingFlags.Instance|BindingFlags.NonPublic).GetValue(m).GetType().GetProperty("Text").GetValue(m.GetType().GetField("Lab_sysRegInfo", BindingFlags.Instance|BindingFlags.NonPublic).GetValue(m)));
             o.WriteLine("building enabled=" + m.GetType().GetField("BN_Building", BindingFlags.Instance|BindingFlags.NonPublic).GetValue(m).GetType().GetProperty("Enabled").GetValue(m.GetType().GetField("BN_Building", BindingFlags.Instance|BindingFlags.NonPublic).GetValue(m)));
