@@ -6,4 +6,4 @@ cd "$(dirname "$0")"
 ./start.sh --prepare
 ./services.sh resetdb
 export MONO_IOMAP=all LD_PRELOAD="$PWD/001_BrasaTro/bin/BrasaTro/Debug/net48/libmaodbcfix.so" ODBCINI="$PWD/.run/odbc.ini"
-xvfb-run -a -s "-screen 0 1280x1024x24" dotnet test tests/BrasaTro.Tests/BrasaTro.Tests.csproj --no-build
+xvfb-run -a -s "-screen 0 1280x1024x24" dotnet test tests/BrasaTro.Tests/BrasaTro.Tests.csproj --no-build --blame-hang-timeout 5m

@@ -213,7 +213,7 @@ namespace BrasaTro
             this.Controls.Add(this.bar3);
             this.Name = "frmFeeFormat";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "通知模版设置";
+            this.Text = "通知单格式";
             this.Load += new System.EventHandler(this.frmFeeFormat_Load);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmFeeFormat_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this.bar3)).EndInit();

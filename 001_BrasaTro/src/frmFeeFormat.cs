@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace BrasaTro
 {
     /// <summary>
-    /// 通知模版设置: the notice and SMS templates of T_tongzhi, edited with frmmodelxg. class_id is
+    /// 通知单格式: the notice and SMS templates of T_tongzhi, edited with frmmodelxg. class_id is
     /// the template's class, the position in frmmodelxg's class list ('0' the arrears notice
     /// print layout, '1' the arrears SMS, ...); frmcuifei_sms prints with the enabled
     /// (tz_status='1') template of class '0' and frmmodelxz lets the SMS screens pick one.

@@ -40,6 +40,14 @@ namespace BrasaTro
         /// <summary>Shows the notice and starts its close timer.</summary>
         public void Notify()
         {
+            // Called from a socket thread (ReaderSocket), the notice would belong to a thread with no
+            // message loop: its close timer never fires. Show it on the main window's thread.
+            Form main = Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null;
+            if (main != null && main != this && main.IsHandleCreated && main.InvokeRequired)
+            {
+                main.BeginInvoke(new MethodInvoker(Notify));
+                return;
+            }
             Rectangle area = Screen.PrimaryScreen.WorkingArea;
             Location = new Point(area.Right - Width - 2, area.Bottom - Height - 2);
             closeTimer.Interval = WaitTime;

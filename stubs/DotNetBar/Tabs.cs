@@ -197,6 +197,11 @@ namespace DevComponents.DotNetBar
             Rebuild();
         }
 
+        private void OnChildClosed(object sender, FormClosedEventArgs e)
+        {
+            if (mdiForm != null && mdiForm.IsHandleCreated) mdiForm.BeginInvoke(new MethodInvoker(Rebuild));
+        }
+
         private void Rebuild()
         {
             strip.Items.Clear();
@@ -206,6 +211,8 @@ namespace DevComponents.DotNetBar
             {
                 if (f.IsDisposed || !f.Visible) continue;
                 Form child = f;
+                f.FormClosed -= OnChildClosed;
+                f.FormClosed += OnChildClosed;   // a closed child's tab goes once it has left MdiChildren
                 var b = new ToolStripButton(f.Text) { Checked = f == active, DisplayStyle = ToolStripItemDisplayStyle.Text };
                 b.Click += (s, e) => child.Activate();
                 b.DoubleClick += (s, e) => OnDoubleClick(e);

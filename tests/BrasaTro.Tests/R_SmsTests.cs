@@ -17,8 +17,12 @@ namespace BrasaTro.Tests
     {
         const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
-        static void Call(object o, string name) =>
-            o.GetType().GetMethod(name, All).Invoke(o, new object[] { null, EventArgs.Empty });
+        static void Call(object o, string name)
+        {
+            Type t = o.GetType();
+            while (t.GetMethod(name, All) == null) t = t.BaseType;
+            t.GetMethod(name, All).Invoke(o, new object[] { null, EventArgs.Empty });
+        }
         static T Get<T>(object o, string name)
         {
             for (Type t = o.GetType(); t != null; t = t.BaseType)
