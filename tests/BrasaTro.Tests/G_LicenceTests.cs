@@ -32,7 +32,6 @@ namespace BrasaTro.Tests
         /// unless a test already pointed it at a copy, point it at the shipped ini the build copies here.</summary>
         static void UseShippedIni()
         {
-            if (File.Exists(Path.Combine(Application.StartupPath, AppStart.SysConfig.Replace('\\', '/')))) return;
             string ini = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BrasaTro.ini");
             string rel = new Uri(Application.StartupPath.TrimEnd('/') + "/").MakeRelativeUri(new Uri(ini)).OriginalString;
             AppStart.SysConfig = Uri.UnescapeDataString(rel);

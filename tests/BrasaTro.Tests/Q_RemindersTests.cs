@@ -60,6 +60,8 @@ namespace BrasaTro.Tests
                  "values('qtR1','QT01','物业费Q','qt101','" + Day(-27) + "','" + Day(3) + "','" + Day(3) + "',100,2,1,200,'1','0','普通费用','02','周期性')");
             Exec("insert into t_carport(carpos_id,city_id,fsjz_id,car_no,user_id,user_name_used,user_tel_used,time_start,time_end) " +
                  "values('QTC1','qtc','','粤B12345','qt101','李提醒','13800000000','" + Day(-364) + "','" + Day(1) + "')");
+            // The engine's rows of an earlier test go first, so the wait below sees this test's pass.
+            Exec("delete from SYSSERVERLOGS where CORP_ID='000001' and RM_ID='qt101'");
             if (AppStart.fsApp.swtxHandlerProc == null) AppStart.fsApp.start_swtx();
             AppStart.fsApp.addmsg_swtx("qt101");
             Wait(() => Logs("80").Rows.Count == 1 && Logs("82").Rows.Count == 1);
