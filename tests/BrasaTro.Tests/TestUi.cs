@@ -36,8 +36,10 @@ namespace BrasaTro.Tests
                     }
                     else if (OnDialog != null)
                     {
+                        // Run after this tick returns, so message boxes the handler opens are closed too.
                         seen.Add(f);
-                        OnDialog(f);
+                        Action<Form> handler = OnDialog;
+                        f.BeginInvoke(new Action(() => handler(f)));
                     }
                 }
             };
