@@ -134,6 +134,10 @@ namespace BrasaTro.Tests
         {
             Init();
             AppStart.sLoginId = "admin";
+            Exec("delete from wg_userinit where user_id='fr101'");
+            Exec("delete from wg_building where wb_id='fr1'");
+            Exec("insert into wg_building(wb_id,city_id,wb_name) values('fr1','01','F栋')");
+            Exec("insert into wg_userinit(user_id,user_name,city_id,build_id,user_listid,rm_srvid,tryzero,build_area) values('fr101','钱选房','01','fr1','fr101','1',0,90)");
             string picked = null;
             string got = null;
             TestUi.Run(() => got = AppStart.roomselshow(), d =>

@@ -115,7 +115,7 @@ namespace BrasaTro.Tests
                 Assert.Equal("230.00", Row(f, 2, "合计:").Cells[5].Text);
                 Export(f, "BN_Export_Click");
                 // another compound has none of these receipts
-                Get<ComboBoxEx>(f, "city_id").Text = "阳光花园";
+                Get<ComboBoxEx>(f, "city_id").Text = "默认小区";
                 Get<ComboBoxEx>(f, "t_hzfs").Text = "按收费项目";
                 TestUi.Run(() => Call(f, "BN_Find_Click"));
                 Assert.DoesNotContain(Rows(f).Cast<XPTable.Models.Row>(), r => r.Cells[2].Text == "物业费P");
