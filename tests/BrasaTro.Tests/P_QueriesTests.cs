@@ -18,8 +18,9 @@ namespace BrasaTro.Tests
         /// runs its query handler.</summary>
         static Form Open(string ribbon, string find)
         {
+            var before = AppStart.fsApp.MdiChildren.ToList();
             TestUi.Run(() => Call(AppStart.fsApp, ribbon));
-            Form f = AppStart.fsApp.ActiveMdiChild ?? AppStart.fsApp.MdiChildren.Last();
+            Form f = AppStart.fsApp.MdiChildren.Except(before).LastOrDefault() ?? AppStart.fsApp.ActiveMdiChild;
             ((ComboBox)f.GetType().GetField("city_id", All).GetValue(f)).Text = City;
             TestUi.Messages.Clear();
             TestUi.Run(() => Call(f, find));
