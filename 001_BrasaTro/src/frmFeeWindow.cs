@@ -1281,18 +1281,7 @@ namespace BrasaTro
                 if (AppStart.DataResp.Readdata("select * from wg_feefph where fph_id='" + sqlstr(sfphid) + "'", ref dsf) != 1) return;
                 string scontent = "尊敬的" + dsu.Tables[0].Rows[0]["user_name"].ToString() + ":您好!房间" + suserid + "本次缴费"
                     + Basicfs.getdecimal(dsf.Tables[0].Rows[0]["fee_total_ss"].ToString()).ToString("0.00") + "元已收到,收据号" + sfphid + ",谢谢!";
-                string ssign = "";
-                if (Dataapps.sys_key_read("sms_signature", ref ssign) && ssign != "" && !Basicfs.check_sms_issignature(scontent))
-                    scontent += "【" + ssign + "】";
-                SMSRec rec = new SMSRec();
-                rec.sms_distinctid = smobile;
-                rec.sms_loginid = AppStart.sLoginId;
-                rec.sms_note = scontent;
-                rec.sms_createtime = Basicfs.GetTimeString();
-                rec.user_id = suserid;
-                rec.sms_status = "0";
-                rec.sms_creator = AppStart.fsApp.taskcheck != null ? AppStart.fsApp.taskcheck.s_sms_creator : Environment.MachineName;
-                if (Dataapps.SMSRec_Add(rec))
+                if (frmcuifei_sendsms.addsms(smobile, scontent, suserid))
                 {
                     AppStart.fsApp.start_check();
                     AddMsg("收款确认短信已提交!");

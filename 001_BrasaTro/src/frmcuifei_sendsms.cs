@@ -55,7 +55,7 @@ namespace BrasaTro
             rec.sms_createtime = Basicfs.GetTimeString();
             rec.user_id = suser_id;
             rec.sms_status = "0";
-            rec.sms_creator = AppStart.fsApp.taskcheck.s_sms_creator;
+            rec.sms_creator = AppStart.fsApp.taskcheck != null ? AppStart.fsApp.taskcheck.s_sms_creator : Environment.MachineName;
             return Dataapps.SMSRec_Add(rec);
         }
 
