@@ -18,6 +18,8 @@ namespace BrasaTro.Tests
         /// runs its query handler.</summary>
         static Form Open(string ribbon, string find)
         {
+            AppStart.sysFeedatasrc = "1";   // 自动生成, as loaded at start; the fee-parameter test may have changed it
+            foreach (Form c in AppStart.fsApp.MdiChildren) if (!(c is frmWelcome)) c.Close();   // a fresh screen, built with the settings above
             var before = AppStart.fsApp.MdiChildren.ToList();
             TestUi.Run(() => Call(AppStart.fsApp, ribbon));
             Form f = AppStart.fsApp.MdiChildren.Except(before).LastOrDefault() ?? AppStart.fsApp.ActiveMdiChild;

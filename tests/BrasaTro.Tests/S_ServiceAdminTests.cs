@@ -195,6 +195,8 @@ namespace BrasaTro.Tests
             Init();
             string ini = Path.Combine(Application.StartupPath, AppStart.SysConfig);
             string saved = File.Exists(ini) ? File.ReadAllText(ini) : null;
+            string tranlate = "";
+            Dataapps.sys_key_read("sysFeeTranlate", ref tranlate);
             try
             {
                 var f = new frmSystem();
@@ -208,7 +210,7 @@ namespace BrasaTro.Tests
                 Assert.Equal("角", s);
                 Assert.Equal("角", AppStart.sysFeeTranlate);
             }
-            finally { Restore(ini, saved); AppStart.sysFeeTranlate = "分"; }
+            finally { Restore(ini, saved); Dataapps.sys_key_set("sysFeeTranlate", tranlate); AppStart.sysFeeTranlate = tranlate != "" ? tranlate : "分"; }
         }
 
         /// <summary>A backup taken through 数据库维护 restores the data it was taken from.</summary>
