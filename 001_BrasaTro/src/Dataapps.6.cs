@@ -199,7 +199,7 @@ namespace BrasaTro
                 // areas, people count and floor, and overwrites FEE_PRICE for the rest of this
                 // call.
                 rmfeeconfig.FEE_PRICE = commonclass.cal_bycalgs(rmconfig.AREA_BULID, rmconfig.AREA_TAONEI,
-                            rmfeeconfig.FEE_AREA, rmconfig.PEOPLE_NUM, Basicfs.getdecimal(rmconfig.FLOOR_ID), rmfeeconfig.FEE_CALGS);
+                            rmfeeconfig.FEE_AREA, rmconfig.PEOPLE_NUM, Basicfs.getdecimal(rmconfig.FLOOR_ID), rmfeeconfig.FEE_CALGS, rmfeeconfig.FEE_PRICE);
             }
             int fee_zqn = Basicfs.getint(rmfeeconfig.FEE_ZQ);
             // A missing, zero or negative cycle length is treated as one unit.

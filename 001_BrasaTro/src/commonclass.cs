@@ -145,19 +145,20 @@ namespace BrasaTro
             return Math.Round(fee, ndot, MidpointRounding.AwayFromZero);
         }
 
-        // The variables a fee formula (计费公式) may use, in cal_bycalgs's argument order.
-        private static readonly string[] calgsvars = { "{建筑面积}", "{套内面积}", "{计费面积}", "{人数}", "{楼层数}" };
+        // The variables a fee formula (计费公式) may use, in cal_bycalgs's argument order; {单价} is
+        // the item's own price (计费价格).
+        private static readonly string[] calgsvars = { "{建筑面积}", "{套内面积}", "{计费面积}", "{人数}", "{楼层数}", "{单价}" };
 
         /// <summary>
         /// Whether a fee formula is well formed: + - * / and brackets over numbers and the
-        /// supported variables {建筑面积} {套内面积} {计费面积} {人数} {楼层数}.
+        /// supported variables {建筑面积} {套内面积} {计费面积} {人数} {楼层数} {单价}.
         /// </summary>
         public static bool check_calgs(string calgs)
         {
             if (calgs == null || calgs.Trim() == "") return false;
             try
             {
-                calc_expr(put_calgsvars(calgs, new decimal[] { 1, 1, 1, 1, 1 }), true);
+                calc_expr(put_calgsvars(calgs, new decimal[] { 1, 1, 1, 1, 1, 1 }), true);
                 return true;
             }
             catch (FormatException)
@@ -168,13 +169,13 @@ namespace BrasaTro
 
         /// <summary>
         /// Works out a fee formula for one room, e.g. "{建筑面积}*1.5+{人数}*2" with 100 m² and
-        /// 3 people gives 156. A malformed formula gives 0.
+        /// 3 people gives 156, "{建筑面积}*{单价}" with 100 m² at 1.5 gives 150. A malformed formula gives 0.
         /// </summary>
-        public static decimal cal_bycalgs(decimal build_area, decimal in_area, decimal fee_area, decimal people_num, decimal floor_id, string calgs)
+        public static decimal cal_bycalgs(decimal build_area, decimal in_area, decimal fee_area, decimal people_num, decimal floor_id, string calgs, decimal fee_price = 0.00M)
         {
             try
             {
-                return calc_expr(put_calgsvars(calgs, new decimal[] { build_area, in_area, fee_area, people_num, floor_id }), false);
+                return calc_expr(put_calgsvars(calgs, new decimal[] { build_area, in_area, fee_area, people_num, floor_id, fee_price }), false);
             }
             catch (FormatException)
             {

@@ -712,7 +712,8 @@ namespace BrasaTro
                                                 .00M,
                                                 people_num,
                                                 get_floor_id(ds.Tables[0].Rows[i]["floor_id"].ToString()),
-                                                fee_calgs);
+                                                fee_calgs,
+                                                Basicfs.getdecimal(fee_price));
                     x_m1.fee_num = new decimal(100, 0, 0, false, 2);
                     x_m1.fee_bl = new decimal(100, 0, 0, false, 2);
                     x_m1.fee_total = x_m1.fee_price * x_m1.fee_num;

@@ -1594,7 +1594,7 @@ namespace BrasaTro
                     t_fee_num.Text = "1.00";
                     fv_num = decimal.Parse(t_fee_num.Text);
                     //写入收费公式
-                    fee_price = commonclass.cal_bycalgs(build_area, in_area, FEE_AREA, PEOPLE_NUM, get_floor_id(floor_id), s_fee_calgs);
+                    fee_price = commonclass.cal_bycalgs(build_area, in_area, FEE_AREA, PEOPLE_NUM, get_floor_id(floor_id), s_fee_calgs, feeRec.fee_price);
                     fee_total = fee_price * bl;
                     t_fee_price.Text = fee_price.ToString("0.0000");
                     fv_num = (decimal)1.00;

@@ -21,6 +21,7 @@ namespace BrasaTro
         private decimal in_area = 0.00M;
         private decimal PEOPLE_NUM = 0.00M;
         private decimal FEE_AREA = 0.00M;
+        private decimal FEE_PRICE = 0.00M;
         private String floor_id = "";
         private int fee_zq = 1;
         private String fee_zqdw = "月";
@@ -132,6 +133,7 @@ namespace BrasaTro
                             fee_zqdw = ds3.Tables[0].Rows[0]["fee_zqdw"].ToString();
                             s_fee_calgs = ds3.Tables[0].Rows[0]["fee_calgs"].ToString();
                             FEE_AREA = Basicfs.getdecimal(ds3.Tables[0].Rows[0]["FEE_AREA"].ToString());
+                            FEE_PRICE = Basicfs.getdecimal(ds3.Tables[0].Rows[0]["FEE_PRICE"].ToString());
                             if (ds3.Tables[0].Rows[0]["wfs_stepstatus"].ToString() == "1")
                             {
                                 ds_stepprice.Reset();
@@ -436,7 +438,7 @@ namespace BrasaTro
                     // Formula items get the unit price from the room's areas, headcount, floor
                     // number and the item's formula. The amount is price × ratio, with no rounding
                     // here.
-                    fee_price = commonclass.cal_bycalgs(build_area, in_area, FEE_AREA, PEOPLE_NUM, get_floor_id(floor_id), s_fee_calgs);
+                    fee_price = commonclass.cal_bycalgs(build_area, in_area, FEE_AREA, PEOPLE_NUM, get_floor_id(floor_id), s_fee_calgs, FEE_PRICE);
                     fee_total = fee_price * fee_bl;
                 }
                 t_fee_total.Text = fee_total.ToString("0.00");

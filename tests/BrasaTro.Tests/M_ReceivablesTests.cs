@@ -11,7 +11,7 @@ namespace BrasaTro.Tests
 {
     /// <summary>Part M: receivables (frmysgl and its dialogs, the import) and billing (frmkaidan),
     /// through the forms as the program opens them. Room mt101 (100 m², 80 m² inside) in building M栋
-    /// has the periodic items 物业费M (2.00 a m² a month) and 公摊费M (formula {建筑面积}*0.5) and is
+    /// has the periodic items 物业费M (2.00 a m² a month) and 公摊费M (formula {建筑面积}*{单价}, 单价 0.50) and is
     /// billed 物业费M for January 2026; 装修费M is a one-off item of 300.00.</summary>
     public class M_ReceivablesTests : IDisposable
     {
@@ -66,11 +66,11 @@ namespace BrasaTro.Tests
             Exec("insert into wg_userinit(user_id,user_name,city_id,build_id,user_listid,rm_srvid,tryzero,build_area,in_area,floor_id,people_num) " +
                  "values('mt101','张应收','mtc','mt1','mt101','1',0,100,80,'3',2)");
             Exec("insert into wg_feeitem(fee_no,fee_name,fee_price,fee_style,fee_type,fee_sffs,fee_dotsize,fee_calgs) values" +
-                 "('MT01','物业费M',2,'02','普通费用','周期性','分',''),('MT05','公摊费M',0,'05','普通费用','周期性','分','{建筑面积}*0.5')," +
+                 "('MT01','物业费M',2,'02','普通费用','周期性','分',''),('MT05','公摊费M',0.5,'05','普通费用','周期性','分','{建筑面积}*{单价}')," +
                  "('MT09','装修费M',300,'04','普通费用','临时性','分','')");
             Exec("insert into wg_feermmx(user_id,fee_no,fee_name,fee_type,fee_style,fee_sffs,fee_price,fstatus,fee_zq,fee_zqdw,fee_ksdate,fee_dotsize,fee_calgs) values" +
                  "('mt101','MT01','物业费M','普通费用','02','周期性',2,'1','1','月','2026-01-01','分','')," +
-                 "('mt101','MT05','公摊费M','普通费用','05','周期性',0,'1','1','月','2026-01-01','分','{建筑面积}*0.5')");
+                 "('mt101','MT05','公摊费M','普通费用','05','周期性',0.5,'1','1','月','2026-01-01','分','{建筑面积}*{单价}')");
             Exec("insert into wg_feerecs(fs_id,fee_no,fee_name,user_id,start_time,end_time,fee_num,fee_price,fee_bl,fee_total,rec_status,verify_status,fee_type,fee_style,fee_sffs,last_num,this_num,change_status) " +
                  "values('mtR1','MT01','物业费M','mt101','2026-01-01','2026-01-31',100,2,1,200,'1','0','普通费用','02','周期性',0,0,'0')");
         }
@@ -419,7 +419,7 @@ namespace BrasaTro.Tests
                 var t = Table(f);
                 Assert.Equal(1, t.TableModel.Rows.Count);
                 Assert.Equal("2026-01-01", t.TableModel.Rows[0].Cells[5].Text);  // the item's start: never billed
-                Assert.Equal("50.00", t.TableModel.Rows[0].Cells[10].Text);      // {建筑面积}*0.5 with 100 m²
+                Assert.Equal("50.00", t.TableModel.Rows[0].Cells[10].Text);      // {建筑面积}*{单价} with 100 m² at 0.50
             }
             finally { f.Close(); }
         }

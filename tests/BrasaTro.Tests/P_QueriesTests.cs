@@ -131,10 +131,12 @@ namespace BrasaTro.Tests
             finally { f.Close(); }
         }
 
-        [Fact(Skip = "fails in about one full run in three, after another test; passes alone: cause not yet found")]
+        [Fact]
         public void CollectionRateIsPaidOverReceivable()
         {
             Seed();
+            // the screen lists its items (and 所有项目) only when one of style 02-05 exists
+            Exec("insert into wg_feeitem(fee_no,fee_name,fee_price,fee_style,fee_type,fee_sffs,fee_zq,fee_zqdw) values('PT02','电梯费P',10,'02','普通费用','周期性','1','月')");
             var f = Open("BN_sftj_ysws_Click", "BN_Find_Click");
             try
             {
