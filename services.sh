@@ -3,7 +3,7 @@
 # MariaDB (own data folder under .run/), stubs/sqlfront (T-SQL front the ODBC DSN points at),
 # stubs/smsservice (the SMS web service stand-in; its data in .run/smsservice/),
 # stubs/webplatform (the web platform stand-in; its data in .run/webplatform/),
-# and writes .run/odbc.ini (DSN BrasaTro). Idempotent.
+# and writes .run/odbc.ini (DSN BrasaTro) and .run/odbcinst.ini. Idempotent.
 #   ./services.sh start     start what is not running (creates and loads the database when new)
 #   ./services.sh stop      stop what runs
 #   ./services.sh resetdb   drop the database and load schema.sql + seed.sql again
@@ -140,6 +140,10 @@ CHARSET=utf8mb4
 # OPTION=2: an UPDATE reports the rows it matched, as the program's servers did
 OPTION=2
 INI
+    # Mono frees statement handles it finalizes on its finalizer thread, which the driver does not
+    # keep apart from the program's own calls on the same connection (the protocol was garbled:
+    # "Unknown command", or a wait with no end); the driver manager serializes them (level 2).
+    printf '[ODBC]\nThreading=2\n' > "$RUN/odbcinst.ini"
 }
 
 stop_pid() {   # stop the process in pid file $1

@@ -142,7 +142,7 @@ namespace BrasaTro.Tests
                 });
                 Assert.Equal(new DateTime(2026, 2, 1), start);
                 DataTable r = Recs("MT01");
-                Assert.Equal(3, r.Rows.Count);
+                Assert.True(r.Rows.Count == 3, r.Rows.Count + " rows; " + string.Join(" | ", TestUi.Messages));
                 Assert.Equal("2026-02-01", r.Rows[1]["start_time"].ToString());
                 Assert.Equal("2026-03-31", r.Rows[2]["end_time"].ToString());
                 Assert.Equal(200m, Convert.ToDecimal(r.Rows[2]["fee_total"]));
