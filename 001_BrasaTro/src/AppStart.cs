@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.Odbc;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -179,7 +178,7 @@ namespace BrasaTro
 
         public static void setsyslbcs(string sblcs_key, ref ComboBox cb)
         {
-            DataTable dt = readtable("select blcs_value from sysblcs where blcs_key=? order by blcs_index", sblcs_key);
+            DataTable dt = DataParam.Read("select blcs_value from sysblcs where blcs_key=? order by blcs_index", sblcs_key);
             if (dt == null) return;
             foreach (DataRow dr in dt.Rows)
             {
@@ -203,7 +202,7 @@ namespace BrasaTro
         /// </summary>
         public static bool get_user_key(string suser_id, string skey, ref string svalue)
         {
-            DataTable dt = readtable("select key_value from sysconfig where key_id=?", suser_id + "_" + skey);
+            DataTable dt = DataParam.Read("select key_value from sysconfig where key_id=?", suser_id + "_" + skey);
             if (dt == null || dt.Rows.Count < 1) return false;
             svalue = dt.Rows[0]["key_value"].ToString();
             return true;
@@ -215,52 +214,8 @@ namespace BrasaTro
         public static void set_user_key(string suser_id, string skey, string svalue)
         {
             string skey_id = suser_id + "_" + skey;
-            if (execsql("update sysconfig set key_value=? where key_id=?", svalue ?? "", skey_id) < 1)
-                execsql("insert into sysconfig(key_id, key_value, key_note) values(?, ?, ?)", skey_id, svalue ?? "", suser_id);
-        }
-
-        private static DataTable readtable(string ssql, params string[] args)
-        {
-            try
-            {
-                lock (DataResp)
-                {
-                    if (!DataResp.CreateDataSource()) return null;
-                    using (OdbcCommand cmd = new OdbcCommand(ssql, DataResp.odbcconnection))
-                    {
-                        foreach (string a in args) cmd.Parameters.Add("?", OdbcType.VarChar).Value = a ?? "";
-                        DataTable dt = new DataTable();
-                        new OdbcDataAdapter(cmd).Fill(dt);
-                        return dt;
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                DataResp.sMsg = ex.Message;
-                return null;
-            }
-        }
-
-        private static int execsql(string ssql, params string[] args)
-        {
-            try
-            {
-                lock (DataResp)
-                {
-                    if (!DataResp.CreateDataSource()) return -100;
-                    using (OdbcCommand cmd = new OdbcCommand(ssql, DataResp.odbcconnection))
-                    {
-                        foreach (string a in args) cmd.Parameters.Add("?", OdbcType.VarChar).Value = a ?? "";
-                        return cmd.ExecuteNonQuery();
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                DataResp.sMsg = ex.Message;
-                return -1;
-            }
+            if (DataParam.Execcommand("update sysconfig set key_value=? where key_id=?", svalue ?? "", skey_id) < 1)
+                DataParam.Execcommand("insert into sysconfig(key_id, key_value, key_note) values(?, ?, ?)", skey_id, svalue ?? "", suser_id);
         }
 
         /// <summary>

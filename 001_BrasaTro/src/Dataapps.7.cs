@@ -15,28 +15,14 @@ namespace BrasaTro
 
         #region 参数化访问
         /// <summary>
-        /// Reads a query whose ? markers take values, in order, on db's connection.
+        /// Reads a query whose ? markers take values, in order (DataParam.Readdata).
         /// Returns the row count, or a negative number on failure (sErrMsg says why).
         /// </summary>
-        private static int readdata_p(DataOdbc db, string ssql, ref DataSet ds, params object[] values)
+        private static int readdata_p(string ssql, ref DataSet ds, params object[] values)
         {
-            try
-            {
-                lock (db)
-                {
-                    if (!db.CreateDataSource()) return -100;
-                    OdbcCommand cmd = new OdbcCommand(ssql, db.odbcconnection);
-                    foreach (object v in values)
-                        cmd.Parameters.AddWithValue("?", v ?? "");
-                    new OdbcDataAdapter(cmd).Fill(ds, "Readdata");
-                    return ds.Tables[0].Rows.Count;
-                }
-            }
-            catch (Exception e)
-            {
-                sErrMsg = e.Message;
-                return -1;
-            }
+            int n = DataParam.Readdata(ssql, ref ds, values);
+            if (n == -1) sErrMsg = AppStart.DataResp.sMsg;
+            return n;
         }
 
         private static DataOdbcParameter para(OdbcType otype, int size, object value)
@@ -72,7 +58,7 @@ namespace BrasaTro
         {
             DataSet ds = new DataSet();
             string slist = "";
-            int n = readdata_p(AppStart.DataResp, "select city_id from wg_logincity where user_id=? order by city_id", ref ds, AppStart.sLoginId);
+            int n = readdata_p("select city_id from wg_logincity where user_id=? order by city_id", ref ds, AppStart.sLoginId);
             for (int i = 0; i < n; i++)
             {
                 if (slist != "") slist += ",";
@@ -85,7 +71,7 @@ namespace BrasaTro
         public static string get_username(DataOdbc DataResp, string suser_id)
         {
             DataSet ds = new DataSet();
-            if (readdata_p(DataResp, "select user_name from wg_userinit where user_id=?", ref ds, suser_id) > 0)
+            if (readdata_p("select user_name from wg_userinit where user_id=?", ref ds, suser_id) > 0)
                 return ds.Tables[0].Rows[0]["user_name"].ToString();
             return "";
         }
@@ -94,7 +80,7 @@ namespace BrasaTro
         public static bool loaduserinfo(string suser_id, ref UserRec rec)
         {
             DataSet ds = new DataSet();
-            if (readdata_p(AppStart.DataResp, "select * from wg_userinit where user_id=?", ref ds, suser_id) < 1) return false;
+            if (readdata_p("select * from wg_userinit where user_id=?", ref ds, suser_id) < 1) return false;
             DataRow r = ds.Tables[0].Rows[0];
             rec.user_id = r["user_id"].ToString();
             rec.user_listid = r["user_listid"].ToString();
@@ -142,7 +128,7 @@ namespace BrasaTro
         public static bool getfsjzbuildarea(string suser_id, string sfsjz_id, ref decimal build_area)
         {
             DataSet ds = new DataSet();
-            if (readdata_p(AppStart.DataResp, "select build_area from T_carport where user_id=? and fsjz_id=?", ref ds, suser_id, sfsjz_id) < 1) return false;
+            if (readdata_p("select build_area from T_carport where user_id=? and fsjz_id=?", ref ds, suser_id, sfsjz_id) < 1) return false;
             decimal area = Basicfs.getdecimal(ds.Tables[0].Rows[0]["build_area"].ToString());
             if (area <= 0.00M) return false;
             build_area = area;
@@ -195,7 +181,7 @@ namespace BrasaTro
             rmfeeitem it = new rmfeeitem();
             it.FEE_NO = sfee_no;
             DataSet ds = new DataSet();
-            if (readdata_p(AppStart.DataResp, "select * from wg_feeitem where fee_no=?", ref ds, sfee_no) > 0)
+            if (readdata_p("select * from wg_feeitem where fee_no=?", ref ds, sfee_no) > 0)
             {
                 it.FEE_NAME = ds.Tables[0].Rows[0]["fee_name"].ToString();
                 it.FEE_DOTSIZE = ds.Tables[0].Rows[0]["fee_dotsize"].ToString();
@@ -219,7 +205,7 @@ namespace BrasaTro
             if (spaytime_end != "") { ssql += " and pay_time<=?"; vals.Add(spaytime_end + " 23:59:59"); }
             ssql += " order by end_time asc";
             DataSet ds = new DataSet();
-            int n = readdata_p(AppStart.DataResp, ssql, ref ds, vals.ToArray());
+            int n = readdata_p(ssql, ref ds, vals.ToArray());
             for (int i = 0; i < n; i++)
             {
                 DataRow r = ds.Tables[0].Rows[i];
@@ -298,7 +284,7 @@ namespace BrasaTro
             }
 
             DataSet dsroom = new DataSet();
-            if (readdata_p(AppStart.DataResp, "select * from wg_userinit where user_id=?", ref dsroom, suser_id) < 1) return;
+            if (readdata_p("select * from wg_userinit where user_id=?", ref dsroom, suser_id) < 1) return;
             roomitem rm = new roomitem();
             rm.RM_ID = dsroom.Tables[0].Rows[0]["user_id"].ToString();
             rm.AREA_BULID = Basicfs.getdecimal(dsroom.Tables[0].Rows[0]["build_area"].ToString());
@@ -313,7 +299,7 @@ namespace BrasaTro
             if (sfeedatasrc == "0") config.isauto = "0";
 
             DataSet dsitem = new DataSet();
-            int n = readdata_p(AppStart.DataResp, "select * from wg_feermmx where user_id=? and fstatus='1' order by fee_no", ref dsitem, suser_id);
+            int n = readdata_p("select * from wg_feermmx where user_id=? and fstatus='1' order by fee_no", ref dsitem, suser_id);
             for (int i = 0; i < n; i++)
             {
                 rmfeeitem it = getrmfeeitem(dsitem.Tables[0].Rows[i]);
@@ -323,7 +309,7 @@ namespace BrasaTro
             }
 
             DataSet dslsx = new DataSet();
-            n = readdata_p(AppStart.DataResp, "select distinct FEE_NO from wg_feerecs where REC_STATUS in('0', '1', '2') and user_id=? and FEE_SFFS in('临时性', '一次性')", ref dslsx, suser_id);
+            n = readdata_p("select distinct FEE_NO from wg_feerecs where REC_STATUS in('0', '1', '2') and user_id=? and FEE_SFFS in('临时性', '一次性')", ref dslsx, suser_id);
             for (int i = 0; i < n; i++)
             {
                 GET_FEEMX_LSX_YS(config, rm, dslsx.Tables[0].Rows[i][0].ToString(), "", send_time, ref dtfeelist, ref dtfeemx);
@@ -348,13 +334,13 @@ namespace BrasaTro
         public static void SET_RMFEENO_AUTO(string suser_id)
         {
             DataSet ds = new DataSet();
-            int n = readdata_p(AppStart.DataResp, "select distinct fee_no from wg_feermmx where user_id=?", ref ds, suser_id);
+            int n = readdata_p("select distinct fee_no from wg_feermmx where user_id=?", ref ds, suser_id);
             for (int i = 0; i < n; i++)
             {
                 string sfee_no = ds.Tables[0].Rows[i]["fee_no"].ToString();
                 DataSet dsh = new DataSet();
                 string send = "", sfph = "";
-                if (readdata_p(AppStart.DataResp, "select end_time, fph_id from wg_feerecs_his where user_id=? and fee_no=? order by end_time desc", ref dsh, suser_id, sfee_no) > 0)
+                if (readdata_p("select end_time, fph_id from wg_feerecs_his where user_id=? and fee_no=? order by end_time desc", ref dsh, suser_id, sfee_no) > 0)
                 {
                     send = dsh.Tables[0].Rows[0]["end_time"].ToString();
                     sfph = dsh.Tables[0].Rows[0]["fph_id"].ToString();
@@ -506,7 +492,7 @@ namespace BrasaTro
         private static bool zwlx_name_exists(string sname, string sexcept_id)
         {
             DataSet ds = new DataSet();
-            return readdata_p(AppStart.DataResp, "select zwlx_id from bas_zwlx where zwlx_name=? and zwlx_id<>?", ref ds, sname, sexcept_id) > 0;
+            return readdata_p("select zwlx_id from bas_zwlx where zwlx_name=? and zwlx_id<>?", ref ds, sname, sexcept_id) > 0;
         }
 
         /// <summary>Adds a department/position type (bas_zwlx); fills rec.zwlx_id.</summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Data;
-using System.Data.Odbc;
 using System.IO;
 using System.Windows.Forms;
 
@@ -26,29 +25,16 @@ namespace BrasaTro
                 // 另一台电脑同时取号时,条件更新失败,重读再取
                 for (int tries = 0; tries < 10; tries++)
                 {
-                    object cur;
-                    lock (AppStart.DataResp)
+                    DataTable cur = DataParam.Read("select seqindex from wg_sequence where month_id=?", month_id);
+                    if (cur == null) return false;
+                    if (cur.Rows.Count == 0)
                     {
-                        if (!AppStart.DataResp.CreateDataSource()) return false;
-                        OdbcCommand sel = new OdbcCommand("select seqindex from wg_sequence where month_id=?", AppStart.DataResp.odbcconnection);
-                        sel.Parameters.Add("@month_id", OdbcType.VarChar, 20).Value = month_id;
-                        cur = sel.ExecuteScalar();
-                    }
-                    if (cur == null)
-                    {
-                        OdbcCommand ins = new OdbcCommand("insert into wg_sequence(month_id, seqindex) values(?,?)");
-                        ins.Parameters.Add("@month_id", OdbcType.VarChar, 20).Value = month_id;
-                        ins.Parameters.Add("@seqindex", OdbcType.VarChar, 20).Value = "0";
-                        AppStart.DataResp.Execcommand(ins);
+                        DataParam.Execcommand("insert into wg_sequence(month_id, seqindex) values(?,?)", month_id, "0");
                         continue;
                     }
-                    string old = cur.ToString();
+                    string old = cur.Rows[0][0].ToString();
                     long next = (old.Trim() == "" ? 0 : long.Parse(old.Trim())) + 1;
-                    OdbcCommand upd = new OdbcCommand("update wg_sequence set seqindex=? where month_id=? and seqindex=?");
-                    upd.Parameters.Add("@seqindex", OdbcType.VarChar, 20).Value = next.ToString();
-                    upd.Parameters.Add("@month_id", OdbcType.VarChar, 20).Value = month_id;
-                    upd.Parameters.Add("@old", OdbcType.VarChar, 20).Value = old;
-                    if (AppStart.DataResp.Execcommand(upd) == 1)
+                    if (DataParam.Execcommand("update wg_sequence set seqindex=? where month_id=? and seqindex=?", next.ToString(), month_id, old) == 1)
                     {
                         seqindex = next;
                         fph_id = month_id + next.ToString("000000");
@@ -74,13 +60,13 @@ namespace BrasaTro
                 return;
             }
             DataSet ds = new DataSet();
-            if (ReadByFph("select * from wg_feefph where fph_id=?", fph_id, ds) != 1)
+            if (DataParam.Readdata("select * from wg_feefph where fph_id=?", ref ds, fph_id) != 1)
             {
                 MessageBox.Show("系统错误,单据不存在!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
             DataSet ds2 = new DataSet();
-            if (ReadByFph("select * from wg_feerecs_his where fph_id=?", fph_id, ds2) < 1)
+            if (DataParam.Readdata("select * from wg_feerecs_his where fph_id=?", ref ds2, fph_id) < 1)
             {
                 MessageBox.Show("系统错误,收费明细不存在!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
@@ -123,18 +109,9 @@ namespace BrasaTro
             param1.Add("pt_userno", user_id);
             param1.Add("pt_userid", user_id);
             param1.Add("pt_username", fph["user_name"].ToString());
-            DataSet userds = new DataSet();
             string user_address = "";
-            lock (AppStart.DataResp)
-            {
-                if (AppStart.DataResp.CreateDataSource())
-                {
-                    OdbcCommand cmd = new OdbcCommand("select user_address from wg_userinit where user_id=?", AppStart.DataResp.odbcconnection);
-                    cmd.Parameters.Add("@user_id", OdbcType.VarChar, 20).Value = user_id;
-                    object v = cmd.ExecuteScalar();
-                    if (v != null) user_address = v.ToString();
-                }
-            }
+            DataTable ua = DataParam.Read("select user_address from wg_userinit where user_id=?", user_id);
+            if (ua != null && ua.Rows.Count > 0) user_address = ua.Rows[0][0].ToString();
             param1.Add("pt_useraddress", user_address);
 
             DataTable sa = new DataTable("printTable");
@@ -174,25 +151,6 @@ namespace BrasaTro
         private static string DatePart(string s)
         {
             return s.Length > 10 ? s.Substring(0, 10) : s;
-        }
-
-        private static int ReadByFph(string sql, string fph_id, DataSet ds)
-        {
-            try
-            {
-                lock (AppStart.DataResp)
-                {
-                    if (!AppStart.DataResp.CreateDataSource()) return -100;
-                    OdbcCommand cmd = new OdbcCommand(sql, AppStart.DataResp.odbcconnection);
-                    cmd.Parameters.Add("@fph_id", OdbcType.VarChar, 50).Value = fph_id;
-                    new OdbcDataAdapter(cmd).Fill(ds, "Readdata");
-                    return ds.Tables[0].Rows.Count;
-                }
-            }
-            catch
-            {
-                return -1;
-            }
         }
     }
 }

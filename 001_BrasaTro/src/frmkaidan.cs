@@ -34,30 +34,6 @@ namespace BrasaTro
             this.WindowState = FormWindowState.Maximized;
         }
 
-        /// <summary>
-        /// Reads a query whose ? markers take the values in order, on DataResp's connection; the
-        /// row count, or a negative number on failure.
-        /// </summary>
-        private static int readdata_p(string ssql, ref DataSet ds, params object[] values)
-        {
-            try
-            {
-                lock (AppStart.DataResp)
-                {
-                    if (!AppStart.DataResp.CreateDataSource()) return -100;
-                    System.Data.Odbc.OdbcCommand cmd = new System.Data.Odbc.OdbcCommand(ssql, AppStart.DataResp.odbcconnection);
-                    foreach (object v in values)
-                        cmd.Parameters.AddWithValue("?", v ?? "");
-                    new System.Data.Odbc.OdbcDataAdapter(cmd).Fill(ds, "Readdata");
-                    return ds.Tables[0].Rows.Count;
-                }
-            }
-            catch (Exception)
-            {
-                return -1;
-            }
-        }
-
         private void AddMsg(string sMsg)
         {
             AppStart.fsApp.ShowMsg(sMsg);
@@ -129,7 +105,7 @@ namespace BrasaTro
             dsuser.Reset();
             string sid = user_id.Text.Trim().ToUpper();
             if (sid == "") return;
-            if (readdata_p("select * from wg_userinit where user_id=?", ref dsuser, sid) != 1)
+            if (DataParam.Readdata("select * from wg_userinit where user_id=?", ref dsuser, sid) != 1)
             {
                 MessageBox.Show("房间编号不存在!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
@@ -141,7 +117,7 @@ namespace BrasaTro
 
             TreeNode ndzqx = new TreeNode("周期性");
             DataSet ds = new DataSet();
-            if (readdata_p("select * from wg_feermmx where user_id=? and FEE_STYLE<>'01' and fstatus='1' order by fee_no", ref ds, suserid) > 0)
+            if (DataParam.Readdata("select * from wg_feermmx where user_id=? and FEE_STYLE<>'01' and fstatus='1' order by fee_no", ref ds, suserid) > 0)
             {
                 foreach (DataRow dr in ds.Tables[0].Rows)
                     ndzqx.Nodes.Add(dr["fee_name"].ToString());
@@ -149,7 +125,7 @@ namespace BrasaTro
             treeView1.Nodes.Add(ndzqx);
             TreeNode ndlsx = new TreeNode("临时性");
             ds = new DataSet();
-            if (readdata_p("select * from wg_feeitem where fee_sffs in('临时性', '一次性') and fee_type in('普通费用', '押金') order by fee_no", ref ds) > 0)
+            if (DataParam.Readdata("select * from wg_feeitem where fee_sffs in('临时性', '一次性') and fee_type in('普通费用', '押金') order by fee_no", ref ds) > 0)
             {
                 foreach (DataRow dr in ds.Tables[0].Rows)
                     ndlsx.Nodes.Add(dr["fee_name"].ToString());
@@ -201,7 +177,7 @@ namespace BrasaTro
             foreach (string stable in new string[] { "wg_feerecs_his", "wg_feerecs" })
             {
                 DataSet ds = new DataSet();
-                if (readdata_p("select max(end_time) from " + stable + " where user_id=? and fee_no=?", ref ds, suserid, sfee_no) == 1)
+                if (DataParam.Readdata("select max(end_time) from " + stable + " where user_id=? and fee_no=?", ref ds, suserid, sfee_no) == 1)
                 {
                     string s = ds.Tables[0].Rows[0][0].ToString();
                     if (s != "" && Basicfs.getdatetime(s) > dtmax) dtmax = Basicfs.getdatetime(s);
@@ -224,7 +200,7 @@ namespace BrasaTro
         private void kaidan_zqx(string sfee_name)
         {
             DataSet dsnx = new DataSet();
-            if (readdata_p("select * from wg_feermmx where user_id=? and fee_name=? and FEE_STYLE<>'01' and fstatus='1' order by fee_no", ref dsnx, suserid, sfee_name) < 1)
+            if (DataParam.Readdata("select * from wg_feermmx where user_id=? and fee_name=? and FEE_STYLE<>'01' and fstatus='1' order by fee_no", ref dsnx, suserid, sfee_name) < 1)
             {
                 return;
             }
@@ -331,7 +307,7 @@ namespace BrasaTro
         private void kaidan_lsx(string sfee_name)
         {
             DataSet ds = new DataSet();
-            if (readdata_p("select * from wg_feeitem where fee_name=? order by fee_no", ref ds, sfee_name) < 1)
+            if (DataParam.Readdata("select * from wg_feeitem where fee_name=? order by fee_no", ref ds, sfee_name) < 1)
             {
                 return;
             }
@@ -446,7 +422,7 @@ namespace BrasaTro
             }
             this.Cursor = Cursors.WaitCursor;
             DataSet dsfi = new DataSet();
-            readdata_p("select * from wg_feeitem", ref dsfi);
+            DataParam.Readdata("select * from wg_feeitem", ref dsfi);
             int nok = 0;
             string serr = "";
             System.Collections.Generic.List<string> rooms = new System.Collections.Generic.List<string>();
