@@ -137,8 +137,20 @@ namespace BrasaTro
         #endregion
 
         #region 应收费用
+        // Reads a room row (wg_userinit) into the roomitem the fee calculation takes.
+        internal static roomitem getroomitem(DataRow r)
+        {
+            roomitem rm = new roomitem();
+            rm.RM_ID = r["user_id"].ToString();
+            rm.AREA_BULID = Basicfs.getdecimal(r["build_area"].ToString());
+            rm.AREA_TAONEI = Basicfs.getdecimal(r["in_area"].ToString());
+            rm.FLOOR_ID = r["floor_id"].ToString();
+            rm.PEOPLE_NUM = Basicfs.getdecimal(r["people_num"].ToString());
+            return rm;
+        }
+
         // Reads a room's fee-item setting row (wg_feermmx) into an rmfeeitem.
-        private static rmfeeitem getrmfeeitem(DataRow r)
+        internal static rmfeeitem getrmfeeitem(DataRow r)
         {
             rmfeeitem it = new rmfeeitem();
             it.FEE_NO = r["FEE_NO"].ToString();
@@ -161,14 +173,6 @@ namespace BrasaTro
             it.FEE_AREA = Basicfs.getdecimal(r["FEE_AREA"].ToString());
             it.FEE_DOTSIZE = r["FEE_DOTSIZE"].ToString();
             return it;
-        }
-
-        // "元" 0 decimals, "角" 1, "分" or anything else 2.
-        private static int getdotsize(string sdotsize)
-        {
-            if (sdotsize == "元") return 0;
-            if (sdotsize == "角") return 1;
-            return 2;
         }
 
         /// <summary>
@@ -285,12 +289,7 @@ namespace BrasaTro
 
             DataSet dsroom = new DataSet();
             if (readdata_p("select * from wg_userinit where user_id=?", ref dsroom, suser_id) < 1) return;
-            roomitem rm = new roomitem();
-            rm.RM_ID = dsroom.Tables[0].Rows[0]["user_id"].ToString();
-            rm.AREA_BULID = Basicfs.getdecimal(dsroom.Tables[0].Rows[0]["build_area"].ToString());
-            rm.AREA_TAONEI = Basicfs.getdecimal(dsroom.Tables[0].Rows[0]["in_area"].ToString());
-            rm.FLOOR_ID = dsroom.Tables[0].Rows[0]["floor_id"].ToString();
-            rm.PEOPLE_NUM = Basicfs.getdecimal(dsroom.Tables[0].Rows[0]["people_num"].ToString());
+            roomitem rm = getroomitem(dsroom.Tables[0].Rows[0]);
 
             string sfeeshsfee = "0";
             sys_key_read("sysFeeshsfee", ref sfeeshsfee);
@@ -304,7 +303,7 @@ namespace BrasaTro
             {
                 rmfeeitem it = getrmfeeitem(dsitem.Tables[0].Rows[i]);
                 if (it.FEE_SFFS == "临时性" || it.FEE_SFFS == "一次性") continue;
-                config.CORP_FEEDOTSIZE = getdotsize(it.FEE_DOTSIZE);
+                config.CORP_FEEDOTSIZE = commonclass.getdotsize(it.FEE_DOTSIZE);
                 GET_FEEMX_ZQX_YS(config, rm, it, "", send_time, ref dtfeelist, ref dtfeemx);
             }
 
@@ -517,18 +516,14 @@ namespace BrasaTro
             return exec_code("delete from bas_zwlx where zwlx_id=?", vpara(rec.zwlx_id));
         }
 
-        private static DataOdbcParameter[] staff_paras(rec_staff r, bool idlast)
+        // The columns of bas_staff in the order of staff_add's insert and staff_modify's update: st_id last.
+        private static DataOdbcParameter[] staff_paras(rec_staff r)
         {
-            DataOdbcParameter[] p = {
+            return new DataOdbcParameter[] {
                 vpara(r.st_name), vpara(r.st_sex), vpara(r.zwlx_id), vpara(r.st_startworktime), vpara(r.st_workendtime),
                 vpara(r.st_basfee), vpara(r.st_identitycard), vpara(r.st_birthday), vpara(r.st_tel), vpara(r.st_addrhome),
                 vpara(r.st_addrnow), vpara(r.st_note), vpara(r.st_kqpass), vpara(r.st_workid), vpara(r.st_status),
                 vpara(r.st_mobile), vpara(r.st_qq), vpara(r.st_email), vpara(r.st_xs), vpara(r.st_id) };
-            if (idlast) return p;
-            DataOdbcParameter[] q = new DataOdbcParameter[p.Length];
-            q[0] = p[p.Length - 1];
-            Array.Copy(p, 0, q, 1, p.Length - 1);
-            return q;
         }
 
         /// <summary>Adds a staff member (bas_staff); fills rec.st_id.</summary>
@@ -537,8 +532,8 @@ namespace BrasaTro
             string seq = "";
             if (!getsequence_short("bas_staff", ref seq)) { sErrMsg = AppStart.SysdbErrMsg; return -1; }
             rec.st_id = seq;
-            int ret = exec_code("insert into bas_staff(st_id, st_name, st_sex, zwlx_id, st_startworktime, st_workendtime, st_basfee, st_identitycard, st_birthday, st_tel, st_addrhome, st_addrnow, st_note, st_kqpass, st_workid, st_status, st_mobile, st_qq, st_email, st_xs) values(?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
-                staff_paras(rec, false));
+            int ret = exec_code("insert into bas_staff(st_name, st_sex, zwlx_id, st_startworktime, st_workendtime, st_basfee, st_identitycard, st_birthday, st_tel, st_addrhome, st_addrnow, st_note, st_kqpass, st_workid, st_status, st_mobile, st_qq, st_email, st_xs, st_id) values(?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
+                staff_paras(rec));
             if (ret != 1) rec.st_id = "";
             return ret;
         }
@@ -546,7 +541,7 @@ namespace BrasaTro
         public static int staff_modify(rec_staff rec)
         {
             return exec_code("update bas_staff set st_name=?, st_sex=?, zwlx_id=?, st_startworktime=?, st_workendtime=?, st_basfee=?, st_identitycard=?, st_birthday=?, st_tel=?, st_addrhome=?, st_addrnow=?, st_note=?, st_kqpass=?, st_workid=?, st_status=?, st_mobile=?, st_qq=?, st_email=?, st_xs=? where st_id=?",
-                staff_paras(rec, true));
+                staff_paras(rec));
         }
 
         public static int staff_del(rec_staff rec)

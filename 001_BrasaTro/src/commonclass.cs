@@ -139,10 +139,15 @@ namespace BrasaTro
         /// </summary>
         public static decimal getFeeTranlate(string sdotsize, decimal fee)
         {
-            int ndot = 2;
-            if (sdotsize == "元") ndot = 0;
-            else if (sdotsize == "角") ndot = 1;
-            return Math.Round(fee, ndot, MidpointRounding.AwayFromZero);
+            return Math.Round(fee, getdotsize(sdotsize), MidpointRounding.AwayFromZero);
+        }
+
+        // Decimals of a fee's unit: "元" 0, "角" 1, "分" or anything else 2.
+        public static int getdotsize(string sdotsize)
+        {
+            if (sdotsize == "元") return 0;
+            if (sdotsize == "角") return 1;
+            return 2;
         }
 
         // The variables a fee formula (计费公式) may use, in cal_bycalgs's argument order; {单价} is

@@ -215,7 +215,6 @@ namespace BrasaTro
             this.table1.TabIndex = 0;
             this.table1.EndSort += new XPTable.Events.ColumnEventHandler(this.table1_EndSort);
             this.table1.SelectionChanged += new XPTable.Events.SelectionEventHandler(this.table1_SelectionChanged);
-            this.table1.DoubleClick += new System.EventHandler(this.table1_DoubleClick);
 
             // 
             // frmCarport

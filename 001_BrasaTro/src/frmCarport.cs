@@ -354,9 +354,5 @@ namespace BrasaTro
         {
             commonclass.BuildRowIndex(table1);
         }
-
-        private void table1_DoubleClick(object sender, EventArgs e)
-        {
-        }
     }
 }

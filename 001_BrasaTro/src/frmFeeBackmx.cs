@@ -37,10 +37,8 @@ namespace BrasaTro
                 commonclass.getTextcolumn("实收金额", 70, 2, false, true, true),
                 commonclass.getTextcolumn("备注", 100, 0, false, true, true) });
             table1.HeaderRenderer = new XPTable.Renderers.GradientHeaderRenderer();
-            table1.TableModel = new TableModel();
-            table1.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
+            commonclass.ResetTable(table1, commonclass.TableRowDefaultHeight, "");
             table1.FullRowSelect = true;
-            table1.NoItemsText = "";
             table1.EndUpdate();
         }
 

@@ -418,12 +418,7 @@ namespace BrasaTro
             t_fee_lastzero.Text = Basicfs.getdecimal(ru["tryzero"].ToString()).ToString("0.00");
             lab_ysamount.Text = Dataapps.getprefee(sDefaultUserId).ToString("0.00");
 
-            roomitem rm = new roomitem();
-            rm.RM_ID = sDefaultUserId;
-            rm.AREA_BULID = Basicfs.getdecimal(ru["build_area"].ToString());
-            rm.AREA_TAONEI = Basicfs.getdecimal(ru["in_area"].ToString());
-            rm.FLOOR_ID = ru["floor_id"].ToString();
-            rm.PEOPLE_NUM = Basicfs.getdecimal(ru["people_num"].ToString());
+            roomitem rm = Dataapps.getroomitem(ru);
             loadfeemx(rm);
             listfeemx();
 
@@ -460,8 +455,8 @@ namespace BrasaTro
             int nrec = AppStart.DataResp.Readdata("select * from wg_feermmx where user_id='" + sqlstr(rm.RM_ID) + "' and fstatus='1' and FEE_NO in(" + feeclause + ") order by fee_no", ref ds);
             for (int i = 0; i < nrec; i++)
             {
-                rmfeeitem rfm = getrmfeeitem(ds.Tables[0].Rows[i]);
-                config.CORP_FEEDOTSIZE = rfm.FEE_DOTSIZE == "元" ? 0 : (rfm.FEE_DOTSIZE == "角" ? 1 : 2);
+                rmfeeitem rfm = Dataapps.getrmfeeitem(ds.Tables[0].Rows[i]);
+                config.CORP_FEEDOTSIZE = commonclass.getdotsize(rfm.FEE_DOTSIZE);
                 Dataapps.GET_FEEMX_ZQX_YS(config, rm, rfm, "", send, ref feedtlist, ref feedtmx);
             }
             // 一次性及临时性费用
@@ -475,31 +470,6 @@ namespace BrasaTro
                     Dataapps.GET_FEEMX_LSX_YS(config, rm, dscond.Tables[0].Rows[i][0].ToString(), "", send, ref feedtlist, ref feedtmx);
                 }
             }
-        }
-
-        private rmfeeitem getrmfeeitem(DataRow dr)
-        {
-            rmfeeitem rfm = new rmfeeitem();
-            rfm.FEE_NO = dr["FEE_NO"].ToString();
-            rfm.FEE_NAME = dr["FEE_NAME"].ToString();
-            rfm.FEE_TYPE = dr["FEE_TYPE"].ToString();
-            rfm.FEE_STYLE = dr["FEE_STYLE"].ToString();
-            rfm.FEE_SFFS = dr["FEE_SFFS"].ToString();
-            rfm.FEE_PRICE = Basicfs.getdecimal(dr["FEE_PRICE"].ToString());
-            rfm.FEE_STATUS = dr["fstatus"].ToString();
-            rfm.FEE_CALGS = dr["FEE_CALGS"].ToString();
-            rfm.FEE_ZQ = dr["FEE_ZQ"].ToString();
-            rfm.FEE_ZQDW = dr["FEE_ZQDW"].ToString();
-            rfm.FEE_KSDATE = dr["FEE_KSDATE"].ToString();
-            rfm.FEE_JSDATE = dr["FEE_JSDATE"].ToString();
-            rfm.FEE_LASTSFDATE = dr["FEE_LASTSFDATE"].ToString();
-            rfm.FEE_SFZQ = dr["FEE_SFZQ"].ToString();
-            rfm.FEE_LASTSFFPHID = dr["FEE_LASTSFFPHID"].ToString();
-            rfm.FEE_NOTE = dr["feermmx_note"].ToString();
-            rfm.FEE_ZNJBL = Basicfs.getdecimal(dr["FEE_ZNJBL"].ToString());
-            rfm.FEE_AREA = Basicfs.getdecimal(dr["FEE_AREA"].ToString());
-            rfm.FEE_DOTSIZE = dr["FEE_DOTSIZE"].ToString();
-            return rfm;
         }
 
         // 应收显示模式 0:明细(每期一行) 1:汇总(每项一行)
@@ -1092,13 +1062,8 @@ namespace BrasaTro
             if (AppStart.DataResp.Readdata("select * from wg_userinit where user_id='" + sqlstr(sDefaultUserId) + "'", ref dsu) != 1) return 0;
             DataSet ds = new DataSet();
             if (AppStart.DataResp.Readdata("select * from wg_feermmx where user_id='" + sqlstr(sDefaultUserId) + "' and fee_no='" + sqlstr(mxconfig.query_FEE_NO) + "' and FEE_STYLE<>'01' and fstatus='1'", ref ds) != 1) return 0;
-            roomitem rm = new roomitem();
-            rm.RM_ID = sDefaultUserId;
-            rm.AREA_BULID = Basicfs.getdecimal(dsu.Tables[0].Rows[0]["build_area"].ToString());
-            rm.AREA_TAONEI = Basicfs.getdecimal(dsu.Tables[0].Rows[0]["in_area"].ToString());
-            rm.FLOOR_ID = dsu.Tables[0].Rows[0]["floor_id"].ToString();
-            rm.PEOPLE_NUM = Basicfs.getdecimal(dsu.Tables[0].Rows[0]["people_num"].ToString());
-            rmfeeitem rfm = getrmfeeitem(ds.Tables[0].Rows[0]);
+            roomitem rm = Dataapps.getroomitem(dsu.Tables[0].Rows[0]);
+            rmfeeitem rfm = Dataapps.getrmfeeitem(ds.Tables[0].Rows[0]);
             rfm.FEE_KSDATE = mxconfig.query_START_TIME;
             int nmonths = Basicfs.getint(mxconfig.query_FEE_MONTHS);
             if (nmonths < 1) nmonths = 1;
@@ -1118,7 +1083,7 @@ namespace BrasaTro
             string sReadval = "0";
             Dataapps.sys_key_read("sysFeeshsfee", ref sReadval);
             config.sysFeeshsfee = sReadval;
-            config.CORP_FEEDOTSIZE = rfm.FEE_DOTSIZE == "元" ? 0 : (rfm.FEE_DOTSIZE == "角" ? 1 : 2);
+            config.CORP_FEEDOTSIZE = commonclass.getdotsize(rfm.FEE_DOTSIZE);
             Dataapps.GET_FEEMX_ZQX_YS(config, rm, rfm, mxconfig.query_START_TIME, dend.ToString("yyyy-MM-dd"), ref dtlist, ref dtmx);
             int nadd = 0;
             DataTable dt = frmfeewindow_ysmxviewmode == "1" ? dtlist : dtmx;

@@ -288,8 +288,8 @@ namespace BrasaTro
         private static void settime(DateTimePicker dp, string s)
         {
             DateTime d;
-            dp.Checked = s != "" && DateTime.TryParse(s, out d);
-            if (dp.Checked) dp.Value = DateTime.Parse(s);
+            dp.Checked = DateTime.TryParse(s, out d);
+            if (dp.Checked) dp.Value = d;
         }
 
         private static string gettime(DateTimePicker dp)
@@ -455,9 +455,7 @@ namespace BrasaTro
                 MessageBox.Show("保存失败!" + Dataapps.sErrMsg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            string sid_saved = edit_id;
-            customTabControl1.SelectedIndex = 0;
-            ListRepairinfo_bylistid(sid_saved);
+            ListRepairinfo_bylistid(edit_id);
         }
 
         private void BN_Return_Click(object sender, EventArgs e)
@@ -471,7 +469,7 @@ namespace BrasaTro
             int[] idx = table1.SelectedIndicies;
             if (idx == null || idx.Length < 1) return;
             string sid = table1.TableModel.Rows[idx[0]].Cells[1].Text;
-            if (MessageBox.Show("确定要删除维修单 " + sid + " 及其材料明细吗?", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Cancel)
+            if (!commonclass.Ask_ConfirmDel("确定要删除维修单 " + sid + " 及其材料明细吗?"))
                 return;
             DataParam.Execcommand("delete from T_repare_clmx where Repare_id=?", sid);
             if (DataParam.Execcommand("delete from T_Repare where Repare_id=?", sid) != 1)

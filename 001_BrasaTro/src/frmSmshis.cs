@@ -8,7 +8,7 @@ using XPTable.Renderers;
 namespace BrasaTro
 {
     /// <summary>
-    /// 短信记录: 发送队列和已发送的短信(wg_smshis), 按手机号码、内容、状态、操作员和创建时间查询, 导出, 删除
+    /// 短信记录: 发送队列和已发送的短信(wg_smshis), 按手机号码、内容、状态和创建时间查询, 导出, 删除
     /// </summary>
     public partial class frmSmshis : DevComponents.DotNetBar.Office2007Form
     {

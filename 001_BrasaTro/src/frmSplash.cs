@@ -1,4 +1,3 @@
-using System.IO;
 using System.Windows.Forms;
 
 namespace BrasaTro
@@ -11,12 +10,8 @@ namespace BrasaTro
         public frmSplash()
         {
             InitializeComponent();
-            if (File.Exists(Application.StartupPath + "\\" + AppStart.SysConfig))
-            {
-                Ini ini = new Ini(Application.StartupPath + "\\" + AppStart.SysConfig);
-                string stitle = ini.IniReadValue("system", "systemtitle");
-                if (stitle != "") lab_title.Text = stitle;
-            }
+            string stitle = AppStart.loadini("system", "systemtitle");
+            if (stitle != "") lab_title.Text = stitle;
         }
     }
 }

@@ -190,7 +190,7 @@ namespace BrasaTro
             if (idx == null || idx.Length < 1) return;
             string sid = table1.TableModel.Rows[idx[0]].Cells[1].Text;
             string sfile = table1.TableModel.Rows[idx[0]].Cells[2].Text;
-            if (MessageBox.Show("确定要删除备份 " + sid + " 及其文件吗?", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Cancel)
+            if (!commonclass.Ask_ConfirmDel("确定要删除备份 " + sid + " 及其文件吗?"))
                 return;
             if (DataParam.Execcommand("delete from DbBackup where File_Id=?", sid) < 1)
             {

@@ -290,7 +290,7 @@ namespace BrasaTro
                 MessageBox.Show("不能删除当前登录的账号!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            if (MessageBox.Show("确定要删除账号 " + suser_id + " 吗?", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Cancel)
+            if (!commonclass.Ask_ConfirmDel("确定要删除账号 " + suser_id + " 吗?"))
                 return;
             DataParam.Execcommand("delete from sysUserRole where user_id=?", suser_id);
             DataParam.Execcommand("delete from wg_logincity where user_id=?", suser_id);
@@ -461,7 +461,7 @@ namespace BrasaTro
                 MessageBox.Show("该组下还有账号,不能删除!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            if (MessageBox.Show("确定要删除组 " + srole_id + " 及其权限吗?", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Cancel)
+            if (!commonclass.Ask_ConfirmDel("确定要删除组 " + srole_id + " 及其权限吗?"))
                 return;
             DataParam.Execcommand("delete from sysPower where Role_id=?", srole_id);
             if (DataParam.Execcommand("delete from sysRole where Role_ID=?", srole_id) != 1)

@@ -19,7 +19,9 @@ namespace BrasaTro
         private object[] s_where_args = new object[0];
 
         //房间列表的列
-        private const int C_USERID = 2, C_NAME = 4, C_CITY = 5, C_BUILD = 6, C_CITYID = 23, C_BUILDID = 24;
+        private const int C_USERID = 2, C_NAME = 4, C_CITY = 5;
+        //一个房间及其小区、楼宇名称
+        private const string S_ROOMSQL = "select wg_userinit.*, wg_city.city_name as city_name, wg_building.wb_name as wb_name from wg_userinit left join wg_city on wg_userinit.city_id=wg_city.city_id left join wg_building on wg_userinit.build_id=wg_building.wb_id where wg_userinit.user_id=?";
 
         public frmUser()
         {
@@ -496,7 +498,7 @@ namespace BrasaTro
             if (sel.Length != 1) return;
             string suser_id = table1.TableModel.Rows[sel[0]].Cells[C_USERID].Text;
             DataSet ds = new DataSet();
-            if (DataParam.Readdata("select wg_userinit.*, wg_city.city_name as city_name, wg_building.wb_name as wb_name from wg_userinit left join wg_city on wg_userinit.city_id=wg_city.city_id left join wg_building on wg_userinit.build_id=wg_building.wb_id where wg_userinit.user_id=?", ref ds, suser_id) != 1)
+            if (DataParam.Readdata(S_ROOMSQL, ref ds, suser_id) != 1)
             {
                 MessageBox.Show("房间<" + suser_id + ">不存在,请重新查询!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -562,7 +564,7 @@ namespace BrasaTro
             }
             Dataapps.add_worklog(suser_id, "修改房间客户资料");
             DataSet ds2 = new DataSet();
-            if (DataParam.Readdata("select wg_userinit.*, wg_city.city_name as city_name, wg_building.wb_name as wb_name from wg_userinit left join wg_city on wg_userinit.city_id=wg_city.city_id left join wg_building on wg_userinit.build_id=wg_building.wb_id where wg_userinit.user_id=?", ref ds2, suser_id) == 1)
+            if (DataParam.Readdata(S_ROOMSQL, ref ds2, suser_id) == 1)
             {
                 string[] cells = room_cells(sel[0] + 1, ds2.Tables[0].Rows[0]);
                 table1.BeginUpdate();
@@ -926,14 +928,10 @@ namespace BrasaTro
 
         private void table1_SelectionChanged(object sender, XPTable.Events.SelectionEventArgs e)
         {
+            refresh_fee();
             int[] sel = selected_rows(table1);
             if (sel.Length == 1)
-            {
-                ListFeeItems(table1.TableModel.Rows[sel[0]].Cells[C_USERID].Text);
                 AddMsg("房间编号:" + table1.TableModel.Rows[sel[0]].Cells[C_USERID].Text + " " + table1.TableModel.Rows[sel[0]].Cells[C_NAME].Text);
-            }
-            else commonclass.ResetTable(table2, commonclass.TableRowDefaultHeight, "");
-            set_buttons();
         }
 
         private void table2_SelectionChanged(object sender, XPTable.Events.SelectionEventArgs e)

@@ -39,10 +39,8 @@ namespace BrasaTro
                 commonclass.getTextcolumn("应收合计", 70, 2, false, true, true),
                 commonclass.getTextcolumn("备注", 120, 1, false, true, true) });
             tb.HeaderRenderer = new XPTable.Renderers.GradientHeaderRenderer();
-            tb.TableModel = new TableModel();
-            tb.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
+            commonclass.ResetTable(tb, commonclass.TableRowDefaultHeight, "");
             tb.FullRowSelect = true;
-            tb.NoItemsText = "";
             tb.EndUpdate();
         }
 

@@ -267,14 +267,9 @@ namespace BrasaTro
             Dataapps.sys_key_read("sysFeeshsfee", ref sysFeeshsfee);
             config.sysFeeshsfee = sysFeeshsfee;
             config.cxmode = "1";
-            config.CORP_FEEDOTSIZE = item.FEE_DOTSIZE == "元" ? 0 : (item.FEE_DOTSIZE == "角" ? 1 : 2);
+            config.CORP_FEEDOTSIZE = commonclass.getdotsize(item.FEE_DOTSIZE);
             DataRow dru = dsuser.Tables[0].Rows[0];
-            roomitem room = new roomitem();
-            room.RM_ID = suserid;
-            room.AREA_BULID = Basicfs.getdecimal(dru["build_area"].ToString());
-            room.AREA_TAONEI = Basicfs.getdecimal(dru["in_area"].ToString());
-            room.FLOOR_ID = dru["floor_id"].ToString();
-            room.PEOPLE_NUM = Basicfs.getdecimal(dru["people_num"].ToString());
+            roomitem room = Dataapps.getroomitem(dru);
 
             DataTable dtlist = newfeetable();
             DataTable dtmx = newfeetable();

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace BrasaTro
 {
     /// <summary>
-    /// 部门(岗位)类型名称输入: 添加/修改岗位类型时输入名称, 调用者读取 t_input.Text
+    /// 名称输入(岗位类型、小区名称): 调用者给出标题、标签、原名称和最大长度, 读取 t_input.Text
     /// </summary>
     public partial class frmzwlx : Form
     {
