@@ -45,7 +45,6 @@ namespace DevComponents.DotNetBar
     /// <summary>Keeps a form's dock sites; the bars themselves do the work.</summary>
     public class DotNetBarManager : Component
     {
-        public DotNetBarManager() { }
         public DotNetBarManager(IContainer container) { container?.Add(this); }
         public Form ParentForm { get; set; }
         public eDotNetBarStyle Style { get; set; }
@@ -54,10 +53,6 @@ namespace DevComponents.DotNetBar
         public DockSite LeftDockSite { get; set; }
         public DockSite RightDockSite { get; set; }
         public DockSite FillDockSite { get; set; }
-        public DockSite ToolbarTopDockSite { get; set; }
-        public DockSite ToolbarBottomDockSite { get; set; }
-        public DockSite ToolbarLeftDockSite { get; set; }
-        public DockSite ToolbarRightDockSite { get; set; }
     }
 
     /// <summary>A group of a ribbon panel: its items on a strip, its Text as a caption below.</summary>
@@ -137,16 +132,13 @@ namespace DevComponents.DotNetBar
         public RibbonControl()
         {
             Items = new SubItemsCollection(this);
-            QuickToolbarItems = new SubItemsCollection(this);
             strip = new ToolStrip { Dock = DockStyle.None, GripStyle = ToolStripGripStyle.Hidden, AutoSize = false, Height = 26 };
             Controls.Add(strip);
             ApplyColors();
         }
         public SubItemsCollection Items { get; }
-        public SubItemsCollection QuickToolbarItems { get; }
         public eDotNetBarStyle Style { get; set; }
         public bool CaptionVisible { get; set; }
-        public event EventHandler SelectedRibbonTabChanged;
 
         public eOffice2007ColorScheme Office2007ColorTable
         {
@@ -166,17 +158,7 @@ namespace DevComponents.DotNetBar
 
         void IItemHost.RebuildItems()
         {
-            strip.Items.Clear();
-            foreach (var list in new[] { QuickToolbarItems, Items })
-            {
-                if (list.Count == 0) continue;
-                if (strip.Items.Count > 0) strip.Items.Add(new ToolStripSeparator());
-                foreach (BaseItem it in list)
-                {
-                    if (it.BeginGroup && strip.Items.Count > 0) strip.Items.Add(new ToolStripSeparator());
-                    foreach (ToolStripItem v in it.CreateViews(false)) strip.Items.Add(v);
-                }
-            }
+            BaseItem.FillStrip(strip.Items, Items, false);
             if (SelectedRibbonTabItem == null)
                 foreach (BaseItem it in Items) if (it is RibbonTabItem t && t.Visible) { t.Checked = true; break; }
             ApplySelection();
@@ -186,7 +168,6 @@ namespace DevComponents.DotNetBar
         {
             foreach (BaseItem it in Items) if (it is RibbonTabItem t && t != tab) t.Checked = false;
             ApplySelection();
-            SelectedRibbonTabChanged?.Invoke(this, EventArgs.Empty);
         }
 
         internal void ApplySelection()

@@ -108,11 +108,7 @@ namespace DevComponents.DotNetBar
 
     public delegate void ExpandChangeEventHandler(object sender, ExpandedChangeEventArgs e);
 
-    public class ExpandedChangeEventArgs : EventArgs
-    {
-        public ExpandedChangeEventArgs(bool expanded) { NewExpandedValue = expanded; }
-        public bool NewExpandedValue { get; }
-    }
+    public class ExpandedChangeEventArgs : EventArgs { }
 
     /// <summary>A panel with a title bar whose button collapses it to the bar and expands it again.</summary>
     public class ExpandablePanel : Panel
@@ -152,7 +148,7 @@ namespace DevComponents.DotNetBar
                     if (Horizontal) Width = expandedSize; else Height = expandedSize;
                 }
                 Invalidate();
-                ExpandedChanged?.Invoke(this, new ExpandedChangeEventArgs(value));
+                ExpandedChanged?.Invoke(this, new ExpandedChangeEventArgs());
             }
         }
 
@@ -256,7 +252,6 @@ namespace DevComponents.DotNetBar.Controls
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            int top = 0;
             if (HasCaption)
             {
                 var cap = new Rectangle(0, 0, Width, CaptionHeight);
@@ -264,10 +259,9 @@ namespace DevComponents.DotNetBar.Controls
                     e.Graphics.FillRectangle(b, cap);
                 TextRenderer.DrawText(e.Graphics, Text, Font, new Rectangle(6, 0, Width - 12, CaptionHeight), ForeColor,
                     TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix);
-                top = 0;
             }
             using (var p = new Pen(Color.FromArgb(101, 147, 207)))
-                e.Graphics.DrawRectangle(p, 0, top, Width - 1, Height - 1 - top);
+                e.Graphics.DrawRectangle(p, 0, 0, Width - 1, Height - 1);
         }
     }
 }

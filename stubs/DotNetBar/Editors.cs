@@ -8,8 +8,6 @@ namespace DevComponents.Editors
     /// <summary>An entry of a combo box; the list shows its Text.</summary>
     public class ComboItem
     {
-        public ComboItem() { }
-        public ComboItem(string text) { Text = text; }
         public string Text { get; set; } = "";
         public override string ToString() { return Text; }
     }

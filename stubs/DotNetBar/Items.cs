@@ -55,7 +55,6 @@ namespace DevComponents.DotNetBar
         internal ToolStripItem view;
         private string text = "";
         private bool enabled = true, visible = true, beginGroup;
-        private string tooltip = "";
 
         protected BaseItem() { SubItems = new SubItemsCollection(this); }
 
@@ -67,7 +66,6 @@ namespace DevComponents.DotNetBar
         public virtual string Text { get => text; set { text = value ?? ""; UpdateView(); } }
         public bool Enabled { get => enabled; set { enabled = value; UpdateView(); } }
         public bool Visible { get => visible; set { visible = value; UpdateView(); } }
-        public string Tooltip { get => tooltip; set { tooltip = value ?? ""; UpdateView(); } }
         public bool BeginGroup { get => beginGroup; set { beginGroup = value; StructureChanged(); } }
 
         public event EventHandler Click;
@@ -95,7 +93,6 @@ namespace DevComponents.DotNetBar
             view.Text = text;
             view.Enabled = enabled;
             view.Visible = visible;
-            view.ToolTipText = tooltip;
             ApplyView(view);
         }
         internal virtual void ApplyView(ToolStripItem v) { }
@@ -119,16 +116,11 @@ namespace DevComponents.DotNetBar
         private eButtonStyle buttonStyle;
         private eImagePosition imagePosition;
 
-        public ButtonItem() { }
-        public ButtonItem(string name) { Name = name; }
-        public ButtonItem(string name, string text) { Name = name; Text = text; }
-
         public Image Image { get => image; set { image = value; UpdateView(); } }
         public bool Checked { get => isChecked; set { if (isChecked == value) return; isChecked = value; UpdateView(); OnCheckedChanged(); } }
         public eButtonStyle ButtonStyle { get => buttonStyle; set { buttonStyle = value; UpdateView(); } }
         public eImagePosition ImagePosition { get => imagePosition; set { imagePosition = value; UpdateView(); } }
         public int ImagePaddingHorizontal { get; set; }
-        public int ImagePaddingVertical { get; set; }
         public bool SplitButton { get; set; }
         internal virtual void OnCheckedChanged() { }
 
@@ -185,10 +177,7 @@ namespace DevComponents.DotNetBar
     /// <summary>The round application button of a ribbon: a button whose sub-items drop down.</summary>
     public class Office2007StartButton : ButtonItem { }
 
-    public class LabelItem : BaseItem
-    {
-        internal override ToolStripItem CreateView(bool inMenu) { return new ToolStripLabel(); }
-    }
+    public class LabelItem : BaseItem { }
 
     /// <summary>Groups items; on a strip its items stand in its place.</summary>
     public class ItemContainer : BaseItem

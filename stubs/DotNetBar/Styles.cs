@@ -1,5 +1,6 @@
 // Stands in for DevComponents DotNetBar: the style objects (own code written from the project's calls).
-// The project only sets these; they are kept as plain properties and change nothing on screen.
+// The project only sets these. ElementStyle and the colour-scheme parts are kept as plain properties
+// and change nothing on screen; StyleFill (Controls.cs) paints an ItemStyleMapper's explicit colours.
 using System.Drawing;
 
 namespace DevComponents.DotNetBar

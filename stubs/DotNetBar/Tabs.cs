@@ -28,7 +28,6 @@ namespace DevComponents.DotNetBar
         private Control attached;
         private bool visible = true;
 
-        public TabItem() { }
         public TabItem(IContainer container) { container?.Add(this); }
         public string Name { get; set; } = "";
         public string Text { get => text; set { text = value ?? ""; if (view != null) view.Text = text; } }

@@ -22,24 +22,11 @@ namespace XPTable.Events
         public ColumnEventType EventType { get; }
     }
 
-    public class SelectionEventArgs : EventArgs
-    {
-        public SelectionEventArgs(int[] oldSelected, int[] newSelected)
-        {
-            OldSelectedIndicies = oldSelected; NewSelectedIndicies = newSelected;
-        }
-        public int[] OldSelectedIndicies { get; }
-        public int[] NewSelectedIndicies { get; }
-    }
+    public class SelectionEventArgs : EventArgs { }
 
     public class CellCheckBoxEventArgs : EventArgs
     {
-        public CellCheckBoxEventArgs(Cell cell, int row, int column)
-        {
-            Cell = cell; Row = row; Column = column;
-        }
-        public Cell Cell { get; }
-        public int Row { get; }
+        public CellCheckBoxEventArgs(int column) { Column = column; }
         public int Column { get; }
     }
 }

@@ -11,13 +11,12 @@ namespace XPTable.Models
     public enum GridLineStyle { Solid, Dash, Dashed, Dot, Dotted }
     public enum SelectionStyle { ListView, Grid }
 
-    /// <summary>One value of a row: text, data (numbers), a check state and its own colours.</summary>
+    /// <summary>One value of a row: text, data (numbers), a check state and its own text colour.</summary>
     public class Cell
     {
         string text; object data; bool check, enabled = true, editable = true;
-        Color foreColor = Color.Empty, backColor = Color.Empty; Font font;
+        Color foreColor = Color.Empty;
 
-        public Cell() { }
         public Cell(string text) { this.text = text; }
         public Cell(object data) { this.data = data; }
         public Cell(bool check) { this.check = check; }
@@ -29,9 +28,6 @@ namespace XPTable.Models
         public bool Enabled { get => enabled; set { enabled = value; Changed(); } }
         public bool Editable { get => editable; set { editable = value; } }
         public Color ForeColor { get => foreColor; set { foreColor = value; Changed(); } }
-        public Color BackColor { get => backColor; set { backColor = value; Changed(); } }
-        public Font Font { get => font; set { font = value; Changed(); } }
-        public object Tag { get; set; }
 
         public bool Checked
         {
@@ -74,7 +70,7 @@ namespace XPTable.Models
     /// <summary>One line of the grid.</summary>
     public class Row
     {
-        Color foreColor = Color.Empty, backColor = Color.Empty; Font font;
+        Color foreColor = Color.Empty;
 
         public Row() { Cells = new CellCollection(this); }
         public Row(string[] items) : this()
@@ -86,9 +82,6 @@ namespace XPTable.Models
         public TableModel TableModel { get; internal set; }
         public int Index => TableModel == null ? -1 : TableModel.Rows.IndexOf(this);
         public Color ForeColor { get => foreColor; set { foreColor = value; TableModel?.Table?.ModelChanged(false); } }
-        public Color BackColor { get => backColor; set { backColor = value; TableModel?.Table?.ModelChanged(false); } }
-        public Font Font { get => font; set { font = value; TableModel?.Table?.ModelChanged(false); } }
-        public object Tag { get; set; }
         internal bool Selected;
     }
 
@@ -151,23 +144,16 @@ namespace XPTable.Models
     public abstract class Column
     {
         string text; int width = 75; bool visible = true; ColumnAlignment alignment = ColumnAlignment.Left;
-        string format = "";
 
         protected Column() { }
         protected Column(string text) { this.text = text; }
-        protected Column(string text, int width) { this.text = text; this.width = width; }
 
         public string Text { get => text; set { text = value; Changed(); } }
         public int Width { get => width; set { width = Math.Max(value, 0); Changed(); } }
         public bool Visible { get => visible; set { visible = value; Changed(); } }
         public ColumnAlignment Alignment { get => alignment; set { alignment = value; Changed(); } }
         public bool Editable { get; set; } = true;
-        public bool Enabled { get; set; } = true;
         public bool Sortable { get; set; } = true;
-        /// <summary>Format string for cells that hold Data (e.g. "0.00").</summary>
-        public string Format { get => format; set { format = value ?? ""; Changed(); } }
-        public object Tag { get; set; }
-        public string ToolTipText { get; set; }
 
         internal ColumnModel ColumnModel;
         void Changed() => ColumnModel?.Table?.ModelChanged(true);
@@ -180,30 +166,19 @@ namespace XPTable.Models
             return FormatData(cell.Data);
         }
 
-        internal string FormatData(object data)
-        {
-            if (data == null) return "";
-            if (format.Length > 0 && data is IFormattable f)
-            {
-                try { return f.ToString(format, null); } catch (FormatException) { }
-            }
-            return data.ToString();
-        }
+        internal string FormatData(object data) => data?.ToString() ?? "";
     }
 
     public class TextColumn : Column
     {
         public TextColumn() { }
         public TextColumn(string text) : base(text) { }
-        public TextColumn(string text, int width) : base(text, width) { }
     }
 
-    /// <summary>A column of numbers: shows the cells' Data (Format applied), aligned right by default, sorted by value.</summary>
+    /// <summary>A column of numbers: shows the cells' Data, aligned right by default, sorted by value.</summary>
     public class NumberColumn : Column
     {
         public NumberColumn() { Alignment = ColumnAlignment.Right; }
-        public NumberColumn(string text) : base(text) { Alignment = ColumnAlignment.Right; }
-        public NumberColumn(string text, int width) : base(text, width) { Alignment = ColumnAlignment.Right; }
 
         internal override string DisplayText(Cell cell)
         {
@@ -218,7 +193,6 @@ namespace XPTable.Models
     {
         public CheckBoxColumn() { Alignment = ColumnAlignment.Center; }
         public CheckBoxColumn(string text) : base(text) { Alignment = ColumnAlignment.Center; }
-        public CheckBoxColumn(string text, int width) : base(text, width) { Alignment = ColumnAlignment.Center; }
         /// <summary>Whether the cell's text is drawn beside the box.</summary>
         public bool DrawText { get; set; } = true;
     }
@@ -261,7 +235,6 @@ namespace XPTable.Models
             if (columns != null) foreach (var c in columns) if (c != null) Columns.Add(c);
         }
         public ColumnCollection Columns { get; }
-        public int HeaderHeight { get; set; } = 22;
         public Table Table { get; internal set; }
     }
 }

@@ -79,7 +79,6 @@ namespace XPTable.Models
         public int ColumnCount => columnModel == null ? 0 : columnModel.Columns.Count;
         public int RowCount => tableModel == null ? 0 : tableModel.Rows.Count;
         public Color AlternatingRowColor { get; set; } = Color.Empty;
-        public Color GridColor { get; set; } = SystemColors.Control;
         public GridLines GridLines { get; set; } = GridLines.None;
         public GridLineStyle GridLineStyle { get; set; } = GridLineStyle.Solid;
         public bool FullRowSelect { get; set; }
@@ -122,11 +121,7 @@ namespace XPTable.Models
             Invalidate();
         }
 
-        internal void OnCellChecked(Cell cell)
-        {
-            Row row = cell.Row;
-            OnCellCheckChanged(new CellCheckBoxEventArgs(cell, row.Index, row.Cells.IndexOf(cell)));
-        }
+        internal void OnCellChecked(Cell cell) => OnCellCheckChanged(new CellCheckBoxEventArgs(cell.Row.Cells.IndexOf(cell)));
 
         protected virtual void OnCellCheckChanged(CellCheckBoxEventArgs e) => CellCheckChanged?.Invoke(this, e);
         protected virtual void OnSelectionChanged(SelectionEventArgs e) => SelectionChanged?.Invoke(this, e);
@@ -276,8 +271,7 @@ namespace XPTable.Models
             {
                 Row row = tableModel.Rows[r];
                 int y = rr.Top + (r - topRow) * rh;
-                Color rowBack = !row.BackColor.IsEmpty ? row.BackColor
-                    : (!AlternatingRowColor.IsEmpty && r % 2 == 1 ? AlternatingRowColor : BackColor);
+                Color rowBack = !AlternatingRowColor.IsEmpty && r % 2 == 1 ? AlternatingRowColor : BackColor;
                 int x = view.X - hOffset;
                 foreach (int c in cols)
                 {
@@ -287,20 +281,19 @@ namespace XPTable.Models
                     if (cellRect.Right < view.X || cellRect.Left > view.Right) continue;
                     Cell cell = c < row.Cells.Count ? row.Cells[c] : null;
                     bool selected = row.Selected && (FullRowSelect || c == focusCol || focusCol < 0);
-                    Color back = selected ? (Focused ? SystemColors.Highlight : Color.FromArgb(205, 222, 245))
-                        : (cell != null && !cell.BackColor.IsEmpty ? cell.BackColor : rowBack);
+                    Color back = selected ? (Focused ? SystemColors.Highlight : Color.FromArgb(205, 222, 245)) : rowBack;
                     Color fore = selected && Focused ? SystemColors.HighlightText
                         : cell != null && !cell.ForeColor.IsEmpty ? cell.ForeColor
                         : !row.ForeColor.IsEmpty ? row.ForeColor : ForeColor;
                     if (cell != null && !cell.Enabled) fore = SystemColors.GrayText;
                     if (back != BackColor) using (var b = new SolidBrush(back)) g.FillRectangle(b, cellRect);
-                    PaintCell(g, col, cell, cellRect, fore, cell?.Font ?? row.Font ?? Font);
+                    PaintCell(g, col, cell, cellRect, fore);
                 }
             }
             int rowsBottom = rr.Top + (last - topRow) * rh;
             if (GridLines != GridLines.None && RowCount > 0)
             {
-                using (var pen = new Pen(GridColor) { DashStyle = Dash(GridLineStyle) })
+                using (var pen = new Pen(SystemColors.Control) { DashStyle = Dash(GridLineStyle) })
                 {
                     int right = Math.Min(view.X - hOffset + total, view.Right);
                     if (GridLines == GridLines.Rows || GridLines == GridLines.Both)
@@ -377,7 +370,7 @@ namespace XPTable.Models
             return new Rectangle(x, r.Y + (r.Height - BoxSize.Height) / 2, BoxSize.Width, BoxSize.Height);
         }
 
-        void PaintCell(Graphics g, Column col, Cell cell, Rectangle r, Color fore, Font font)
+        void PaintCell(Graphics g, Column col, Cell cell, Rectangle r, Color fore)
         {
             if (col is CheckBoxColumn cb)
             {
@@ -386,13 +379,13 @@ namespace XPTable.Models
                 if (cell != null && !cell.Enabled) state |= ButtonState.Inactive;
                 ControlPaint.DrawCheckBox(g, box, state);
                 if (cb.DrawText && !string.IsNullOrEmpty(cell?.Text))
-                    TextRenderer.DrawText(g, cell.Text, font, new Rectangle(box.Right + 3, r.Y, Math.Max(r.Right - box.Right - 5, 0), r.Height),
+                    TextRenderer.DrawText(g, cell.Text, Font, new Rectangle(box.Right + 3, r.Y, Math.Max(r.Right - box.Right - 5, 0), r.Height),
                         fore, Flags(ColumnAlignment.Left));
                 return;
             }
             string s = col.DisplayText(cell);
             if (s.Length == 0) return;
-            TextRenderer.DrawText(g, s, font, new Rectangle(r.X + 3, r.Y, Math.Max(r.Width - 6, 0), r.Height), fore, Flags(col.Alignment));
+            TextRenderer.DrawText(g, s, Font, new Rectangle(r.X + 3, r.Y, Math.Max(r.Width - 6, 0), r.Height), fore, Flags(col.Alignment));
         }
 
         // ---- selection ----
@@ -402,7 +395,7 @@ namespace XPTable.Models
             change();
             int[] after = SelectedIndicies;
             Invalidate();
-            if (!before.SequenceEqual(after)) OnSelectionChanged(new SelectionEventArgs(before, after));
+            if (!before.SequenceEqual(after)) OnSelectionChanged(new SelectionEventArgs());
         }
 
         void SelectRow(int r, bool ctrl, bool shift)
@@ -472,7 +465,7 @@ namespace XPTable.Models
             }
         }
 
-        bool CanCheck(CheckBoxColumn col, Cell cell) => Enabled && col.Editable && col.Enabled && cell != null && cell.Enabled && cell.Editable;
+        bool CanCheck(CheckBoxColumn col, Cell cell) => Enabled && col.Editable && cell != null && cell.Enabled && cell.Editable;
 
         protected override void OnMouseMove(MouseEventArgs e)
         {
