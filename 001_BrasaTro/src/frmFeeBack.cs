@@ -1481,7 +1481,7 @@ namespace BrasaTro
                 odbcCommand.Parameters.Add("@back_note", OdbcType.VarChar, 50, "@back_note").Value = sfeeback_note;
                 odbcCommand.Parameters.Add("@fee_youhui", OdbcType.Decimal, 0, "@fee_youhui").Value = Basicfs.getdecimal(kxqDataset3.Tables[0].Rows[0]["fee_youhui"].ToString());
                 odbcCommand.Parameters.Add("@payment", OdbcType.VarChar, 20, "@payment").Value = kxqDataset3.Tables[0].Rows[0]["payment"].ToString();
-                odbcCommand.Parameters.Add("@fee_total_ss", OdbcType.Decimal, 0, "@fee_total_ss").Value = Basicfs.getdecimal(kxqDataset3.Tables[0].Rows[0]["fee_total_ss"].ToString());
+                odbcCommand.Parameters.Add("@fee_zllater", OdbcType.Decimal, 0, "@fee_zllater").Value = Basicfs.getdecimal(kxqDataset3.Tables[0].Rows[0]["fee_zllater"].ToString());
                 odbcCommand.Parameters.Add("@fee_classid", OdbcType.VarChar, 20, "@fee_classid").Value = kxqDataset3.Tables[0].Rows[0]["fee_classid"].ToString();
                 odbcCommand.Parameters.Add("@fee_desp", OdbcType.VarChar, 50, "@fee_desp").Value = kxqDataset3.Tables[0].Rows[0]["fee_desp"].ToString();
                 odbcCommand.Parameters.Add("@fee_status", OdbcType.VarChar, 20, "@fee_status").Value = kxqDataset3.Tables[0].Rows[0]["fee_status"].ToString();

@@ -868,7 +868,7 @@ namespace BrasaTro
                     }
                     else
                     {
-                        if (table1.TableModel.Rows[i].Cells[13].Text == "是")
+                        if (table1.TableModel.Rows[i].Cells[15].Text == "是")
                         {
                             wf_wg_userinit.RM_SRVID = "2";
                             wf_wg_userinit.user_bankid = "";
@@ -881,7 +881,7 @@ namespace BrasaTro
                             wf_wg_userinit.user_identifyid = table1.TableModel.Rows[i].Cells[10].Text;
                         }
                         else
-                            if (table1.TableModel.Rows[i].Cells[13].Text == "否")
+                            if (table1.TableModel.Rows[i].Cells[15].Text == "否")
                             {
                                 wf_wg_userinit.RM_SRVID = "1";
                                 wf_wg_userinit.user_bankid = "";

@@ -1044,8 +1044,8 @@ namespace BrasaTro
                 feeRec.last_num = Basicfs.getdecimal(dlg.last_num.Text);
                 feeRec.this_num = Basicfs.getdecimal(dlg.this_num.Text);
                 feeRec.fee_bl = Basicfs.getdecimal(dlg.fee_bl.Text);
-                feeRec.start_time = Basicfs.get_date_string(dlg.start_time.Text.ToString().Trim());
-                feeRec.end_time = Basicfs.get_date_string(dlg.end_time.Text.ToString().Trim());
+                feeRec.start_time = Basicfs.get_date_string(dlg.start_time.CustomFormat == " " ? "" : dlg.start_time.Value.ToString("yyyy-MM-dd"));
+                feeRec.end_time = Basicfs.get_date_string(dlg.end_time.CustomFormat == " " ? "" : dlg.end_time.Value.ToString("yyyy-MM-dd"));
                 // fee_classid is set only for these three fee types. Any other type keeps whatever
                 // FeeRec starts with.
                 if (ds.Tables[0].Rows[0]["fee_type"].ToString() == "押金")

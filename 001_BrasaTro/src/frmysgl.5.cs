@@ -511,8 +511,8 @@ namespace BrasaTro
 
             AppStart.sysShowDialogBox = false;
             AddMsg("正在处理,请稍候...");
-            string start_time = frm.start_time.Text;
-            string end_time = frm.end_time.Text;
+            string start_time = frm.start_time.CustomFormat == " " ? "" : frm.start_time.Value.ToString("yyyy-MM-dd");
+            string end_time = frm.end_time.CustomFormat == " " ? "" : frm.end_time.Value.ToString("yyyy-MM-dd");
             // The accessible cities are refreshed before the room query, because the query is
             // limited to them.
             AppStart.access_valid_cities = Dataapps.get_access_valid_cities();

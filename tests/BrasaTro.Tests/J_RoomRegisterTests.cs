@@ -316,12 +316,15 @@ namespace BrasaTro.Tests
                 dt.Rows.Clear();
                 dt.Rows.Add(ImportRow("J302"));
                 dt.Rows.Add(ImportRow("J303"));
+                dt.Rows[1][13] = "是";                  // 租赁状态 是: the tenant pays
                 var cols = dt.Columns.Cast<DataColumn>().Select(c => new ExeclColumn(c.ColumnName, 10, 1)).ToArray();
                 Assert.True(DataToXSL.CreateXLS_notitle(cols, dt, file, true));
                 string err = "";
                 Assert.True((int)Invoke(f, "read_default", file, err) >= 1);
                 SaveImport(f);
                 Assert.Equal("J王五", One("select user_name from wg_userinit where user_id='J302'"));
+                Assert.Equal("1", One("select rm_srvid from wg_userinit where user_id='J302'"));
+                Assert.Equal("2", One("select rm_srvid from wg_userinit where user_id='J303'"));
             }
             finally { f.Close(); }
         }

@@ -249,6 +249,7 @@ namespace BrasaTro.Tests
                 DataTable r = Recs("MT09");
                 Assert.Equal(1, r.Rows.Count);
                 Assert.Equal(300m, Convert.ToDecimal(r.Rows[0]["fee_total"]));
+                Assert.Equal("2026-03-01/2026-03-31", r.Rows[0]["start_time"] + "/" + r.Rows[0]["end_time"]);
             }
             finally { f.Close(); }
         }

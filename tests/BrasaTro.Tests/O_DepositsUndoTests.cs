@@ -214,6 +214,7 @@ namespace BrasaTro.Tests
             Assert.All(recs.Rows.Cast<DataRow>(), r => Assert.Equal("", r["fph_id"].ToString()));
             Assert.Equal(0, Read("select * from wg_feefph where fph_id='SFOT000001'").Rows.Count);
             Assert.Equal(0, Read("select * from wg_feerecs_his where fph_id='SFOT000001'").Rows.Count);
+            Assert.Equal(0m, Convert.ToDecimal(Read("select fee_zllater from wg_feeback where fph_id='SFOT000001'").Rows[0][0]));
             f.Close();
 
             var q = OpenMdi<frmFeeBackResp>("BN_FeeBackResp_Click");
@@ -254,16 +255,19 @@ namespace BrasaTro.Tests
                 r.fee_total.Text = "-5";
                 Click(r, "BN_OK");                      // refused, stays open
                 r.fee_total.Text = "50";
+                r.start_time.Value = new DateTime(2026, 11, 1);
+                r.end_time.Value = new DateTime(2026, 11, 30);
                 r.cbx_IsPrint.Checked = false;
                 Click(r, "BN_OK");
             }));
             Assert.Equal("物业费O", item);
             Assert.Contains("请填写有效的退款金额!", TestUi.Messages);
             Assert.Contains("退款成功!", TestUi.Messages);
-            var his = Read("select fee_total, fee_status, rec_status, fph_id from wg_feerecs_his where user_id='ot101' and fee_total<0");
+            var his = Read("select fee_total, fee_status, rec_status, fph_id, start_time, end_time from wg_feerecs_his where user_id='ot101' and fee_total<0");
             Assert.Equal(-50m, Convert.ToDecimal(his.Rows[0]["fee_total"]));
             Assert.Equal("1", his.Rows[0]["fee_status"].ToString());
             Assert.Equal("3", his.Rows[0]["rec_status"].ToString());
+            Assert.Equal("2026-11-01/2026-11-30", his.Rows[0]["start_time"] + "/" + his.Rows[0]["end_time"]);
             Assert.Equal(-50m, Convert.ToDecimal(Read("select fee_total_ss from wg_feefph where fph_id='" + his.Rows[0]["fph_id"] + "'").Rows[0][0]));
             f.Close();
         }
