@@ -18,6 +18,7 @@ if [ "${1:-}" = "--prepare" ] || [ ! -f "$exe" ]; then
 fi
 ./services.sh start
 [ "${1:-}" = "--prepare" ] && exit 0
+mkdir -p "$HOME/Desktop"
 export MONO_IOMAP=all LD_PRELOAD="$root/$(dirname "$exe")/libmaodbcfix.so" ODBCINI="$root/.run/odbc.ini" ODBCSYSINI="$root/.run"
 cd "$(dirname "$exe")"
 if [ -n "${DISPLAY:-}" ]; then

@@ -68,6 +68,7 @@ namespace BrasaTro
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.AddMessageFilter(new InputFilter());
+            Application.ThreadException += (sender, e) => MessageBox.Show(e.Exception.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
             string sdsn = "BrasaTro", suid = "", spwd = "";
             string sini = Application.StartupPath + "\\" + SysConfig;
