@@ -879,6 +879,7 @@ namespace BrasaTro
             frm.fee_dotsize.Text = r["fee_dotsize"].ToString();
             frm.fstatus.Text = r["fstatus"].ToString() == "1" ? "是" : "否";
             frm.wfs_stepstatus.Text = r["wfs_stepstatus"].ToString() == "1" ? "是" : "否";
+            frm.wfs_stepstatus.Enabled = r["fee_style"].ToString() == "01";
             frm.feermmx_note.Text = r["feermmx_note"].ToString();
             frm.setdate_value(frm.fee_ksdate, r["fee_ksdate"].ToString());
             frm.setdate_value(frm.fee_jsdate, r["fee_jsdate"].ToString());

@@ -735,9 +735,8 @@ namespace BrasaTro
             if (pagepower.power_modify == 0)
             {
                 this.tsb_Modify.Visible = false;
+                this.BN_ChangeSet.Visible = false;
             }
-            // The replace button is hidden here no matter what permissions the user has.
-            this.BN_ChangeSet.Visible = false;
         }
 
         private void BN_Find_ChangeHis_Click(object sender, EventArgs e)

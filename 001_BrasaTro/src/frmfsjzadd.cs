@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace BrasaTro
 {
     /// <summary>
-    /// 车库登记 (T_fsjzclass): 所在小区, 车库名称, 附属建筑费用的收费项目与计费单价.
+    /// 车库登记 (T_fsjzclass): 所在小区, 车库名称, 收费项目 (普通费用/附属建筑费用) 与计费单价.
     /// 确定后 recs 中为所选小区与收费项目的编码.
     /// </summary>
     public partial class frmfsjzadd : Form
@@ -21,7 +21,7 @@ namespace BrasaTro
             int n = AppStart.DataResp.Readdata("select * from wg_city where city_id in(" + AppStart.access_valid_cities + ") order by city_id", ref dscity);
             for (int i = 0; i < n; i++) city_id.Items.Add(dscity.Tables[0].Rows[i]["city_name"].ToString());
             if (n > 0) city_id.SelectedIndex = 0;
-            n = AppStart.DataResp.Readdata("select * from wg_feeitem where fee_type='附属建筑费用' order by fee_no", ref dsfee);
+            n = AppStart.DataResp.Readdata("select * from wg_feeitem where fee_type in('普通费用', '附属建筑费用') order by fee_no", ref dsfee);
             for (int i = 0; i < n; i++) fee_no.Items.Add(dsfee.Tables[0].Rows[i]["fee_name"].ToString());
             fee_no.SelectedIndexChanged += new EventHandler(fee_no_SelectedIndexChanged);
             if (n > 0) fee_no.SelectedIndex = 0;

@@ -262,13 +262,18 @@ namespace BrasaTro.Tests
 
                 var t2 = Get<XPTable.Models.Table>(f, "table2");
                 SelectRow(t2, RowOf(t2, 2, "J01"));
+                bool stepOpen = false;
                 TestUi.Run(() => Call(f, "BN_feexg_Click"), d =>
                 {
                     var x = (frmfeermmx_xg)d;
                     x.fee_price.Text = "2.5";
+                    stepOpen = x.wfs_stepstatus.Enabled;     // a metered item's step pricing can be switched on
+                    x.wfs_stepstatus.Text = "是";
                     Click(x, "BN_OK");
                 });
                 Assert.Equal(2.5m, Convert.ToDecimal(One("select fee_price from wg_feermmx where user_id='J201' and fee_no='J01'")));
+                Assert.True(stepOpen);
+                Assert.Equal("1", One("select wfs_stepstatus from wg_feermmx where user_id='J201' and fee_no='J01'"));
             }
             finally { f.Close(); }
         }
@@ -384,7 +389,7 @@ namespace BrasaTro.Tests
         public void GarageAndParkingSpaceAreRegisteredAndRented()
         {
             Init();
-            Exec("insert into wg_feeitem(fee_no,fee_name,fee_price,fee_style,fee_type,fee_sffs) values('J05','J车位费',80,'01','附属建筑费用','周期性')");
+            Exec("insert into wg_feeitem(fee_no,fee_name,fee_price,fee_style,fee_type,fee_sffs) values('J05','J车位费',80,'01','普通费用','周期性')");
             Exec("insert into wg_userinit(user_id,user_name,city_id,build_id,rm_srvid) values('J401','J赵六','J1','JB1','1')");
             var f = OpenMdi<frmCarport>("BN_carport_Click");
             try
@@ -396,6 +401,7 @@ namespace BrasaTro.Tests
                     g.fsjz_name.Text = "J车库";
                     g.fee_no.Text = "J车位费";
                     Click(g, "BN_OK");
+                    if (g.DialogResult == DialogResult.None) Click(g, "BN_Cancel");
                 });
                 Assert.Equal("J05", One("select fee_no from T_fsjzclass where fsjz_name='J车库'"));
 

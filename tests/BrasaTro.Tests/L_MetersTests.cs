@@ -243,9 +243,12 @@ namespace BrasaTro.Tests
             var f = OpenMdi<frmUserset>("BN_BJSet_Click");
             try
             {
-                f.GetType().GetField("selectId", All).SetValue(f, "LPS101");
+                Pick(f, "L1栋"); Pick(f, "L101|李一");
+                SelectRow(Table(f), 0);
+                var change = Get<DevComponents.DotNetBar.ButtonItem>(f, "BN_ChangeSet");
+                Assert.True(change.Visible && change.Enabled);
                 Set(f, "ps_setid", "S101N");
-                Dialogs(() => Call(f, "BN_ChangeSet_Click"), d =>
+                Dialogs(() => typeof(DevComponents.DotNetBar.BaseItem).GetMethod("RaiseClick", All).Invoke(change, null), d =>
                 {
                     Assert.Equal("9990", Get<Control>(d, "psr_qd").Text);
                     Set(d, "psr_zd", "10"); Set(d, "t_new_bd", "0");
