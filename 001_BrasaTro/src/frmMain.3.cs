@@ -692,6 +692,13 @@ namespace BrasaTro
         {
             this.Cursor = Cursors.WaitCursor;
             fspdlg.MdiParent = this;
+            foreach (Control c in fspdlg.Controls)
+                if (c is ToolBar) ((ToolBar)c).ButtonClick += delegate(object s, ToolBarButtonClickEventArgs e)
+                {
+                    if (((ToolBar)s).Buttons.IndexOf(e.Button) != 0) return;
+                    fspdlg.Document.PrintController = new System.Drawing.Printing.StandardPrintController();
+                    fspdlg.Document.Print();
+                };
             fspdlg.Show();
             fspdlg.Update();
             this.Cursor = Cursors.Arrow;

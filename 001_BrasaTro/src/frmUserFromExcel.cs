@@ -850,9 +850,9 @@ namespace BrasaTro
                     wf_wg_userinit.fee_ksdate = Basicfs.get_date_string(table1.TableModel.Rows[i].Cells[13].Text);
                     wf_wg_userinit.fee_jsdate = Basicfs.get_date_string(table1.TableModel.Rows[i].Cells[14].Text);
                     wf_wg_userinit.house_dyh = table1.TableModel.Rows[i].Cells[19].Text;
-                    // RM_SRVID is "0" when the customer name cell is empty. It is "2" when cell 13
-                    // holds 是, and "1" in every other case. All contact fields are cleared when
-                    // there is no name.
+                    // RM_SRVID is "0" when the customer name cell is empty. It is "2" when cell 15
+                    // (租赁状态) holds 是, and "1" in every other case. All contact fields are
+                    // cleared when there is no name.
                     if (table1.TableModel.Rows[i].Cells[4].Text == "")
                     {
                         wf_wg_userinit.user_name = "";

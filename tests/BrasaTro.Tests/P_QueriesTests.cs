@@ -37,8 +37,9 @@ namespace BrasaTro.Tests
 
         static string Text(XPTable.Models.Cell c) => c.Text ?? (c.Data is decimal d ? d.ToString("0.00") : c.Data?.ToString());
 
-        /// <summary>Runs an export handler, answering the save dialog with a new file.</summary>
-        internal static string Export(Form f, string handler)
+        /// <summary>Runs an export handler, answering the save dialog with a new file, which check
+        /// may read before it is deleted.</summary>
+        internal static string Export(Form f, string handler, Action<string> check = null)
         {
             string path = Path.Combine(Path.GetTempPath(), "brasatro-p-" + Guid.NewGuid().ToString("N") + ".xls");
             TestUi.Messages.Clear();
@@ -49,6 +50,7 @@ namespace BrasaTro.Tests
             });
             Assert.Contains("导出成功", TestUi.LastMessage);
             Assert.True(new FileInfo(path).Length > 0);
+            check?.Invoke(path);
             File.Delete(path);
             return path;
         }
@@ -57,14 +59,22 @@ namespace BrasaTro.Tests
         public void ArrearsListsTheUnpaidRoomAndExportsThreeLists()
         {
             Seed();
+            Exec("update wg_feerecs set fee_num=2,fee_price=40 where fs_id='ptR3'");   // 2 × 40 × 1 = 80
             var f = Open("BN_FeeUser_Click", "tsb_Find_Click");
             try
             {
                 Assert.Equal(2, Rows(f).Count); // pt102 and the totals row
                 Assert.Equal("80.00", Text(Row(f, 2, "pt102").Cells[10]));
                 Assert.Equal("pt102", Rows(f, "table2")[0].Cells[1].Text);
-                foreach (var h in new[] { "BN_ExportA_Click", "BN_ExportB_Click", "BN_ExportC_Click" })
-                    Export(f, h);
+                Export(f, "BN_ExportA_Click");
+                foreach (var h in new[] { "BN_ExportB_Click", "BN_ExportC_Click" })
+                    Export(f, h, path =>
+                    {
+                        // row 2 the headers, row 3 pt102's line: each value under its own header
+                        var rows = new org.in2bits.MyXls.XlsDocument(path).Workbook.Worksheets["Readdata"].Rows;
+                        foreach (var (head, v) in new[] { ("数量", 2m), ("价格", 40m), ("倍率", 1m) })
+                            Assert.Equal(v, decimal.Parse(rows[3].GetCell((ushort)Enumerable.Range(1, 14).First(c => rows[2].GetCell((ushort)c).Value.ToString() == head)).Value.ToString()));
+                    });
             }
             finally { f.Close(); }
         }
