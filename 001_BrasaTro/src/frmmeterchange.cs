@@ -343,31 +343,20 @@ namespace BrasaTro
                 this.DialogResult = DialogResult.None;
                 return;
             }
-            // The pair passes only when the start reading is at least the end reading. For
-            // example, 120 and 95 pass, while 95 and 120 are rejected.
-            if (decimal.Parse(this.psr_qd.Text) < decimal.Parse(this.psr_zd.Text))
+            try
             {
-                this.psr_zd.Focus();
-                MessageBox.Show("起数小于止数,请重新输入止数!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                this.DialogResult = DialogResult.None;
+                decimal.Parse(this.t_new_bd.Text);
             }
-            else
+            catch
             {
-                try
-                {
-                    decimal.Parse(this.t_new_bd.Text);
-                }
-                catch
-                {
-                    MessageBox.Show("新表起数格式错误!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error); 
-                    DialogResult = DialogResult.None;
-                    return;
-                }
-                if (this.t_change_date.Text == "")
-                {
-                    MessageBox.Show("换表日期不能为空!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error); 
-                    DialogResult = DialogResult.None;
-                }
+                MessageBox.Show("新表起数格式错误!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error); 
+                DialogResult = DialogResult.None;
+                return;
+            }
+            if (this.t_change_date.Text == "")
+            {
+                MessageBox.Show("换表日期不能为空!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error); 
+                DialogResult = DialogResult.None;
             }
             
 		}

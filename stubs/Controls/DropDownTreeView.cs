@@ -14,7 +14,9 @@ namespace BrasaTro
         private readonly TextBox textBox = new TextBox();
         private readonly Button dropButton = new Button();
         private readonly TreeView treeView = new TreeView();
-        private readonly ToolStripDropDown dropDown = new ToolStripDropDown();
+        // An owned borderless form hosts the tree: Mono keeps the keyboard with a ToolStripDropDown
+        // that has no owner item even after it is closed, so nothing typed reached the dialog.
+        private readonly Form dropDown = new Form();
         private TreeNode selectedNode;
 
         public event DropDownTreeSelected OnTreeSelected;
@@ -36,7 +38,8 @@ namespace BrasaTro
             Controls.Add(textBox);
             Controls.Add(dropButton);
 
-            treeView.BorderStyle = BorderStyle.None;
+            treeView.BorderStyle = BorderStyle.FixedSingle;
+            treeView.Dock = DockStyle.Fill;
             treeView.HideSelection = false;
             treeView.NodeMouseClick += delegate (object s, TreeNodeMouseClickEventArgs e)
             {
@@ -45,14 +48,13 @@ namespace BrasaTro
             treeView.KeyDown += delegate (object s, KeyEventArgs e)
             {
                 if (e.KeyCode == Keys.Return && treeView.SelectedNode != null) Pick(treeView.SelectedNode);
-                else if (e.KeyCode == Keys.Escape) dropDown.Close();
+                else if (e.KeyCode == Keys.Escape) dropDown.Hide();
             };
-            ToolStripControlHost host = new ToolStripControlHost(treeView);
-            host.Margin = Padding.Empty;
-            host.Padding = Padding.Empty;
-            host.AutoSize = false;
-            dropDown.Padding = Padding.Empty;
-            dropDown.Items.Add(host);
+            dropDown.FormBorderStyle = FormBorderStyle.None;
+            dropDown.ShowInTaskbar = false;
+            dropDown.StartPosition = FormStartPosition.Manual;
+            dropDown.Controls.Add(treeView);
+            dropDown.Deactivate += delegate { dropDown.Hide(); };
             Size = new Size(150, 21);
         }
 
@@ -110,19 +112,18 @@ namespace BrasaTro
 
         private void ShowDropDown()
         {
-            if (dropDown.Visible) { dropDown.Close(); return; }
-            ToolStripItem host = dropDown.Items[0];
-            host.Size = new Size(Math.Max(Width, 150), 200);
-            treeView.Size = host.Size;
+            if (dropDown.Visible) { dropDown.Hide(); return; }
+            dropDown.Owner = FindForm();
+            dropDown.Bounds = new Rectangle(PointToScreen(new Point(0, Height)), new Size(Math.Max(Width, 150), 200));
             treeView.SelectedNode = selectedNode;
-            dropDown.Show(this, new Point(0, Height));
+            dropDown.Show();
             treeView.Focus();
         }
 
         private void Pick(TreeNode node)
         {
             SelectedNode = node;
-            dropDown.Close();
+            dropDown.Hide();
             textBox.Focus();
             if (OnTreeSelected != null) OnTreeSelected(this, new TreeViewEventArgs(node, TreeViewAction.ByMouse));
         }

@@ -234,12 +234,11 @@ namespace BrasaTro.Tests
         }
 
         [Fact]
-        public void MeterChangeRollsOverAndShowsInTheHistory()
+        public void MeterChangeChargesTheLastUsageOrRollsOverAndShowsInTheHistory()
         {
             Seed();
-            Exec("update wg_pubset set ps_thisread='9990' where ps_id='LPS101'");
             Exec("insert into wg_feerecs(fs_id,fee_no,fee_name,fee_style,fee_type,user_id,ps_id,rec_status,start_time,end_time,create_time,last_num,this_num,fee_num) " +
-                 "values('LFR2','L01','L水费','01','普通费用','L101','LPS101','2','2026-11-01','2026-11-30','2026-11-30 10:00:00',9000,9990,990)");
+                 "values('LFR2','L01','L水费','01','普通费用','L101','LPS101','2','2026-11-01','2026-11-30','2026-11-30 10:00:00',50,100,50)");
             var f = OpenMdi<frmUserset>("BN_BJSet_Click");
             try
             {
@@ -247,25 +246,39 @@ namespace BrasaTro.Tests
                 SelectRow(Table(f), 0);
                 var change = Get<DevComponents.DotNetBar.ButtonItem>(f, "BN_ChangeSet");
                 Assert.True(change.Visible && change.Enabled);
+                Action<string, string> changeTo = (zd, newRead) =>
+                    Dialogs(() => typeof(DevComponents.DotNetBar.BaseItem).GetMethod("RaiseClick", All).Invoke(change, null), d =>
+                    {
+                        Set(d, "psr_zd", zd); Set(d, "t_new_bd", newRead);
+                    });
                 Set(f, "ps_setid", "S101N");
-                Dialogs(() => typeof(DevComponents.DotNetBar.BaseItem).GetMethod("RaiseClick", All).Invoke(change, null), d =>
-                {
-                    Assert.Equal("9990", Get<Control>(d, "psr_qd").Text);
-                    Set(d, "psr_zd", "10"); Set(d, "t_new_bd", "0");
-                });
+                changeTo("140", "9990");                    // the reading went up from the last 100
+                Assert.Equal("换表成功!", TestUi.LastMessage);
+                // (140 - 100) at 2.5 with the ratio 2 = 200.00
+                var r = Read("select fee_num, fee_total, last_num, this_num, start_time from wg_feerecs where ps_id='LPS101' and fs_id<>'LFR2'");
+                Assert.Equal(40m, Convert.ToDecimal(r.Rows[0]["fee_num"]));
+                Assert.Equal(200m, Convert.ToDecimal(r.Rows[0]["fee_total"]));
+                Assert.Equal(100m, Convert.ToDecimal(r.Rows[0]["last_num"]));
+                Assert.Equal("2026-12-01", r.Rows[0]["start_time"].ToString());
+                var c = Read("select psc_qd, psc_zd, psc_num, psc_total, psc_newread from wg_pubsetChange where ps_id='LPS101'");
+                Assert.Equal(new[] { 100m, 140m, 40m, 200m, 9990m }, c.Rows[0].ItemArray.Select(Convert.ToDecimal).ToArray());
+                Assert.Equal("S101N", One("select ps_setid from wg_pubset where ps_id='LPS101'"));
+
+                Exec("update wg_feerecs set rec_status='2' where ps_id='LPS101'");   // the change's record is verified
+                Set(f, "ps_setid", "S101M");
+                changeTo("10", "0");
+                Assert.Equal("旧表止数小于起数,是否作翻零处理?", TestUi.Messages.First());
                 Assert.Equal("换表成功!", TestUi.LastMessage);
                 // rolled over: 10 + 9999 - 9990 + 0.01 = 19.01, at 2.5 = 47.52 (no ratio in this branch)
-                var r = Read("select fee_num, fee_total, last_num, this_num, start_time from wg_feerecs where ps_id='LPS101' and fs_id<>'LFR2'");
+                r = Read("select fee_num, fee_total from wg_feerecs where ps_id='LPS101' and this_num=10");
                 Assert.Equal(19.01m, Convert.ToDecimal(r.Rows[0]["fee_num"]));
                 Assert.Equal(47.52m, Convert.ToDecimal(r.Rows[0]["fee_total"]));
-                Assert.Equal("2026-12-01", r.Rows[0]["start_time"].ToString());
-                Assert.Equal("S101N", One("select ps_setid from wg_pubset where ps_id='LPS101'"));
                 Assert.Equal("0", One("select ps_thisread from wg_pubset where ps_id='LPS101'"));
 
                 Set(f, "user_id_change", "L101");
                 Call(f, "BN_Find_ChangeHis_Click");
                 var h = Table(f, "table6").TableModel.Rows;
-                Assert.Equal(1, h.Count);
+                Assert.Equal(2, h.Count);
                 Assert.Equal("LPS101", h[0].Cells[3].Text);
                 Assert.Equal("已处理", h[0].Cells[13].Text);
             }
