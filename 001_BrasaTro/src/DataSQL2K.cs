@@ -62,11 +62,13 @@ namespace BrasaTro
         private void CheckdsIsChanged()
         {
 
+            string sOldConnectStr = ConnectString;
             string sConnectStr = GetConnectString();
 
-            if (ConnectString != sConnectStr)
+            if (sOldConnectStr != sConnectStr)
             {
                 Close();
+                sqlconnection = null;
                 ConnectString = sConnectStr;
 
             }
