@@ -336,8 +336,7 @@ namespace BrasaTro
         public static void Install_SQLClient()
         {
             // CreateSubKey is used throughout, so missing keys are created instead of causing an
-            // exception. Every error is swallowed, and the caller gets no signal that anything
-            // failed.
+            // exception. Every error is shown to the user in a message box and is not rethrown.
             try
             {
                 //创建客户端注册表
@@ -384,8 +383,9 @@ namespace BrasaTro
                 //关闭注册表项
                 reg.Close();
             }
-            catch
+            catch (System.Exception ex)
             {
+                MessageBox.Show("SQL Server客户端配置异常!" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
