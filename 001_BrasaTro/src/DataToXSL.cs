@@ -253,9 +253,9 @@ namespace BrasaTro
             {
                 string name = string.IsNullOrEmpty(table.TableName) ? "Sheet1" : table.TableName;
                 XlsDocument document = new XlsDocument();
-                // The full path goes into FileName here, and Save gets the whole path. This
+                // Only the bare file name goes to the document, and Save gets the folder. This
                 // overload does not create the folder.
-                document.FileName = path;
+                document.FileName = Path.GetFileName(path);
                 document.SummaryInformation.Author = "";
                 document.SummaryInformation.Subject = "";
                 document.SummaryInformation.Comments = "";
@@ -318,7 +318,7 @@ namespace BrasaTro
                     columnInfo.Width = (ushort) (execlCol[m].columnWidth * 0x100);
                     sheet.AddColumnInfo(columnInfo);
                 }
-                document.Save(path, overwrite);
+                document.Save(Path.GetDirectoryName(path), overwrite);
             }
             catch
             {
