@@ -511,7 +511,7 @@ namespace BrasaTro
             try
             {
                 string dtSysDateTime = "";
-                if (!getserver_time(AppStart.DataResp,"yyyyMMddhhmmss",ref dtSysDateTime)) return false;
+                if (!getserver_time(AppStart.DataResp,"yyyyMMddHHmmss",ref dtSysDateTime)) return false;
 
                 DataSet ds = new DataSet();
                 if (AppStart.DataResp.Readdata("select * from wg_sysseq where table_id='" + SqlStr(table_id) + "'", ref ds) == 1)
@@ -526,7 +526,7 @@ namespace BrasaTro
                     {
                         start_index = 1;
                     }
-                    if (AppStart.DataResp.Execcommand("update wg_sysseq set start_index=" + start_index + " where table_id='" + SqlStr(table_id) + "'") == 1)
+                    if (AppStart.DataResp.Execcommand("update wg_sysseq set start_index=" + start_index + " where table_id='" + SqlStr(table_id) + "' and start_index=" + int.Parse(ds.Tables[0].Rows[0]["start_index"].ToString())) == 1)
                     {
                         // A length above 14 makes Substring throw after the counter row was
                         // already advanced. The catch then returns false, so that serial is never
@@ -559,6 +559,7 @@ namespace BrasaTro
         /// </summary>
         public static bool ProcFeeRecs(ref FeeRec feeRec,ref string stip_msg)
         {
+            OdbcTransaction tran = null;
             try
             {
                 if (feeRec.fee_style != "01")
@@ -591,7 +592,7 @@ namespace BrasaTro
                 feeRec.fs_id = fs_id;//设置成流水id
 
                 OdbcCommand cmd = AppStart.DataResp.odbcconnection.CreateCommand();
-                OdbcTransaction tran = AppStart.DataResp.odbcconnection.BeginTransaction();
+                tran = AppStart.DataResp.odbcconnection.BeginTransaction();
                 cmd.Connection = AppStart.DataResp.odbcconnection;
                 cmd.Transaction = tran;
 
@@ -670,6 +671,7 @@ namespace BrasaTro
             }
             catch 
             {
+                try { if (tran != null) tran.Rollback(); } catch { }
                 return false;
             }
         }
