@@ -302,6 +302,7 @@ namespace BrasaTro
 				{
 					fpretotal=0.00m;
 				}
+				if(fee_status==1 && fpretotal+fee_amount<0) return false;
 
 				OdbcCommand cmd=AppStart.DataResp.odbcconnection.CreateCommand();
 				OdbcTransaction objTrans=AppStart.DataResp.odbcconnection.BeginTransaction();
