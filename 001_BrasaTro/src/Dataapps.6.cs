@@ -372,7 +372,7 @@ namespace BrasaTro
                         else
                         {
                             fee_ci = Basicfs.getmonthnums(feedt, fee_jsdt);
-                            fee_ci /= fee_zqn;
+                            fee_ci /= Math.Max(Basicfs.getint(rmfeeconfig.FEE_ZQ), 1);
                             isjssjflag = true;
                         }
                     }
@@ -681,6 +681,7 @@ namespace BrasaTro
                 if (feeamt != 0.00M) dtfeelist.Rows.Add(vdr);
                 DataRow vdr2 = dtfeemx.NewRow();
                 vdr2["listid"] = Basicfs.ToHexString(Guid.NewGuid().ToByteArray());
+                vdr2["RM_ID"] = rmconfig.RM_ID;
                 vdr2["FS_ID"] = "";
                 vdr2["LR_STATUS"] = "0";
                 vdr2["REC_CLASS"] = "0";
