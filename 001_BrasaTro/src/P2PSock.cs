@@ -398,8 +398,9 @@ namespace BrasaTro
                 // Connect the socket to the server
                 Soc.BeginConnect(ep, new AsyncCallback(ConnectCallBack), Soc);
             }
-            catch
+            catch (Exception e)
             {
+                RaiseMessageEvent("连接服务器错误:" + e.ToString());
             }
         }
 
@@ -447,7 +448,9 @@ namespace BrasaTro
             try
             {
                 // Create the endpoint we are going to connect to
-                IPEndPoint ep = new IPEndPoint(Dns.GetHostEntry(ipaddress).AddressList[0], port);
+                IPAddress[] addrs = Dns.GetHostEntry(ipaddress).AddressList;
+                IPAddress addr = Array.Find(addrs, a => a.AddressFamily == AddressFamily.InterNetwork);
+                IPEndPoint ep = new IPEndPoint(addr, port);
 
                 // Create a socket handle
                 Soc = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
@@ -506,8 +509,8 @@ namespace BrasaTro
             {
                 RaiseMessageEvent("连接服务器错误:" + e.ToString());
                 // A failed connect reports through OnSockMessage and not through OnDisconnected.
-                // CloseSocket then fails on the null RemoteEndPoint, so only the session state is
-                // reset.
+                // CloseSocket then closes the socket and resets the session state without raising
+                // OnConnectClose.
                 CloseSocket();
             }
         }
@@ -745,22 +748,21 @@ namespace BrasaTro
                 string ip = "";
                 int port = 0;
                 // Both reads dereference Soc.RemoteEndPoint before the null check below, so a null
-                // or never-connected socket throws here and jumps straight to the catch. In that
-                // case no shutdown runs and OnConnectClose is not raised. The locals ip and port
-                // are never read afterwards; the event arguments take the Ip and Port properties
-                // instead.
+                // or never-connected socket throws here and jumps straight to the catch, which
+                // closes it. In that case no shutdown runs and OnConnectClose is not raised. The
+                // locals ip and port are never read afterwards; the event arguments take the Ip
+                // and Port properties instead.
                 ip = IPAddress.Parse(((IPEndPoint)Soc.RemoteEndPoint).Address.ToString()).ToString();
                 port = ((IPEndPoint)Soc.RemoteEndPoint).Port;
 
                 if (Soc != null)
                 {
-                    // Shutdown and Close run only while Connected is true. A socket that failed to
-                    // connect, or that the peer already dropped, is left open.
+                    // Shutdown runs only while Connected is true; Close runs in every case.
                     if (Soc.Connected)
                     {
                         Soc.Shutdown(SocketShutdown.Both);
-                        Soc.Close();
                     }
+                    Soc.Close();
                 }
 
                 if (closeHandler != null)
@@ -795,6 +797,7 @@ namespace BrasaTro
             }
             catch
             {
+                try { if (Soc != null) Soc.Close(); } catch { }
                 this.No = "";
                 this.DataBuffer = null;
                 this.DataLen = 0;
