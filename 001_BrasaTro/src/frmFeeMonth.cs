@@ -651,12 +651,11 @@ namespace BrasaTro
 
 			// Index 0 is "所有项目", which ListFeeNo adds only when at least one fee item exists.
 			if (t_Fee_no.SelectedIndex != 0)
-				strfind = strfind + " and wg_feerecs_his.fee_no like '%" + getfeeno(t_Fee_no.Text).Replace("'", "''") + "%' ";
+				strfind = strfind + " and wg_feerecs_his.fee_no='" + getfeeno(t_Fee_no.Text).Replace("'", "''") + "' ";
 
-			// The community is matched by name with like, so a name that contains another
-			// community's name also pulls in that community's records.
+			// The community is matched by its exact name.
 			if (city_id.Text != "")
-				strfind = strfind + " and wg_city.city_name like '%" + city_id.Text.Replace("'", "''") + "%' ";
+				strfind = strfind + " and wg_city.city_name='" + city_id.Text.Replace("'", "''") + "' ";
 
 			return strfind;
 		}
@@ -671,7 +670,7 @@ namespace BrasaTro
 				//应收科目
 				string strf1 = "";
 				if (t_Fee_no.SelectedIndex != 0)
-					strf1 = " where fee_no like '%" + getfeeno(t_Fee_no.Text).Replace("'", "''") + "%' ";
+					strf1 = " where fee_no='" + getfeeno(t_Fee_no.Text).Replace("'", "''") + "' ";
 
 				int iskm = AppStart.DataResp.Readdata(string.Format("select * from wg_feeitem {0} order by fee_no", strf1), ref dskm);
 				// No fee items means no report. The caller treats 0 as "nothing found" and keeps
@@ -764,8 +763,8 @@ namespace BrasaTro
 								System.Windows.Forms.Application.DoEvents();
 
 								// decimal.Parse throws on an empty or non-numeric cell, and the
-								// outer catch then turns the whole report into a return of 0 with
-								// no rows added.
+								// outer catch then shows the error and returns 0 with no rows
+								// added.
 								t1 += decimal.Parse(foundRows[jj]["fee_total"].ToString());
 								t3 += decimal.Parse(foundRows[jj]["fee_zllater"].ToString());
 								t2 += decimal.Parse(foundRows[jj]["fee_youhui"].ToString());
@@ -807,8 +806,10 @@ namespace BrasaTro
 				// when there are no fee items, no matching detail rows, or any exception.
 				return iskm;
 			}
-			catch
+			catch (Exception ex)
 			{
+				AppStart.HideWait();
+				System.Windows.Forms.MessageBox.Show("统计异常!" + ex.Message, "提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 				return 0;
 			}
 		}
