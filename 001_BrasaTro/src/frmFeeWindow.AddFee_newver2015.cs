@@ -54,15 +54,15 @@ namespace BrasaTro
                 decimal d_fee_laster = Basicfs.getdecimal(t_fee_laster.Text);
                 decimal d_fee_shishou = Basicfs.getdecimal(t_fee_shishou.Text);
                 // This is the prepaid balance left after taking off the amount actually due. For
-                // example, a balance of 500.00 with 320.00 due leaves 180.00. Mode 1 uses this
-                // value to refuse a full deduction that would push the balance below zero.
+                // example, a balance of 500.00 with 320.00 due leaves 180.00. Mode 1 refuses a
+                // full deduction whose receivable total would push the balance below zero.
                 decimal d_ysleft = Basicfs.getdecimal(lab_ysamount.Text) - d_fee_shishou;//预收抵扣后的预收款余额
                 // The shortfall check applies only to full deduction. In mode 0 the money is paid
                 // in cash. In mode 2 the caller has already split the amount between cash and
                 // deduction.
                 if (qtsf_classid == 1)
                 {
-                    if (d_ysleft < 0.00M)
+                    if (Basicfs.getdecimal(lab_ysamount.Text) - Basicfs.getdecimal(t_fee_yingshoutotal.Text) < 0.00M)
                     {
                         MessageBox.Show("预收款金额不足,不能做全部抵扣操作!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         t_fee_receieved.Focus();
@@ -1003,9 +1003,9 @@ namespace BrasaTro
                                             dbOdbcCommand.Parameters.Clear();
                                             // The receivable is kept and marked partial with
                                             // fee_partstatus '1', instead of being deleted. Its
-                                            // fee_total is set to the value in grid cell 13.
+                                            // fee_total is set to the unpaid remainder in grid cell 15.
                                             dbOdbcCommand.CommandText = "update wg_feerecs set fee_total=?, fee_partstatus='1' where fs_id=?";
-                                            dbOdbcCommand.Parameters.Add("@fee_total", OdbcType.Decimal, 0, "@fee_total").Value = Basicfs.getdecimal(table2.TableModel.Rows[i].Cells[13].Text);
+                                            dbOdbcCommand.Parameters.Add("@fee_total", OdbcType.Decimal, 0, "@fee_total").Value = Basicfs.getdecimal(table2.TableModel.Rows[i].Cells[15].Text);
                                             dbOdbcCommand.Parameters.Add("@fs_id", OdbcType.VarChar, 20, "@fs_id").Value = sfs_id;
                                             if (dbOdbcCommand.ExecuteNonQuery() < 1)
                                             {
