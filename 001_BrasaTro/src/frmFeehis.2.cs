@@ -248,6 +248,7 @@ namespace BrasaTro
             // Only the first selected row is printed. If several rows are selected, the rest are
             // ignored.
             int[] getindex = this.table1.SelectedIndicies;
+            if (getindex.Length < 1) { this.Cursor = Cursors.Arrow; return; }
             string fph_id = this.table1.TableModel.Rows[getindex[0]].Cells[2].Text;
             // Cell 3 holds the fee class. Ordinary fees ("普通费用") with cell 16 equal to "0" go to
             // PrintReport.PrintResp with cell 4 and cell 2. Other ordinary fees print through
@@ -279,6 +280,7 @@ namespace BrasaTro
             }
             this.Cursor = Cursors.WaitCursor;
             int[] getindex = this.table1.SelectedIndicies;
+            if (getindex.Length < 1) { this.Cursor = Cursors.Arrow; return; }
             string fph_id = this.table1.TableModel.Rows[getindex[0]].Cells[2].Text;
             if (this.table1.TableModel.Rows[getindex[0]].Cells[3].Text == "普通费用")
             {
