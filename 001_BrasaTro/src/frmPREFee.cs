@@ -1319,6 +1319,7 @@ namespace BrasaTro
             }
 
             feeRec.fee_ss = feeRec.fee_total;
+            feeRec.payment = spayment;
 
             feesprec.user_id = suser_id;
             feesprec.user_name = suser_name;
