@@ -102,7 +102,7 @@ namespace BrasaTro
         /// <summary>
         /// The constructor fills every list with is_init true. Any SelectedIndexChanged raised
         /// while filling, such as BulidbuildingTrees setting city_id to its first entry, is
-        /// ignored, so the building list keeps the buildings of all listed communities.
+        /// ignored, so the building list is rebuilt for the preselected community afterwards.
         /// </summary>
         public frmUseradd()
         {
@@ -119,6 +119,7 @@ namespace BrasaTro
             Listhouse_usage();
             BulidbuildingTrees();
             is_init = false;
+            city_id_SelectedIndexChanged(city_id, EventArgs.Empty);
         }
 
         /// <summary>
