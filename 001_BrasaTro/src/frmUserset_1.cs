@@ -485,10 +485,10 @@ namespace BrasaTro
                 max_pdial = decimal.Parse(ps_lc_old);  //表盘最大刻度
                 // Rollover case: the end reading is below the start, so the dial is taken to have
                 // wrapped past ps_lc. Example: start 9990, end 10, ps_lc 9999 gives 10 + 9999 −
-                // 9990 + 0.01 = 19.01. This branch leaves out the ps_bl factor that the normal
-                // branch applies.
+                // 9990 + 0.01 = 19.01. This branch applies the same ps_bl factor as the normal
+                // branch.
                 feeNum = bg_old + max_pdial - bg_quan + new decimal(0.01); //总数量＝(表止－表起＋表盘最大刻度＋0.01)
-                feeTotal = decimal.Round(feeNum * bg_fee_price, 2);               //总价格＝数量*价格
+                feeTotal = decimal.Round(feeNum * bg_fee_price * decimal.Parse(ps_bl_old), 2);               //总价格＝数量*价格
             }
             string fee_num = feeNum.ToString();
             string fee_total = feeTotal.ToString();
