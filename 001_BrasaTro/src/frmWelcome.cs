@@ -1816,9 +1816,8 @@ commonclass.getTextcolumn("维修备注", 150  ,1, false, true ,true)
                     return;
                 this.t_userid.Text = listView1.SelectedItems[0].Text;
                 bar_finduser.Visible = false;
-                // Enter runs the fuzzy search again with the chosen id. An id that is a substring
-                // of other ids or names can still match several rows and bring the picker back.
-                BN_Find_Click(null, null);
+                // Enter loads the chosen id exactly, the same way a double-click does.
+                listView1_DoubleClick(null, null);
             }
         }
         //秒的时钟
