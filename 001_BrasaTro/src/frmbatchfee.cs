@@ -1850,6 +1850,7 @@ namespace BrasaTro
             // The payment time comes from the confirmation dialog's date picker and is used as
             // both the create time and the pay time of every record.
             DateTime server_time = rf.t_feetime.Value;
+            BN_Find.Enabled = false;
             table1.Enabled = false;
             int nrow = table1.TableModel.Rows.Count;
             int xg_count = 0;
@@ -1913,6 +1914,7 @@ namespace BrasaTro
             if (sysmsg != "")
                 AppStart.fsApp.addmsg_swtx(sysmsg);
             table1.Enabled = true;
+            BN_Find.Enabled = true;
             AppStart.ShowWaitPos(100);
             BN_plsf.Enabled = false;
             // Row numbers are rebuilt because rows were removed from the middle of the grid.
