@@ -697,7 +697,7 @@ namespace BrasaTro
                 }
                 else
                 {
-                    feeRec.fee_total = Basicfs.get_steptotal(feeRec.fee_num, dsstep);
+                    feeRec.fee_total = Basicfs.get_steptotal(feeRec.fee_num * feeRec.fee_bl, dsstep);
                     // For stepped pricing the total comes from the step table in dsstep, so the
                     // stored unit price is zeroed.
                     feeRec.fee_price = new decimal(0, 0, 0, false, 2);
