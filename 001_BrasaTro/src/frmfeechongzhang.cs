@@ -1462,7 +1462,7 @@ namespace BrasaTro
             // The number of rows returned must equal the number of rows ticked. A smaller count
             // means some records were deleted or moved out of wg_feerecs after the grid was
             // filled, so the whole batch stops before anything is written.
-            if (!(AppStart.DataResp.Readdata("select * from wg_feerecs where fs_id in(" + CheckFSIDs + ")", ref ds) == count))
+            if (!(AppStart.DataResp.Readdata("select * from wg_feerecs where fs_id in(" + CheckFSIDs + ") and rec_status in('0', '1', '2')", ref ds) == count))
             {
                 AddMsg("Ready");
                 this.Cursor = Cursors.Arrow;
@@ -1497,13 +1497,14 @@ namespace BrasaTro
             //提交数据
             bool blok = false;
             string sErr = "";
+            System.Data.Odbc.OdbcTransaction myTran = null;
             try
             {
                 System.Data.Odbc.OdbcCommand oCmd = new System.Data.Odbc.OdbcCommand();
                 // The header row and every detail insert and delete share this one transaction.
                 // Any statement that reports zero rows rolls everything back, so the records never
                 // end up in both tables or in neither.
-                System.Data.Odbc.OdbcTransaction myTran = AppStart.DataResp.odbcconnection.BeginTransaction();
+                myTran = AppStart.DataResp.odbcconnection.BeginTransaction();
                 oCmd.Connection = AppStart.DataResp.odbcconnection;
                 oCmd.Transaction = myTran;
 
@@ -1643,8 +1644,12 @@ namespace BrasaTro
             catch (Exception ex)
             {
                 // An exception leaves blok false, so the grid keeps every row and the message is
-                // shown to the user. No explicit rollback is issued on this path.
+                // shown to the user. The open transaction is rolled back on this path.
                 sErr = ex.Message;
+                if (myTran != null)
+                {
+                    try { myTran.Rollback(); } catch { }
+                }
             }
 
             //移出所选记录
@@ -2234,10 +2239,11 @@ namespace BrasaTro
             //提交数据
             bool blok = false;
             string sErr = "";
+            System.Data.Odbc.OdbcTransaction myTran = null;
             try
             {
                 System.Data.Odbc.OdbcCommand oCmd = new System.Data.Odbc.OdbcCommand();
-                System.Data.Odbc.OdbcTransaction myTran = AppStart.DataResp.odbcconnection.BeginTransaction();
+                myTran = AppStart.DataResp.odbcconnection.BeginTransaction();
                 oCmd.Connection = AppStart.DataResp.odbcconnection;
                 oCmd.Transaction = myTran;
 
@@ -2351,6 +2357,10 @@ namespace BrasaTro
             catch (Exception ex)
             {
                 sErr = ex.Message;
+                if (myTran != null)
+                {
+                    try { myTran.Rollback(); } catch { }
+                }
             }
 
             //删除坏账主表记录
