@@ -498,6 +498,8 @@ namespace BrasaTro
                     iChkNo++;
                 }
             }
+            if (iChkNo == 0)
+                return "";
             // A single checked item is matched with like. Several are matched with an in-list of
             // exact fee numbers.
             if (iChkNo == 1)
