@@ -678,6 +678,10 @@ namespace BrasaTro
                     {
                         rows[i].Cells.Add(new Cell("预收款"));
                     }
+                    else
+                    {
+                        rows[i].Cells.Add(new Cell(""));
+                    }
 
                     rows[i].Cells.Add(new Cell(dscheck.Tables[0].Rows[i]["user_id"].ToString()));//5客户编号
                     rows[i].Cells.Add(new Cell(scur_username));//6客户姓名
