@@ -161,7 +161,7 @@ namespace BrasaTro
             this.Cursor = Cursors.WaitCursor;
             string sfph_id = table1.TableModel.Rows[SelIndex[0]].Cells[2].Text;
             string suser_id = table1.TableModel.Rows[SelIndex[0]].Cells[4].Text;
-            string suser_name = table1.TableModel.Rows[SelIndex[0]].Cells[19].Text;
+            string suser_name = table1.TableModel.Rows[SelIndex[0]].Cells[5].Text;
             frmfpshenhe oFp = new frmfpshenhe();
             oFp.Text = "票据审阅";
             // When sys_czmode is 0 the form is view-only: the review button is hidden and the
