@@ -187,6 +187,7 @@ namespace BrasaTro
                         if (selectedNode.Parent.Text == "周期性")
                         {
                             this.customTabControl2.SelectedTab = this.tabPage2;
+                            this.BN_OK.Enabled = false;
                             //加载相关参数
                             DataSet dataSet = new DataSet();
                             if (AppStart.DataResp.Readdata(string.Concat(new string[]
@@ -321,7 +322,7 @@ namespace BrasaTro
                                             {
                                                 if (Basicfs.getdatetime(start_date) > Basicfs.getdatetime(end_date_ns))
                                                 {
-                                                    this.start_time_zqx.Value = Basicfs.getdatetime(start_date);
+                                                    return;
                                                 }
                                                 else
                                                 {
