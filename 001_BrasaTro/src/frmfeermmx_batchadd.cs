@@ -88,8 +88,8 @@ public class frmfeermmx_batchadd : System.Windows.Forms.Form
 			
 			this.city_id.Items.Add(ds.Tables[0].Rows[i]["city_name"].ToString());
 			
-			// Buildings of every listed community land in one list until a city change reloads it.
-			for (int j = 0; j < ds1.Tables[0].Rows.Count; j++) {
+			// Only the first listed community's buildings are loaded; a city change reloads the list.
+			for (int j = 0; this.city_id.Items.Count == 1 && j < ds1.Tables[0].Rows.Count; j++) {
 				build_id.Items.Add(ds1.Tables[0].Rows[j]["wb_name"].ToString());
 			}
 		}
