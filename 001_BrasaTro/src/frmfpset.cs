@@ -77,8 +77,8 @@ namespace BrasaTro
         private void ListIsPrintFapiao()
         {
             // While this flag is set, CBDateRangeIsPrint_CheckedChanged does not write back the
-            // value just read. SaleRepIsPrint's handler does not check the flag, so setting it
-            // here also writes the ini file when that file exists.
+            // value just read. SaleRepIsPrint's handler checks the flag only for the system key,
+            // so setting it here still writes the ini file when that file exists.
             isinit = true;
 
             // Each value is preset to its default before the read. When the key is missing, that
@@ -116,11 +116,15 @@ namespace BrasaTro
         }
 
         /// <summary>
-        /// This writes to the local ini file, not to the system keys. Nothing is written when the
-        /// ini file does not exist.
+        /// This writes to the system keys and to the local ini file. Nothing is written to the
+        /// ini file when it does not exist.
         /// </summary>
         private void SaleRepIsPrint_CheckedChanged(object sender, EventArgs e)
         {
+            if (!isinit)
+            {
+                Dataapps.sys_key_set("SaleRepIsPrint", SaleRepIsPrint.Checked ? "1" : "0");
+            }
             if (File.Exists(Application.StartupPath + "\\" + AppStart.SysConfig))
             {
                 Ini objIni = new Ini(Application.StartupPath + "\\" + AppStart.SysConfig);
