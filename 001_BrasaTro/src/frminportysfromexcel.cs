@@ -572,8 +572,8 @@ namespace BrasaTro
                         // Line 0 is the header and is skipped.
                         for (int i = 1; i < AllLine.Length; i++)
                         {
-                            string[] Line = AllLine[i].Split('\t');
-                            // Lines with fewer than seven tab-separated fields are skipped
+                            string[] Line = AllLine[i].Split(file_name.ToLower().EndsWith("csv") ? ',' : '\t');
+                            // Lines with fewer than seven separated fields are skipped
                             // silently rather than failing the import.
                             if (Line.Length < 7)
                             {
@@ -653,7 +653,8 @@ namespace BrasaTro
             commonclass.ResetTable(this.table1, 25, "");
 
             // .xls files are tried through the Jet OLE DB driver first and, if that yields no
-            // rows, through MyXls; every other extension is read as tab-separated text.
+            // rows, through MyXls; .csv is read as comma-separated text and every other extension
+            // as tab-separated text.
             if (file_name.ToLower().EndsWith("xls"))
             {
                 iRets = read_dataset(file_name, ref errmsg);
