@@ -463,6 +463,7 @@ namespace BrasaTro
                 {
                     this.progressBar1.Visible = false;
                     BN_update.Enabled = true;
+                    MessageBox.Show("转化失败!" + resmessage, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
                 icount += 1;
@@ -636,7 +637,7 @@ fee_classid,fee_desp,fee_status,fee_man,fph_shenhe_status,fph_shenhe_time,fph_sh
                     odbcCmd.CommandText = "delete from T_prefee where prefee_id=?";
                     odbcCmd.Parameters.Add("@prefee_id", OdbcType.VarChar, 50, "@prefee_id").Value = sprefee_id;
                     // A zero row count from any step counts as failure. The caller then stops the
-                    // loop without showing a message, since s_errmsg is only filled in when an
+                    // loop and shows a failure message; s_errmsg is only filled in when an
                     // exception is thrown.
                     if (odbcCmd.ExecuteNonQuery() < 1)
                     {
