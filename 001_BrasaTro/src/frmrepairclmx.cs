@@ -226,8 +226,17 @@ namespace BrasaTro
             this.Cursor = Cursors.WaitCursor;
             //材料名称
             string cl_name = table1.TableModel.Rows[selectedIndicies[0]].Cells[2].Text;
+            //规格、单价、数量、金额、备注
+            Row selRow = table1.TableModel.Rows[selectedIndicies[0]];
+            string cl_price, cl_num, cl_total;
+            if (!TryFormatNumber(selRow.Cells[4].Text, out cl_price) || !TryFormatNumber(selRow.Cells[5].Text, out cl_num) || !TryFormatNumber(selRow.Cells[6].Text, out cl_total))
+            {
+                this.Cursor = Cursors.Arrow;
+                MessageBox.Show("材料明细删除失败!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             //删除
-            string sqlstr = string.Format("delete from T_repare_clmx where Repare_id='{0}' and user_id='{1}' and cl_name='{2}'", SqlQuote(Repare_id), SqlQuote(user_id), SqlQuote(cl_name));
+            string sqlstr = string.Format("delete from T_repare_clmx where Repare_id='{0}' and user_id='{1}' and cl_name='{2}' and cl_guige='{3}' and cl_price={4} and cl_num={5} and cl_total={6} and cl_note='{7}'", SqlQuote(Repare_id), SqlQuote(user_id), SqlQuote(cl_name), SqlQuote(selRow.Cells[3].Text), cl_price, cl_num, cl_total, SqlQuote(selRow.Cells[7].Text));
           
             if (AppStart.DataResp.Execcommand(sqlstr) == 1)
             {
