@@ -344,13 +344,14 @@ namespace BrasaTro
                     int num1 = AppStart.DataResp.Readdata("select * from syssmslist where sms_id='" + sqltext(text1) + "'", ref set1);
                     bool flag2 = false;
                     string text2 = "";
+                    OdbcTransaction transaction1 = null;
                     try
                     {
                         OdbcCommand command1 = AppStart.DataResp.odbcconnection.CreateCommand();
                         // The message update, the recipient inserts and the recipient deletes all
                         // run in one transaction. A failed step rolls everything back, so the
                         // recipient list is never left half-applied.
-                        OdbcTransaction transaction1 = AppStart.DataResp.odbcconnection.BeginTransaction();
+                        transaction1 = AppStart.DataResp.odbcconnection.BeginTransaction();
                         command1.Connection = AppStart.DataResp.odbcconnection;
                         command1.Transaction = transaction1;
                         bool flag3 = false;
@@ -464,6 +465,17 @@ namespace BrasaTro
                         // Any exception (connection, SQL, parameter) ends up here. flag2 stays
                         // false, so a failure message is shown with this text.
                         text2 = exception1.Message;
+                        if (transaction1 != null)
+                        {
+                            try
+                            {
+                                transaction1.Rollback();
+                            }
+                            catch
+                            {
+                            }
+                            transaction1.Dispose();
+                        }
                     }
                     if (flag2)
                     {
