@@ -381,6 +381,7 @@ namespace BrasaTro
             if (frmsms_seluser1.ShowDialog() == System.Windows.Forms.DialogResult.Cancel) {
                 this.Cursor = Cursors.Arrow;
                 BN_select_yz.Enabled = true;
+                return;
             }
             // This replaces whatever numbers were already typed rather than appending to them.
             t_mobileid.Text = frmsms_seluser1.s_resp_mobile;
@@ -397,6 +398,7 @@ namespace BrasaTro
             if (frmsms_selpartner1.ShowDialog() == System.Windows.Forms.DialogResult.Cancel) {
                 this.Cursor = Cursors.Arrow;
                 BN_select_partner.Enabled = true;
+                return;
             }
             t_mobileid.Text = frmsms_selpartner1.s_resp_mobile;
             t_content.Focus();
