@@ -36,9 +36,9 @@ namespace BrasaTro
             {
                 this.Cursor = Cursors.Arrow;
                 BN_select.Enabled = true;
+                return;
             }
-            // The picker's result is copied even when the picker was cancelled, so the recipient
-            // text may be replaced by whatever it holds then.
+            // The picker's result is copied only when the picker was not cancelled.
             this.rev_userid.Text = fPoint.s_resp_id;
             this.sms_note.Focus();
 
