@@ -239,6 +239,14 @@ namespace BrasaTro
                 string s_usercityid = dataset2.Tables[0].Rows[0]["city_id"].ToString();
                 dataset2.Reset();
 
+                if (this.ps_classid.Text == "")
+                {
+                    MessageBox.Show("请选择表计类型!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    this.ps_classid.Focus();
+                    this.DialogResult = DialogResult.None;
+                    return;
+                }
+
                 // A room may hold only one meter of each type. The check runs only when adding;
                 // edits never change the room or type.
                 if (AppStart.DataResp.Readdata("select top 1 * from wg_pubset where user_id='" + SqlText(this.user_id.Text) + "' and ps_classid='"
