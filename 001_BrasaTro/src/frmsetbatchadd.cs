@@ -81,8 +81,8 @@ namespace BrasaTro
                 string ss = myset.Tables[0].Rows[i]["city_id"].ToString();
                 //对单位列表进行数据库获取
                 System.Data.DataSet myset1 = new System.Data.DataSet();
-                // Cities with no buildings are left out of the list. For every listed city, its
-                // buildings are appended to build_id after the blank item.
+                // Cities with no buildings are left out of the list. For the first listed city,
+                // which is selected below, its buildings are appended to build_id after the blank item.
                 if (AppStart.DataResp.Readdata("select * from wg_building where city_id='" + ss.Replace("'", "''") + "'", ref myset1) < 1)
                 {
                     i++;
@@ -90,7 +90,7 @@ namespace BrasaTro
                 }
                 this.city_id.Items.Add(myset.Tables[0].Rows[i]["city_name"].ToString());
 
-                for (int j = 0; j < myset1.Tables[0].Rows.Count; j++)
+                for (int j = 0; this.city_id.Items.Count == 1 && j < myset1.Tables[0].Rows.Count; j++)
                 {
                     this.build_id.Items.Add(myset1.Tables[0].Rows[j]["wb_name"].ToString());
                 }
