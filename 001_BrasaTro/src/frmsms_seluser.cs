@@ -200,14 +200,15 @@ namespace BrasaTro
                     list[i].Cells.Add(new XPTable.Models.Cell("", false));
                     list[i].Cells.Add(new XPTable.Models.Cell(myds.Tables[0].Rows[i]["user_id"].ToString()));
                     string s_RM_SRVID = myds.Tables[0].Rows[i]["RM_SRVID"].ToString();
-                    // RM_SRVID decides what goes into cells 4 to 6. With "1" they hold name, phone
-                    // and mobile. With "2" they hold bank id, email and QQ. Otherwise they are
-                    // blank. Every branch adds exactly three cells so later columns stay aligned.
+                    // RM_SRVID decides what goes into cells 4 and 5. With "1" they hold name and
+                    // phone. With "2" they hold bank id and email. With "0" they are blank. For
+                    // these three, cell 6 holds the mobile; otherwise cells 4 to 6 are blank.
+                    // Every branch adds exactly three cells so later columns stay aligned.
                     if (s_RM_SRVID == "0")
                     {
                         list[i].Cells.Add(new XPTable.Models.Cell(""));
                         list[i].Cells.Add(new XPTable.Models.Cell(""));
-                        list[i].Cells.Add(new XPTable.Models.Cell(""));
+                        list[i].Cells.Add(new XPTable.Models.Cell(myds.Tables[0].Rows[i]["user_mobile"].ToString()));
                     }
                     else if (s_RM_SRVID == "1")
                     {
@@ -219,7 +220,7 @@ namespace BrasaTro
                     {
                         list[i].Cells.Add(new XPTable.Models.Cell(myds.Tables[0].Rows[i]["user_bankid"].ToString()));
                         list[i].Cells.Add(new XPTable.Models.Cell(myds.Tables[0].Rows[i]["user_email"].ToString()));
-                        list[i].Cells.Add(new XPTable.Models.Cell(myds.Tables[0].Rows[i]["user_qq"].ToString()));
+                        list[i].Cells.Add(new XPTable.Models.Cell(myds.Tables[0].Rows[i]["user_mobile"].ToString()));
                     }
                     else
                     {
