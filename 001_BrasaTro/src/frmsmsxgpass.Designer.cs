@@ -49,6 +49,7 @@ namespace BrasaTro
             this.t_pass_newrep.Name = "t_pass_newrep";
             this.t_pass_newrep.Size = new System.Drawing.Size(154, 21);
             this.t_pass_newrep.TabIndex = 64;
+            this.t_pass_newrep.PasswordChar = '*';
             // 
             // labelX1
             // 
@@ -65,6 +66,7 @@ namespace BrasaTro
             this.t_pass_new.Name = "t_pass_new";
             this.t_pass_new.Size = new System.Drawing.Size(154, 21);
             this.t_pass_new.TabIndex = 60;
+            this.t_pass_new.PasswordChar = '*';
             // 
             // t_pass_old
             // 
@@ -73,6 +75,7 @@ namespace BrasaTro
             this.t_pass_old.Name = "t_pass_old";
             this.t_pass_old.Size = new System.Drawing.Size(154, 21);
             this.t_pass_old.TabIndex = 59;
+            this.t_pass_old.PasswordChar = '*';
             // 
             // labelX11
             // 
