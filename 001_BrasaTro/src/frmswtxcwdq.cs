@@ -543,6 +543,7 @@ namespace BrasaTro
 
         private void BN_Find_Click(object sender, System.EventArgs e)
         {
+            if (!BN_Find.Enabled) return;
             this.Cursor = Cursors.WaitCursor;
             // Both buttons stay disabled during the query. Export is turned back on only by
             // ListDefaultRecs, and only when rows were loaded.
