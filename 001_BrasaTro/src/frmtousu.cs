@@ -517,6 +517,9 @@ namespace BrasaTro
             myfrmtsadd.ts_doresult.Text = table1.TableModel.Rows[indicies[0]].Cells[19].Text;
             myfrmtsadd.ts_doidea.Text = table1.TableModel.Rows[indicies[0]].Cells[20].Text;
             myfrmtsadd.ts_donote.Text = table1.TableModel.Rows[indicies[0]].Cells[21].Text;
+            DataSet dolxset = new DataSet();
+            if (AppStart.DataResp.Readdata("select ts_dolx from wg_tousu where ts_id='" + sqlstr(old_ts_id) + "'", ref dolxset) == 1)
+                myfrmtsadd.ts_dolx.Text = dolxset.Tables[0].Rows[0]["ts_dolx"].ToString();
 
             AppStart.sysShowDialogBox = true;
             if (myfrmtsadd.ShowDialog() == DialogResult.Cancel)
