@@ -114,7 +114,7 @@ namespace BrasaTro
                     NewRows[i].Cells.Add(new XPTable.Models.Cell((i + 1).ToString()));
                     // The selection cell starts as an unchecked checkbox. Its position matches the
                     // checkbox column in InitDataGridView6.
-                    NewRows[i].Cells.Add(new XPTable.Models.Cell("", true));
+                    NewRows[i].Cells.Add(new XPTable.Models.Cell("", false));
                     NewRows[i].Cells.Add(new XPTable.Models.Cell(tmpds.Tables[0].Rows[i]["user_id"].ToString()));
                     NewRows[i].Cells.Add(new XPTable.Models.Cell(tmpds.Tables[0].Rows[i]["ps_id"].ToString()));
                     NewRows[i].Cells.Add(new XPTable.Models.Cell(tmpds.Tables[0].Rows[i]["ps_name"].ToString()));
