@@ -695,6 +695,7 @@ namespace BrasaTro
             string wherestr = "";
 
             if (this.user_id.Text != "") wherestr += " and wg_userinit.user_id = '" + this.user_id.Text.Replace("'", "''") + "' ";
+            if (this.user_name.Text != "") wherestr += " and wg_userinit.user_name like '%" + this.user_name.Text.Replace("'", "''") + "%' ";
             if (this.house_usage_select.Text != "")
             {
                 wherestr = wherestr + " and wg_userinit.house_usage='" + this.house_usage_select.Text.Replace("'", "''") + "' ";
