@@ -1058,6 +1058,7 @@ namespace BrasaTro
                     records++;
                 }
             }
+            if (records == 0) return "";
             // One checked item gives an equality test. Several give IN(...). For example, two
             // items give LOG_KEY5 in ('a','b').
             if (records == 1)
