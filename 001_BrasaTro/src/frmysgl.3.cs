@@ -124,6 +124,7 @@ namespace BrasaTro
                         for (int i1 = 0; i1 < xx; i1++)
                         {
                             DataSet tDataSetMx = new DataSet();
+                            BUILD_AREA = Basicfs.getdecimal(tDataSet.Tables[0].Rows[i]["BUILD_AREA"].ToString());
                             string sFEE_NO1 = "";
                             string sFEE_NAME = "";
                             string sFEE_DOTSIZE = "";
@@ -149,9 +150,8 @@ namespace BrasaTro
                                     FEE_AREA = Basicfs.getdecimal(tDataSetMx.Tables[0].Rows[0]["FEE_AREA"].ToString().Trim());
                                     sFEE_NOTE = tDataSetMx.Tables[0].Rows[0]["feermmx_note"].ToString().Trim();
                                     // For an attached-building item of style "02", BUILD_AREA is
-                                    // replaced by the linked area through the ref argument. That
-                                    // replacement carries into later items of the same unit,
-                                    // because BUILD_AREA is only read once per unit.
+                                    // replaced by the linked area through the ref argument. The
+                                    // unit's own building area is read again for each item.
                                     if (tDataSetMx.Tables[0].Rows[0]["feermmx_isfsjz"].ToString() == "1")
                                     {
                                         if (tDataSetMx.Tables[0].Rows[0]["fee_style"].ToString() == "02")
@@ -499,6 +499,11 @@ namespace BrasaTro
                                     // Under CREATE_MODE "2" the month count always comes from the
                                     // final start and end dates.
                                     FEE_NUM_n = Basicfs.getmonthnums(xksdate, xjsdate);
+                                }
+                                if (xjsdate < xksdate)
+                                {
+                                    addbatchaddmsg(sRM_ID, ssName, sFEE_NAME1 + "结束日期早于开始日期");
+                                    continue;
                                 }
                                 //计算系数
                                 string feestarttime;
