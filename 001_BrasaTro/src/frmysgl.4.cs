@@ -441,7 +441,7 @@ namespace BrasaTro
 					}
 
 
-					if (sysfrmysgl_batchxg.cbx_starttime.Checked  || sysfrmysgl_batchxg.cbx_endtime.Checked || sysfrmysgl_batchxg.cbx_feeprice.Checked || sysfrmysgl_batchxg.cbx_feetotal.Checked || sysfrmysgl_batchxg.cbx_feebl.Checked)
+					if (sysfrmysgl_batchxg.cbx_starttime.Checked  || sysfrmysgl_batchxg.cbx_endtime.Checked || sysfrmysgl_batchxg.cbx_feeprice.Checked || sysfrmysgl_batchxg.cbx_feetotal.Checked || sysfrmysgl_batchxg.cbx_feebl.Checked || sysfrmysgl_batchxg.cbx_feenum.Checked)
 					{
 						#region 计算周期性收费水量 金额 系数
                         // For styles 02 to 04 without auto-calc, the typed factor and total are
