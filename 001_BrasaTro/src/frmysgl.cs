@@ -178,8 +178,9 @@ namespace BrasaTro
                 feedtmx.Columns.Add("PAY_TIME", typeof(System.String));
                 feedtmx.Columns.Add("FPH_ID", typeof(System.String));
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
