@@ -408,19 +408,15 @@ namespace BrasaTro
                     {
                         if (AppStart.DataResp.Readdata("select * from wg_stepprice where wglx_id='" + sqlstr(wglx_id) + @"' and fee_no='" + sqlstr(feeno) + @"'  order by step_id", ref ds_stepprice) < 1)
                         {
-                            sMsg = "当前收费项目采用阶梯计费,但阶梯计费价格表未定义,请检查!";
-                            reset_ins();
-                            BN_OK.Enabled = false;
-                            is_init = false;
-                            return false;
-                        }
-                        if(AppStart.DataResp.Readdata("select * from wg_stepsz where fee_no='" + sqlstr(feeno) + @"'  order by step_id", ref ds_stepprice) < 1)
-                        {
-                            sMsg = "当前收费项目采用阶梯计费,但阶梯计费价格表未定义,请检查!";
-                            reset_ins();
-                            BN_OK.Enabled = false;
-                            is_init = false;
-                            return false;
+                            ds_stepprice.Reset();
+                            if(AppStart.DataResp.Readdata("select * from wg_stepsz where fee_no='" + sqlstr(feeno) + @"'  order by step_id", ref ds_stepprice) < 1)
+                            {
+                                sMsg = "当前收费项目采用阶梯计费,但阶梯计费价格表未定义,请检查!";
+                                reset_ins();
+                                BN_OK.Enabled = false;
+                                is_init = false;
+                                return false;
+                            }
                         }
                     }
                     else
