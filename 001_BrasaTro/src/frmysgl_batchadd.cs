@@ -206,6 +206,7 @@ namespace BrasaTro
                 select_cityid = ds.Tables[0].Rows[0]["city_id"].ToString();
             }
             //获取楼宇唯一编码
+            select_buildid = "";
             if (build_id.Text != "")
             {
                 DataSet ds1 = new DataSet();
@@ -266,8 +267,8 @@ namespace BrasaTro
                 select_endtime = t_endtime.Value.ToString("yyyy-MM-dd");
             }
             // Cancel here sets DialogResult to None, which keeps the dialog open with all select_
-            // fields already filled. A later OK overwrites them, except select_buildid and
-            // select_endtime, which are assigned only conditionally.
+            // fields already filled. A later OK overwrites them, except select_endtime, which is
+            // assigned only conditionally.
             if (MessageBox.Show("请注意,即将生成所选条件的应收记录,确认吗?", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Cancel)
             {
                 this.DialogResult = DialogResult.None;
