@@ -282,7 +282,7 @@ namespace BrasaTro
             {
 
             }
-            else if ((feeRec.fee_style == "02") || (feeRec.fee_style == "03") || (feeRec.fee_style == "04"))
+            else if ((feeRec.fee_style == "02") || (feeRec.fee_style == "03") || (feeRec.fee_style == "04") || (feeRec.fee_style == "05"))
             {
                 // Monthly periods use the month count between the two dates; any other unit counts
                 // days, both ends included.
@@ -305,7 +305,7 @@ namespace BrasaTro
         }
 
         /// <summary>
-        /// Same ratio rule as the start date handler, also applied to style "05".
+        /// Same ratio rule as the start date handler.
         /// </summary>
         private void t_end_time_ValueChanged(object sender, EventArgs e)
         {
@@ -525,25 +525,36 @@ namespace BrasaTro
                 DialogResult = DialogResult.None;
                 return;
             }
-            if (feeRec.fee_total <= 0.00M)
+            decimal d_fee_total;
+            if (!decimal.TryParse(t_fee_total.Text, out d_fee_total) || d_fee_total <= 0.00M)
             {
-                BN_OK.Enabled = false;
+                BN_OK.Enabled = cbx_ishand.Checked;
                 MessageBox.Show("金额应大于0!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 DialogResult = DialogResult.None;
                 return;
             }
             if (MessageBox.Show("确认保存当前收费记录吗?", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Cancel)
             {
+                DialogResult = DialogResult.None;
                 return;
             }
             // Values are parsed again from the boxes, so figures typed in manual mode are what
             // gets saved.
-            feeRec.last_num = decimal.Parse(t_last_num.Text);
-            feeRec.this_num = decimal.Parse(t_this_num.Text);
-            feeRec.fee_num = decimal.Parse(t_fee_num.Text);
-            feeRec.fee_price = decimal.Parse(t_fee_price.Text);
-            feeRec.fee_bl = decimal.Parse(t_fee_bl.Text);
-            feeRec.fee_total = decimal.Parse(t_fee_total.Text);
+            try
+            {
+                feeRec.last_num = decimal.Parse(t_last_num.Text);
+                feeRec.this_num = decimal.Parse(t_this_num.Text);
+                feeRec.fee_num = decimal.Parse(t_fee_num.Text);
+                feeRec.fee_price = decimal.Parse(t_fee_price.Text);
+                feeRec.fee_bl = decimal.Parse(t_fee_bl.Text);
+                feeRec.fee_total = decimal.Parse(t_fee_total.Text);
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("输入的数值格式不正确!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                DialogResult = DialogResult.None;
+                return;
+            }
             // Dates are stored as yyyy-MM-dd text.
             feeRec.start_time = t_start_time.Value.ToString("yyyy-MM-dd");
             feeRec.end_time = t_end_time.Value.ToString("yyyy-MM-dd");
