@@ -1468,7 +1468,7 @@ namespace BrasaTro
                         AppStart.fsApp.addmsg_swtx(table_tz.Rows[i]["user_id"].ToString());
                     }
                 }
-                SetEnabled_jq(false);
+                SetEnabled_jq(table1.TableModel.Rows.Count > 0);
                 commonclass.BuildRowIndex(table1);
                 AppStart.HideWait();
                 // The message window opens only when at least one row failed with a recorded
