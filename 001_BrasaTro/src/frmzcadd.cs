@@ -25,7 +25,7 @@ namespace BrasaTro
                 // On the 15th, day is 14, so the billing period runs from the 1st to the last day
                 // of the previous month. Both values keep the current time of day.
                 int day = DateTime.Now.Day - 1;
-                dt_FeeTimeStart.Value = DateTime.Now.AddMonths(-1).AddDays(-1 * day);
+                dt_FeeTimeStart.Value = DateTime.Now.AddDays(-1 * day).AddMonths(-1);
                 // Setting the billing end fires dt_FeeTimeEnd_ValueChanged, which overwrites both
                 // collection dates. So the collection period follows from this value rather than
                 // being set on its own.
@@ -37,8 +37,8 @@ namespace BrasaTro
                 list_city();
 
                 t_select_year.Items.Clear();
-                // This offers the years 2008 through 2057. The edit constructor fills the same
-                // list, so the two loops have to change together.
+                // This offers the years 2008 through 2057. The other constructors fill the same
+                // list, so the loops have to change together.
                 for (int i = 0; i < 50; i++)
                 {
                     t_select_year.Items.Add((2008 + i).ToString());
@@ -83,6 +83,24 @@ namespace BrasaTro
 
             dt_FeeTimeStart.Value = d.AddDays(1);
             dt_FeeTimeEnd.Value = DateTime.Now;
+
+            try
+            {
+                AppStart.access_valid_cities = Dataapps.get_access_valid_cities();
+                list_city();
+
+                t_select_year.Items.Clear();
+                for (int i = 0; i < 50; i++)
+                {
+                    t_select_year.Items.Add((2008 + i).ToString());
+                }
+
+                AppStart.DataResp.Readdata("select * from wg_rpclass", ref ds_class);
+            }
+            catch
+            {
+                BN_OK.Enabled = false;
+            }
 
         }
 
