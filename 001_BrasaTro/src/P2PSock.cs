@@ -425,15 +425,16 @@ namespace BrasaTro
                 //绑定本地RC130终端的IP地址和端口号
                 IPEndPoint bindepEp = new IPEndPoint(IPAddress.Parse(localipaddress), localport);
                 // Bind must happen before BeginConnect. Binding a fixed local port fails if that
-                // port is still in use, and the failure is swallowed by the empty catch.
+                // port is still in use, and the failure is reported through OnSockMessage.
                 Soc.Bind(bindepEp);
 
 
                 // Connect the socket to the server
                 Soc.BeginConnect(ep, new AsyncCallback(ConnectCallBack), Soc);
             }
-            catch
+            catch (Exception e)
             {
+                RaiseMessageEvent("连接服务器错误:" + e.ToString());
             }
         }
 
@@ -458,8 +459,9 @@ namespace BrasaTro
                 // Connect the socket to the server
                 Soc.BeginConnect(ep, new AsyncCallback(ConnectCallBack), Soc);
             }
-            catch
+            catch (Exception e)
             {
+                RaiseMessageEvent("连接服务器错误:" + e.ToString());
             }
         }
 
