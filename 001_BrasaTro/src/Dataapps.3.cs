@@ -430,7 +430,7 @@ namespace BrasaTro
                     {
                         start_index = 1;
                     }
-                    if (AppStart.DataResp.Execcommand("update wg_sysseq set start_index=" + start_index + " where table_id='" + SqlStr(table_id) + "'") == 1)
+                    if (AppStart.DataResp.Execcommand("update wg_sysseq set start_index=" + start_index + " where table_id='" + SqlStr(table_id) + "' and start_index=" + int.Parse(ds.Tables[0].Rows[0]["start_index"].ToString())) == 1)
                     {
                         // The counter is padded to five characters with "0", the same width as the
                         // "00001" handed out on first use.
@@ -482,7 +482,7 @@ namespace BrasaTro
                     }
                     // The serial is handed out only when exactly one row was updated. Otherwise
                     // false is returned and seqResp is left unchanged.
-                    if (AppStart.DataResp.Execcommand("update wg_sysseq set start_index=" + start_index + " where table_id='" + SqlStr(table_id) + "'") == 1)
+                    if (AppStart.DataResp.Execcommand("update wg_sysseq set start_index=" + start_index + " where table_id='" + SqlStr(table_id) + "' and start_index=" + int.Parse(ds.Tables[0].Rows[0]["start_index"].ToString())) == 1)
                     {
                         seqResp = dtSysDateTime.ToString("yyyyMMdd") + Basicfs.fsLen(5, "0", start_index.ToString());
                         return true;
