@@ -410,6 +410,25 @@ namespace BrasaTro.Tests
         }
 
         [Fact]
+        public void KaidanBillsTheMonthsLeftOfALongChargeCycleAtTheMonthlyPrice()
+        {
+            Seed();
+            Exec("insert into wg_feeitem(fee_no,fee_name,fee_price,fee_style,fee_type,fee_sffs,fee_dotsize,fee_calgs) values('MT02','季收费M',2,'02','普通费用','周期性','分','')");
+            Exec("insert into wg_feermmx(user_id,fee_no,fee_name,fee_type,fee_style,fee_sffs,fee_price,fstatus,fee_zq,fee_zqdw,fee_sfzq,fee_ksdate,fee_jsdate,fee_dotsize,fee_calgs) values" +
+                 "('mt101','MT02','季收费M','普通费用','02','周期性',2,'1','1','月','3','2026-01-01','2026-02-28','分','')");
+            var f = OpenKaidan();
+            try
+            {
+                Bill(f, "季收费M", d => d.DialogResult = DialogResult.OK);   // one 3-month charge cycle, the item ends after 2 months
+                var t = Table(f);
+                Assert.Equal(1, t.TableModel.Rows.Count);
+                Assert.Equal("2026-02-28", t.TableModel.Rows[0].Cells[6].Text);
+                Assert.Equal("400.00", t.TableModel.Rows[0].Cells[10].Text);   // 100 m² x 2.00 x 2 months
+            }
+            finally { f.Close(); }
+        }
+
+        [Fact]
         public void KaidanPricesAFormulaItemFromTheBuildingArea()
         {
             Seed();
