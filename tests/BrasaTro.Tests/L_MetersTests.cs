@@ -421,6 +421,21 @@ namespace BrasaTro.Tests
             finally { f.Close(); File.Delete(file); }
         }
 
+        [Fact]
+        public void AReadingRefusedOnAMeterWithoutReadingsLeavesTheNextRoomsReadingSaved()
+        {
+            Seed();
+            // a meter as 重建水表 adds it: no last or current reading
+            Exec("insert into wg_pubset(ps_id,ps_classid,ps_name,ps_bl,ps_lc,ps_read,ps_status,ps_bz,user_id,city_id) values('LPS103','L水表','L水表','1','9999','0.00','0','1','L103','L1')");
+            string msg = "";
+            var bad = new FeeRec { user_id = "L103", fee_no = "L01", fee_name = "L水费", fee_style = "01", ml_id = "L水表", this_num = 5, fee_num = 5, fee_price = 2.5m, fee_total = 12.5m };
+            Assert.False(Dataapps.ProcFeeRecs(ref bad, ref msg));
+            var good = new FeeRec { user_id = "L102", fee_no = "L01", fee_name = "L水费", fee_style = "01", ml_id = "L水表", this_num = 8, fee_num = 8, fee_price = 2.5m, fee_total = 20m };
+            Assert.True(Dataapps.ProcFeeRecs(ref good, ref msg));
+            Assert.Equal(20m, Dec("select fee_total from wg_feerecs where user_id='L102'"));
+            Assert.Equal("8", One("select ps_thisread from wg_pubset where ps_id='LPS102'"));
+        }
+
         /// <summary>Answers every message box act opens with OK (the sheet's save asks "!= OK").</summary>
         static void OkBoxes(Action act)
         {
