@@ -269,10 +269,10 @@ namespace BrasaTro.Tests
                 changeTo("10", "0");
                 Assert.Equal("旧表止数小于起数,是否作翻零处理?", TestUi.Messages.First());
                 Assert.Equal("换表成功!", TestUi.LastMessage);
-                // rolled over: 10 + 9999 - 9990 + 0.01 = 19.01, at 2.5 = 47.52 (no ratio in this branch)
+                // rolled over: 10 + 9999 - 9990 + 0.01 = 19.01, at 2.5 with the ratio 2 = 95.05
                 r = Read("select fee_num, fee_total from wg_feerecs where ps_id='LPS101' and this_num=10");
                 Assert.Equal(19.01m, Convert.ToDecimal(r.Rows[0]["fee_num"]));
-                Assert.Equal(47.52m, Convert.ToDecimal(r.Rows[0]["fee_total"]));
+                Assert.Equal(95.05m, Convert.ToDecimal(r.Rows[0]["fee_total"]));
                 Assert.Equal("0", One("select ps_thisread from wg_pubset where ps_id='LPS101'"));
 
                 Set(f, "user_id_change", "L101");
