@@ -1392,9 +1392,7 @@ namespace BrasaTro
                 {
                     if (tn.Nodes[i].Checked)
                     {
-                        // With one checked item this is a substring LIKE on fee_no, so a fee_no
-                        // that contains the chosen one also matches.
-                        sResp = sResp + " and fee_no like '%" + getfeeno(tn.Nodes[i].Text) + "%' ";
+                        sResp = sResp + " and fee_no='" + getfeeno(tn.Nodes[i].Text) + "' ";
                         break;
                     }
                 }
@@ -1438,7 +1436,7 @@ namespace BrasaTro
                 {
                     if (tn.Nodes[i].Checked)
                     {
-                        sResp = sResp + " and wg_feerecs.fee_no like '%" + getfeeno(tn.Nodes[i].Text) + "%' ";
+                        sResp = sResp + " and wg_feerecs.fee_no='" + getfeeno(tn.Nodes[i].Text) + "' ";
                         break;
                     }
                 }
