@@ -1749,9 +1749,7 @@ namespace BrasaTro
                 {
                     if (MyTreeNode2.Nodes[i].Checked == true)
                     {
-                        // One ticked item gives a LIKE '%no%' match. Two or more give an exact IN
-                        // list.
-                        tmpsq = tmpsq + " and wg_feerecs.fee_no like '%" + getfeeno(MyTreeNode2.Nodes[i].Text) + "%' ";
+                        tmpsq = tmpsq + " and wg_feerecs.fee_no='" + getfeeno(MyTreeNode2.Nodes[i].Text) + "' ";
                         break;
                     }
                 }
@@ -1794,7 +1792,7 @@ namespace BrasaTro
                 {
                     if (MyTreeNode2.Nodes[i].Checked == true)
                     {
-                        tmpsq = tmpsq + " and fee_no like '%" + getfeeno(MyTreeNode2.Nodes[i].Text) + "%' ";
+                        tmpsq = tmpsq + " and fee_no='" + getfeeno(MyTreeNode2.Nodes[i].Text) + "' ";
                         break;
                     }
                 }
