@@ -156,9 +156,9 @@ namespace BrasaTro
         private string getswherestring()
         {
             string swhex = "";
-            // Each filter is a contains match, so a name that is part of another name also matches
-            // that one; single quotes are doubled first.
-            if(city_id.Text!="")swhex = swhex + " and wg_city.city_name like '%" + sqltext(city_id.Text) + "%' ";
+            // The community must match exactly. The other filters are contains matches, so a name
+            // that is part of another name also matches that one; single quotes are doubled first.
+            if(city_id.Text!="")swhex = swhex + " and wg_city.city_name='" + sqltext(city_id.Text) + "' ";
             if (user_building.Text != "") swhex = swhex + " and wg_building.wb_name like '%" + sqltext(user_building.Text) + "%' ";
             if (house_usage.Text != "") swhex = swhex + " and wg_userinit.house_usage like '%" + sqltext(house_usage.Text) + "%' ";
             return swhex;
