@@ -617,11 +617,11 @@ namespace BrasaTro
         {
             string zssql = "";
 
-            // The room number must match exactly. The other filters match substrings, so a name
-            // contained in another name matches both.
+            // The room number and the community must match exactly. The other filters match
+            // substrings, so a name contained in another name matches both.
             if (user_id.Text != "") zssql = zssql + " and wg_userinit.user_id='" + sqlstr(user_id.Text) + "' ";
             if (user_status.Text != "") zssql = zssql + " and wg_userinit.user_status like '%" + sqlstr(user_status.Text) + "%' ";
-            if (city_id.Text != "") zssql = zssql +" and wg_city.city_name like '%" + sqlstr(city_id.Text) + "%' ";
+            if (city_id.Text != "") zssql = zssql +" and wg_city.city_name='" + sqlstr(city_id.Text) + "' ";
             if (user_building.Text != "") zssql = zssql + " and wg_building.wb_name like '%" + sqlstr(user_building.Text) + "%' ";
             if (house_usage.Text != "") zssql = zssql + " and wg_userinit.house_usage like '%" + sqlstr(house_usage.Text) + "%' ";
 
