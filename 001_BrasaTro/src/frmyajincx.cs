@@ -218,7 +218,8 @@ namespace BrasaTro
             // already has a condition.
             string sSelectedResult = "";
 
-            // Room number must match exactly. The other conditions below are substring matches.
+            // Room number and community must match exactly. The other conditions below are substring
+            // matches.
             if (user_id.Text != "")
                 sSelectedResult = sSelectedResult + " and wg_userinit.user_id='" + user_id.Text.Replace("'", "''") + "' ";
 
@@ -226,7 +227,7 @@ namespace BrasaTro
                 sSelectedResult = sSelectedResult + " and wg_userinit.user_status like '%" + user_status.Text.ToString().Replace("'", "''") + "%' ";
 
             if (city_id.Text != "")
-                sSelectedResult = sSelectedResult + " and wg_city.city_name like '%" + city_id.Text.Replace("'", "''") + "%' ";
+                sSelectedResult = sSelectedResult + " and wg_city.city_name='" + city_id.Text.Replace("'", "''") + "' ";
 
             if (user_building.Text != "")
                 sSelectedResult = sSelectedResult + " and wg_building.wb_name like '%" + user_building.Text.Replace("'", "''") + "%' ";
