@@ -124,6 +124,23 @@ namespace BrasaTro.Tests
             f.Close();
         }
 
+        /// <summary>A deposit keeps the payment method picked in frmprefeeadd (its first, 现金), so the
+        /// query by payment method lists it.</summary>
+        [Fact]
+        public void ADepositIsFoundByItsPaymentMethod()
+        {
+            Seed();
+            var f = OpenMdi<frmPREFee>("BN_PREFee_Click");
+            PreFee(f, "BN_feeinys_Click", "200", "装修押金");
+            string fph = Read("select fph_id from wg_feerecs_his where user_id='ot101'").Rows[0][0].ToString();
+            f.user_id.Text = "ot101";
+            Get<ComboBox>(f, "t_payment").SelectedItem = "现金";
+            TestUi.Run(() => Call(f, "tsb_Find_Click"));
+            var t = Get<XPTable.Models.Table>(f, "table2");
+            Assert.Contains(t.TableModel.Rows.Cast<XPTable.Models.Row>(), r => r.Cells[2].Text == fph);
+            f.Close();
+        }
+
         [Fact]
         public void OldVersionDepositsAreUpgraded()
         {
