@@ -111,6 +111,33 @@ namespace BrasaTro.Tests
             finally { f.Close(); }
         }
 
+        /// <summary>A compound whose name holds the chosen one's (已收测试小区二期) is left out of the
+        /// chosen compound's income summary.</summary>
+        [Fact]
+        public void IncomeSummaryLeavesOutACompoundWhoseNameHoldsTheChosenOne()
+        {
+            Seed();
+            Exec("insert into wg_city(city_id,city_name) values('p2','" + City + "二期')");
+            Exec("insert into wg_logincity(user_id,city_id) values('admin','p2')");
+            Exec("insert into wg_building(wb_id,city_id,wb_name) values('pt2','p2','P2栋')");
+            Exec("insert into wg_userinit(user_id,user_name,city_id,build_id,user_listid) values('pt201','赵二期','p2','pt2','pt201')");
+            string now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            Exec("insert into wg_feefph(fph_id,user_id,pay_man,pay_time,fee_total,fee_total_ss,fee_classid,fee_status,fph_shenhe_status) values('SFPT2','pt201','admin','" + now + "',40,40,'01','0','0')");
+            Exec("insert into wg_feerecs_his(fs_id,fee_no,fee_name,user_id,fee_total,fee_ss,fee_zllater,fee_youhui,rec_status,fee_type,fee_classid,fph_id,pay_man,pay_time) " +
+                 "values('ptR9','PT01','物业费P','pt201',40,40,0,0,'3','普通费用','01','SFPT2','admin','" + now + "')");
+            var f = Open("BN_FeeMonth_Click", "tsb_Find_Click");
+            try
+            {
+                Assert.Equal("150.00", Row(f, 2, "物业费P", "table2").Cells[6].Text);
+            }
+            finally
+            {
+                f.Close();
+                foreach (var t in new[] { "wg_city", "wg_logincity", "wg_building", "wg_userinit" }) Exec("delete from " + t + " where city_id='p2'");
+                foreach (var t in new[] { "wg_feefph", "wg_feerecs_his" }) Exec("delete from " + t + " where user_id='pt201'");
+            }
+        }
+
         [Fact]
         public void IncomeAndExpenseSummaryTotalsByPaymentMethod()
         {
