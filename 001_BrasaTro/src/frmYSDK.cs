@@ -2142,6 +2142,7 @@ namespace BrasaTro
             // and this division never divides by zero. With 4 rooms checked, each processed room
             // moves the bar 25%.
             decimal iprogv = 100.00M / this.checkTosum();
+            this.BN_Find.Enabled = false;
             for (int i = 0; i < allrows; i++)
             {
                 System.Windows.Forms.Application.DoEvents();
@@ -2259,6 +2260,7 @@ namespace BrasaTro
             }
 
             AppStart.ShowWaitPos(100);
+            this.BN_Find.Enabled = true;
             this.BN_dikou.Enabled = false;
             commonclass.BuildRowIndex(this.table1);
 
