@@ -1138,6 +1138,7 @@ namespace BrasaTro
                     ifeecount++;
                 }
             }
+            if (ifeecount == 0) return "";
             // A single ticked item is matched with LIKE on its fee_no. Two or more are matched
             // with an exact IN list.
             if (ifeecount == 1)
@@ -2082,6 +2083,7 @@ namespace BrasaTro
                     ifeecount++;
                 }
             }
+            if (ifeecount == 0) return "";
             if (ifeecount == 1)
             {
                 for (int i = 0; i < tnfeeitem.Nodes.Count; i++)
