@@ -1386,6 +1386,7 @@ namespace BrasaTro
                     iCount++;
                 }
             }
+            if (iCount == 0) return "";
             if (iCount == 1)
             {
                 for (int i = 0; i < tn.Nodes.Count; i++)//在结点集合中进行循环
@@ -1430,6 +1431,7 @@ namespace BrasaTro
                     iCount++;
                 }
             }
+            if (iCount == 0) return "";
             if (iCount == 1)
             {
                 for (int i = 0; i < tn.Nodes.Count; i++)//在结点集合中进行循环
