@@ -1743,6 +1743,7 @@ namespace BrasaTro
                     chkcn++;
                 }
             }
+            if (chkcn == 0) return "";
             if (chkcn == 1)
             {
                 for (i = 0; i <= MyTreeNode2.Nodes.Count - 1; i++)
