@@ -456,6 +456,8 @@ namespace BrasaTro
                     b++;
                 }
             }
+            if (b == 0)
+                return "";
             // Exactly one ticked item gives an equality test; otherwise the ticked items are
             // joined into an IN list, for example 'A','B','C'.
             if (b == 1)
