@@ -354,6 +354,21 @@ namespace BrasaTro.Tests
         }
 
         [Fact]
+        public void StepPricesApplyToTheUsageTimesTheMetersRatio()
+        {
+            Seed();
+            Exec("update wg_feermmx set wfs_stepstatus='1' where user_id='L101' and fee_no='L01'");
+            Exec("insert into wg_stepsz(fee_no,step_id,ws_minp,ws_maxp,ws_price) values('L01','1',0,10,1),('L01','2',10,100,3)");
+            var f = OpenCblr("L101");
+            try
+            {
+                Reading(f, "130");
+                Assert.Equal(160m, Dec("select fee_total from wg_feerecs where user_id='L101'"));   // 30 x ratio 2 = 60: 10 x 1 + 50 x 3
+            }
+            finally { f.Close(); }
+        }
+
+        [Fact]
         public void TheSheetIsExportedFilledInImportedAndSaved()
         {
             Seed();
