@@ -319,6 +319,12 @@ namespace BrasaTro.Tests
             Call(h, "BN_Find_Click");
             var ht = Get<XPTable.Models.Table>(h, "table1");
             Assert.Equal("客户失联", ht.TableModel.Rows[0].Cells[24].Text);
+            // 全部 left ticked with no item ticked (the keyboard does not untick it): no fee filter
+            var tv = Get<TreeView>(h, "treeView2");
+            tv.Nodes[0].Checked = true;
+            foreach (TreeNode n in tv.Nodes[0].Nodes) n.Checked = false;
+            Call(h, "BN_Find_Click");
+            Assert.Equal("otR1", ht.TableModel.Rows[0].Cells[19].Text);
             h.Close();
 
             Call(f, "BN_Find_btf_Click");
