@@ -196,6 +196,26 @@ namespace BrasaTro.Tests
             File.Delete(path);
         }
 
+        /// <summary>A .csv file, which the import's file filter offers, is read comma-separated.</summary>
+        [Fact]
+        public void DepositsAreReadFromACsvFile()
+        {
+            Seed();
+            string path = Path.Combine(Path.GetTempPath(), "o_import.csv");
+            File.WriteAllLines(path, new[] { "房间编号,收款事由(备注),金额,收款方式,凭证号,收费日期,经手人,备注信息",
+                                             "ot101,押金,150,现金,PZ1,2026-03-01,admin," });
+            foreach (var x in AppStart.fsApp.MdiChildren.OfType<frminportysfromexcel>()) x.Close();
+            Call(OpenMdi<frmPREFee>("BN_PREFee_Click"), "BN_import_Click");
+            var f = AppStart.fsApp.MdiChildren.OfType<frminportysfromexcel>().Single();
+            object[] args = { path, "" };
+            Assert.Equal(1, (int)f.GetType().GetMethod("read_txtcsv", All).Invoke(f, args));
+            var row = Get<XPTable.Models.Table>(f, "table1").TableModel.Rows[0];
+            Assert.Equal("ot101", row.Cells[2].Text);
+            Assert.Equal("150.00", row.Cells[4].Text);
+            f.Close();
+            File.Delete(path);
+        }
+
         /// <summary>The receipt's lines in frmFeeBackmx; the reason is required; the undone lines are
         /// back in wg_feerecs with their amounts, and 撤销查询 lists the undone receipt.</summary>
         [Fact]
