@@ -132,6 +132,28 @@ namespace BrasaTro.Tests
             mx.Close();
         }
 
+        /// <summary>Deleting one of two material lines with the same name leaves the other.</summary>
+        [Fact]
+        public void DeletingAMaterialLineLeavesItsNamesake()
+        {
+            Init();
+            Exec("delete from T_repare_clmx where Repare_id='RS9'");
+            Exec("insert into T_repare_clmx(city_id,Repare_id,user_id,cl_name,cl_guige,cl_price,cl_num,cl_total,cl_note) values('01','RS9','','水管S','',10,1,10,'')");
+            Exec("insert into T_repare_clmx(city_id,Repare_id,user_id,cl_name,cl_guige,cl_price,cl_num,cl_total,cl_note) values('01','RS9','','水管S','',20,1,20,'')");
+            AppStart.fsApp.Showrepmx("01", "RS9", "");
+            var mx = AppStart.fsApp.MdiChildren.OfType<frmrepairclmx>().Single();
+            int row = Enumerable.Range(0, 2).Single(i => Get<XPTable.Models.Table>(mx, "table1").TableModel.Rows[i].Cells[6].Text == "10.00");
+            SelectRow(Get<XPTable.Models.Table>(mx, "table1"), row);
+            TestUi.Messages.Clear();
+            TestUi.Run(() => Call(mx, "BN_Delete_Click"));
+            Assert.DoesNotContain("材料明细删除失败!", TestUi.Messages);
+            var left = Read("select cl_total from T_repare_clmx where Repare_id='RS9'");
+            Assert.Equal(1, left.Rows.Count);
+            Assert.Equal(20m, Convert.ToDecimal(left.Rows[0]["cl_total"]));
+            mx.Close();
+            Exec("delete from T_repare_clmx where Repare_id='RS9'");
+        }
+
         /// <summary>A new role gets only the complaints page; an account in it sees 投诉建议 enabled
         /// and 维修管理 disabled at its login (ListPower).</summary>
         [Fact]
