@@ -278,6 +278,25 @@ namespace BrasaTro.Tests
             finally { f.Close(); }
         }
 
+        /// <summary>批量添加 offers only the buildings of the compound it shows, so a building picked there
+        /// is found in that compound.</summary>
+        [Fact]
+        public void BatchAddListsTheShownCompoundsBuildingsOnly()
+        {
+            Init();
+            Exec("insert into wg_building(wb_id,city_id,wb_name,wb_note) values('JB0','01','J0栋','')");
+            try
+            {
+                using (var d = new frmfeermmx_batchadd())
+                {
+                    var shown = Read("select wb_name from wg_building b, wg_city c where b.city_id=c.city_id and c.city_name='" + d.city_id.Text + "'")
+                        .Rows.Cast<DataRow>().Select(r => r[0].ToString());
+                    Assert.Equal(shown.OrderBy(s => s), d.build_id.Items.Cast<object>().Select(o => o.ToString()).Where(s => s != "").OrderBy(s => s));
+                }
+            }
+            finally { Exec("delete from wg_building where wb_id='JB0'"); }
+        }
+
         static string[] ImportRow(string id) => new[] { "1", id, "J王五", "66", "60", "0571-1", "13900000000", "J住宅", "330100", "2026-01-01", "2026-01-02", "2026-01-03", "2027-01-03", "否", "入住", "住宅", "05", "1单元", "J" };
 
         static void SaveImport(frmUserFromExcel f)
