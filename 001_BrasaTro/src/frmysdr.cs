@@ -1600,7 +1600,7 @@ namespace BrasaTro
             AppStart.ShowWait();
             string serrmsg = "";
             bool bSuccess = set_fsid(ref serrmsg);
-            SetEnabled_jq(false);
+            SetEnabled_jq(table1.TableModel.Rows.Count > 0);
             AppStart.HideWait();
             AddMsg("Ready");
             table1.Enabled = true;
