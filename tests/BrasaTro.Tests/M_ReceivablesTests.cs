@@ -188,6 +188,27 @@ namespace BrasaTro.Tests
         }
 
         [Fact]
+        public void ModifyRefusesAManualAmountOfZero()
+        {
+            Seed();
+            var f = OpenYsgl();
+            try
+            {
+                typeof(XPTable.Models.Row).GetField("Selected", All).SetValue(Table(f).TableModel.Rows[0], true);
+                TestUi.Run(() => Call(f, "table1_DoubleClick"), d =>
+                {
+                    var x = (frmysgl_xg)d;
+                    Get<CheckBox>(x, "cbx_ishand").Checked = true;
+                    x.t_fee_total.Text = "0";
+                    Press(x, "BN_OK_Click", x.Close);
+                });
+                Assert.Contains("金额应大于0", TestUi.LastMessage);
+                Assert.Equal(200m, Convert.ToDecimal(Recs("MT01").Rows[0]["fee_total"]));
+            }
+            finally { f.Close(); }
+        }
+
+        [Fact]
         public void PaidReceivableIsNotListedModifiedOrDeleted()
         {
             Seed();
