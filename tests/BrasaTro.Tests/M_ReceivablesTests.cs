@@ -209,6 +209,34 @@ namespace BrasaTro.Tests
         }
 
         [Fact]
+        public void ModifyWithAnEmptyQuantityInManualModeShowsAMessage()
+        {
+            Seed();
+            var f = OpenYsgl();
+            try
+            {
+                typeof(XPTable.Models.Row).GetField("Selected", All).SetValue(Table(f).TableModel.Rows[0], true);
+                Exception error = null;
+                TestUi.Run(() => Call(f, "table1_DoubleClick"), d =>
+                {
+                    var x = (frmysgl_xg)d;
+                    Get<CheckBox>(x, "cbx_ishand").Checked = true;
+                    x.t_fee_num.Text = "";
+                    x.BeginInvoke(new Action(() =>
+                    {
+                        try { Call(x, "BN_OK_Click"); }
+                        catch (TargetInvocationException e) { error = e.InnerException; }
+                        x.Close();
+                    }));
+                });
+                Assert.Null(error);
+                Assert.Contains("输入的数值格式不正确", TestUi.LastMessage);
+                Assert.Equal(100m, Convert.ToDecimal(Recs("MT01").Rows[0]["fee_num"]));
+            }
+            finally { f.Close(); }
+        }
+
+        [Fact]
         public void PaidReceivableIsNotListedModifiedOrDeleted()
         {
             Seed();
