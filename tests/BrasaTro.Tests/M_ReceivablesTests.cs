@@ -279,6 +279,34 @@ namespace BrasaTro.Tests
         }
 
         [Fact]
+        public void BatchAddWithTheBuildingClearedAfterAnEarlierOkBillsEveryBuilding()
+        {
+            Seed();
+            Exec("insert into wg_userinit(user_id,user_name,city_id,build_id,user_listid,rm_srvid,tryzero,build_area,in_area,floor_id,people_num) " +
+                 "values('mt201','李应收','mtc','mt2','mt201','1',0,50,40,'2',1)");
+            Exec("insert into wg_feermmx(user_id,fee_no,fee_name,fee_type,fee_style,fee_sffs,fee_price,fstatus,fee_zq,fee_zqdw,fee_ksdate,fee_dotsize,fee_calgs) " +
+                 "values('mt201','MT01','物业费M','普通费用','02','周期性',2,'1','1','月','2026-01-01','分','')");
+            var f = OpenMdi<frmysgl>("BN_ysgl_Click");
+            try
+            {
+                TestUi.Run(() => Call(f, "BN_batchadd_zqx_Click"), d =>
+                {
+                    var b = (frmysgl_batchadd)d;
+                    b.city_id.Text = "M花园";
+                    b.build_id.Items.Add("M栋");
+                    b.build_id.Text = "M栋";
+                    b.fee_no.Text = "物业费M";
+                    b.t_fee_zq.Text = "2";
+                    Call(b, "BN_OK_Click");   // the dialog stays open, as after a cancelled confirmation
+                    b.build_id.Text = "";     // all buildings
+                    Press(b, "BN_OK_Click");
+                });
+                Assert.True(Read("select * from wg_feerecs where user_id='mt201'").Rows.Count > 0, TestUi.LastMessage);
+            }
+            finally { f.Close(); }
+        }
+
+        [Fact]
         public void BatchAddTemporaryBillsEveryRoomOfTheBuilding()
         {
             Seed();
