@@ -437,6 +437,7 @@ namespace BrasaTro
         /// </summary>
         private void tsb_Find_Click(object sender, System.EventArgs e)
         {
+            if (!tsb_Find.Enabled) return;
             this.Cursor = Cursors.WaitCursor;
             tsb_Find.Enabled = false;
             BN_Export.Enabled = false;
