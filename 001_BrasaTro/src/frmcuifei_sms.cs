@@ -995,6 +995,7 @@ namespace BrasaTro
 
         private void BN_Find_Click(object sender, EventArgs e)
         {
+            if (!BN_Find.Enabled) return;
             this.Cursor = Cursors.WaitCursor;
             this.BN_Find.Enabled = false;
             this.BN_sendsms.Enabled = false;
