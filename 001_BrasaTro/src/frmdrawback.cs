@@ -826,6 +826,7 @@ namespace BrasaTro
         }
         private void tsb_Find_Click(object sender, EventArgs e)
         {
+            if (!tsb_Find.Enabled) return;
             this.Cursor = Cursors.WaitCursor;
             // Both buttons are disabled during the search so DoEvents in the loader cannot start a
             // second search or a refund halfway through.
