@@ -840,6 +840,7 @@ namespace BrasaTro
 
         private void tsb_Find_Click(object sender, EventArgs e)
         {
+            if (!tsb_Find.Enabled) return;
             this.Cursor = Cursors.WaitCursor;
             tsb_Find.Enabled = false;
             tsb_FeeBack.Enabled = false;
