@@ -490,6 +490,7 @@ namespace BrasaTro {
 
         //查询
         private void BN_Find_Click(object sender, System.EventArgs e) {
+            if (!BN_Find.Enabled) return;
             this.Cursor = Cursors.WaitCursor;
             BN_Find.Enabled = false;
             BN_Export.Enabled = false;
