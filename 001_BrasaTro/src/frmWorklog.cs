@@ -588,6 +588,7 @@ namespace BrasaTro {
 
         // 查找
         private void tsb_Find_Click(object sender, EventArgs e) {
+            if (!tsb_Find.Enabled) return;
             this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
             tsb_Find.Enabled = false;
             BN_Export.Enabled = false;
