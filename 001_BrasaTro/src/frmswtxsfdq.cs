@@ -263,6 +263,7 @@ namespace BrasaTro
 
         private void BN_Find_Click(object sender, System.EventArgs e)
         {
+            if (!BN_Find.Enabled) return;
             this.Cursor = Cursors.WaitCursor;
             BN_Find.Enabled = false;
             BN_Export.Enabled = false;
