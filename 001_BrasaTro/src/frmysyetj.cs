@@ -630,6 +630,7 @@ namespace BrasaTro
 
         private void BN_Find_Click(object sender, System.EventArgs e)
         {
+            if (!BN_Find.Enabled) return;
             this.Cursor = Cursors.WaitCursor;
             this.BN_Find.Enabled = false;
             this.BN_showmx.Enabled = false; 
