@@ -257,6 +257,7 @@ namespace BrasaTro
         /// </summary>
         private void BN_Find_Click(object sender, EventArgs e)
         {
+            if (!BN_Find.Enabled) return;
             this.Cursor = Cursors.WaitCursor;
 
             //查询按钮失效
