@@ -723,6 +723,7 @@ namespace BrasaTro
             this.t_sms_userpass.Name = "t_sms_userpass";
             this.t_sms_userpass.Size = new System.Drawing.Size(202, 21);
             this.t_sms_userpass.TabIndex = 60;
+            this.t_sms_userpass.PasswordChar = '*';
             // 
             // t_sms_userid
             // 
