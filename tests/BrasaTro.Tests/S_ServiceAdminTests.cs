@@ -89,6 +89,37 @@ namespace BrasaTro.Tests
         }
 
         [Fact]
+        public void EditingAComplaintKeepsItsHandlingType()
+        {
+            Init();
+            Exec("delete from wg_tousu where ts_ren='投诉人S2'");
+            var f = OpenMdi<frmtousu>("BN_tousu_Click");
+            try
+            {
+                TestUi.Run(() => Call(f, "BN_add_Click"), d =>
+                {
+                    var t = (frmtsadd)d;
+                    t.ts_ren.Text = "投诉人S2";
+                    t.ts_memo.Text = "电梯异响";
+                    t.ts_dolx.Text = "上门处理";
+                    t.BN_OK.PerformClick();
+                });
+                var table = Get<XPTable.Models.Table>(f, "table1");
+                SelectRow(table, Enumerable.Range(0, table.TableModel.Rows.Count).Single(i => table.TableModel.Rows[i].Cells[10].Text == "投诉人S2"));
+                TestUi.Run(() => Call(f, "BN_modify_Click"), d =>
+                {
+                    var t = (frmtsadd)d;
+                    t.ts_memo.Text = "电梯异响已登记";
+                    t.BN_OK.PerformClick();
+                });
+                var dt = Read("select ts_memo, ts_dolx from wg_tousu where ts_ren='投诉人S2'");
+                Assert.Equal("电梯异响已登记", dt.Rows[0]["ts_memo"]);
+                Assert.Equal("上门处理", dt.Rows[0]["ts_dolx"]);
+            }
+            finally { f.Close(); Exec("delete from wg_tousu where ts_ren='投诉人S2'"); }
+        }
+
+        [Fact]
         public void RepairOrderIsSavedListedAndGetsMaterials()
         {
             Init();
