@@ -153,6 +153,29 @@ namespace BrasaTro.Tests
         }
 
         [Fact]
+        public void ResidentPickerGivesATenantsMobile()
+        {
+            Init();
+            Exec("delete from wg_userinit where user_id='rs201'");
+            Exec("delete from wg_building where wb_id='rs2'");
+            Exec("insert into wg_building(wb_id,city_id,wb_name) values('rs2','01','R2栋')");
+            Exec("insert into wg_userinit(user_id,user_name,city_id,build_id,user_listid,rm_srvid,tryzero,build_area,user_mobile,user_qq) values('rs201','钱租户','01','rs2','rs201','2',0,60,'13900000051','88880051')");
+            var f = new frmsendsmsnew();
+            try
+            {
+                TestUi.Run(() => Call(f, "BN_select_yz_Click"), d =>
+                {
+                    Get<TextBoxX>(d, "t_userid").Text = "rs201";
+                    Call(d, "BN_Find_Click");
+                    Get<DevComponents.DotNetBar.ButtonX>(d, "BN_select").PerformClick();
+                    if (d.DialogResult == DialogResult.None) d.DialogResult = DialogResult.Cancel;
+                });
+                Assert.Equal("13900000051", f.t_mobileid.Text);
+            }
+            finally { f.Dispose(); Exec("delete from wg_userinit where user_id='rs201'"); Exec("delete from wg_building where wb_id='rs2'"); }
+        }
+
+        [Fact]
         public void EmptyMessageOrNoRecipientIsRefused()
         {
             Init();
