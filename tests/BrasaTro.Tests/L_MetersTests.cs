@@ -215,6 +215,22 @@ namespace BrasaTro.Tests
         }
 
         [Fact]
+        public void BatchAddOffersOnlyTheShownCompoundsBuildings()
+        {
+            Seed();
+            Exec("insert into wg_building(wb_id,city_id,wb_name) values('LB9','01','L9栋')");
+            var d = new frmsetbatchadd();
+            try
+            {
+                Assert.Equal("默认小区", Get<Control>(d, "city_id").Text);   // '01' sorts first
+                var items = Get<ComboBox>(d, "build_id").Items.Cast<object>().Select(o => o.ToString()).ToArray();
+                Assert.Contains("L9栋", items);
+                Assert.DoesNotContain("L1栋", items);
+            }
+            finally { d.Dispose(); Exec("delete from wg_building where wb_id='LB9'"); }
+        }
+
+        [Fact]
         public void OnlyAnUnusedMeterIsDeleted()
         {
             Seed();
