@@ -809,6 +809,7 @@ namespace BrasaTro
                     icheck++;
                 }
             }
+            if (icheck == 0) return;
             // With exactly one item checked, a substring LIKE on the fee code is used. With more
             // than one, an exact IN list is used.
             if (icheck == 1)
