@@ -2509,6 +2509,7 @@ namespace BrasaTro
             AppStart.access_valid_cities = Dataapps.get_access_valid_cities();
             string sWhere = "";
             if (this.user_id.Text != "") sWhere = sWhere + " and wg_userinit.user_id = '" + sqlstr(this.user_id.Text) + "' ";
+            if (this.user_name.Text != "") sWhere = sWhere + " and wg_userinit.user_name like '%" + sqlstr(this.user_name.Text) + "%' ";
             if (this.house_usage_select.Text != "")
             {
                 sWhere = sWhere + " and wg_userinit.house_usage='" + sqlstr(this.house_usage_select.Text) + "' ";
