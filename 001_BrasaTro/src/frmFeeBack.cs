@@ -594,7 +594,7 @@ namespace BrasaTro
 
         public frmFeeBack()
         {
-            // Any failure during setup is swallowed, so the form can still open with partly filled
+            // Any failure during setup is shown, and the form still opens with partly filled
             // filter lists.
             try
             {
@@ -617,7 +617,10 @@ namespace BrasaTro
                 t_time_end.Value = System.DateTime.Now;
                 setpower();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         private void frmFeeBack_Load(object sender, EventArgs e)
