@@ -37,8 +37,9 @@ namespace BrasaTro
                 if (pagepower.power_delete == 0) BN_Delete.Visible = false;
                 ListRecs();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             AddMsg("Ready");
         }
