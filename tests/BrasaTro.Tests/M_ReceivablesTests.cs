@@ -382,6 +382,38 @@ namespace BrasaTro.Tests
             finally { f.Close(); }
         }
 
+        [Fact]
+        public void BatchModifyOfTheQuantityAloneRecalculatesTheTotal()
+        {
+            Seed();
+            Exec("insert into wg_feeitem(fee_no,fee_name,fee_price,fee_style,fee_type,fee_sffs,fee_dotsize,fee_calgs) values('MT04','管理费M',50,'04','普通费用','周期性','分','')");
+            Exec("insert into wg_feermmx(user_id,fee_no,fee_name,fee_type,fee_style,fee_sffs,fee_price,fstatus,fee_zq,fee_zqdw,fee_ksdate,fee_dotsize,fee_calgs) " +
+                 "values('mt101','MT04','管理费M','普通费用','04','周期性',50,'1','1','月','2026-01-01','分','')");
+            Exec("insert into wg_feerecs(fs_id,fee_no,fee_name,user_id,start_time,end_time,fee_num,fee_price,fee_bl,fee_total,rec_status,verify_status,fee_type,fee_style,fee_sffs,last_num,this_num,change_status) " +
+                 "values('mtR4','MT04','管理费M','mt101','2026-01-01','2026-01-31',1,50,1,50,'1','0','普通费用','04','周期性',0,0,'0')");
+            var f = OpenYsgl(false);
+            try
+            {
+                foreach (XPTable.Models.Row r in Table(f).TableModel.Rows) r.Cells[1].Checked = r.Cells[6].Text == "MT04";
+                TestUi.Run(() => Call(f, "BN_batchxg_Click"), d =>
+                {
+                    var x = (frmysgl_batchxg)d;
+                    x.rb_yes.Checked = true;                    // 自动计算
+                    x.cbx_feenum.Checked = true;
+                    x.t_feenum.Text = "2";
+                    Press(x, "BN_OK_Click");
+                });
+                DataRow r4 = Recs("MT04").Rows[0];
+                Assert.Equal(2m, Convert.ToDecimal(r4["fee_num"]));
+                Assert.Equal(100m, Convert.ToDecimal(r4["fee_total"]));  // one month, 2 at 50.00
+            }
+            finally
+            {
+                f.Close();
+                AppStart.set_user_key(AppStart.sLoginId, "frmysgl_batchxg_isautocalc", "0");
+            }
+        }
+
         /// <summary>frmysimport as BN_ins (导入) opens it: FeeItemIn; the file is read as 导入兼容文件 reads
         /// it, then 保存 saves the checked rows as receivables of the chosen item.</summary>
         static void Import(string file, string reader)
