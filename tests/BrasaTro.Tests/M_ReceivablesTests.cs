@@ -307,6 +307,35 @@ namespace BrasaTro.Tests
         }
 
         [Fact]
+        public void BatchAddInOneRowAddsNothingWhereTheChargingEndedBeforeTheStart()
+        {
+            Seed();
+            // charged by the day, up to 2026-01-15; billed to 2026-01-31, so the next start is 2026-02-01
+            Exec("update wg_feermmx set fee_zqdw='日', fee_jsdate='2026-01-15' where user_id='mt101' and fee_no='MT01'");
+            var f = OpenMdi<frmysgl>("BN_ysgl_Click");
+            try
+            {
+                TestUi.Run(() => Call(f, "BN_batchadd_zqx_Click"), d =>
+                {
+                    var b = (frmysgl_batchadd)d;
+                    b.lrmode.SelectedIndex = 1;                 // one row for the whole range
+                    b.city_id.Text = "M花园";
+                    b.build_id.Items.Add("M栋");
+                    b.build_id.Text = "M栋";
+                    b.fee_no.Text = "物业费M";
+                    b.t_fee_zq.Text = "1";
+                    Press(b, "BN_OK_Click");
+                });
+                Assert.Equal(1, Recs("MT01").Rows.Count);
+            }
+            finally
+            {
+                f.Close();
+                AppStart.set_user_key(AppStart.sLoginId, "frmysgl_add_lrmode", "0");
+            }
+        }
+
+        [Fact]
         public void BatchAddTemporaryBillsEveryRoomOfTheBuilding()
         {
             Seed();
