@@ -132,6 +132,21 @@ namespace BrasaTro.Tests
         }
 
         [Fact]
+        public void ListingWithEveryFeeItemUncheckedByKeyboardAppliesNoFeeFilter()
+        {
+            Seed();
+            var f = OpenMdi<frmysdqtx>("BN_ysdqtx_Click");
+            try
+            {
+                // Unchecked other than by mouse (as the space key does), so the root 全部 stays checked.
+                foreach (TreeNode n in Get<TreeView>(f, "treeView2").Nodes[0].Nodes) n.Checked = false;
+                Assert.Equal(1, Query(f, "qt101").TableModel.Rows.Count);
+                Assert.True(Get<DevComponents.DotNetBar.ButtonItem>(f, "BN_Find").Enabled);
+            }
+            finally { f.Close(); }
+        }
+
+        [Fact]
         public void DoubleClickOnTheWelcomeCountOpensTheList()
         {
             Seed();
