@@ -73,7 +73,7 @@ namespace BrasaTro
         public frmPREFee()
         {
             this.InitializeComponent();
-            // Any failure during setup is swallowed, and the form still opens with whatever was
+            // Any failure during setup is shown, and the form still opens with whatever was
             // loaded.
             try
             {
@@ -111,8 +111,9 @@ namespace BrasaTro
 
                 loadtree_rmfee_default();                
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             this.AddMsg("Ready");
         }

@@ -26,7 +26,7 @@ namespace BrasaTro
             this.Height = Screen.GetWorkingArea(this).Height;
             DateTime thedate;
 
-            // Any failure while setting up is swallowed, so the form still opens, possibly with
+            // Any failure while setting up is shown, and the form still opens, possibly with
             // empty lists or an empty grid.
             try
             {
@@ -71,8 +71,9 @@ namespace BrasaTro
                 }
                 ListRecs();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
 
             AddMsg("Ready");
