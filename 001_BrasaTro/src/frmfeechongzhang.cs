@@ -1139,7 +1139,7 @@ namespace BrasaTro
                 }
             }
             if (ifeecount == 0) return "";
-            // A single ticked item is matched with LIKE on its fee_no. Two or more are matched
+            // A single ticked item is matched on its exact fee_no. Two or more are matched
             // with an exact IN list.
             if (ifeecount == 1)
             {
@@ -1147,9 +1147,7 @@ namespace BrasaTro
                 {
                     if (tnfeeitem.Nodes[i].Checked)
                     {
-                        // getfeeno returns "" when the name matches no row or more than one row.
-                        // The pattern is then '%%', which matches every fee_no.
-                        sfee_item = sfee_item + " and wg_feerecs.fee_no like '%" + getfeeno(tnfeeitem.Nodes[i].Text) + "%' ";
+                        sfee_item = sfee_item + " and wg_feerecs.fee_no='" + getfeeno(tnfeeitem.Nodes[i].Text) + "' ";
                         break;
                     }
                 }
@@ -2090,9 +2088,7 @@ namespace BrasaTro
                 {
                     if (tnfeeitem.Nodes[i].Checked)
                     {
-                        // A single ticked item uses LIKE with the code between wildcards. An
-                        // unresolved name gives '%%', which matches every record.
-                        sfee_item = sfee_item + " and wg_feerecs_bad.fee_no like '%" + getfeeno(tnfeeitem.Nodes[i].Text) + "%' ";
+                        sfee_item = sfee_item + " and wg_feerecs_bad.fee_no='" + getfeeno(tnfeeitem.Nodes[i].Text) + "' ";
                         break;
                     }
                 }
