@@ -500,17 +500,15 @@ namespace BrasaTro
             }
             if (iChkNo == 0)
                 return "";
-            // A single checked item is matched with like. Several are matched with an in-list of
-            // exact fee numbers.
+            // A single checked item is matched on its exact fee number. Several are matched with
+            // an in-list of exact fee numbers.
             if (iChkNo == 1)
             {
                 for (int i = 0; i < pnd.Nodes.Count; i++)
                 {
                     if (pnd.Nodes[i].Checked)//当前项被选中
                     {
-                        // getfeeno returns "" when the name matches no item or more than one. In
-                        // that case the pattern becomes '%%' and matches every fee number.
-                        queryString = queryString + " and wg_feerecs_bad.fee_no like \'%" + SqlText(getfeeno(pnd.Nodes[i].Text)) + "%\' ";
+                        queryString = queryString + " and wg_feerecs_bad.fee_no=\'" + SqlText(getfeeno(pnd.Nodes[i].Text)) + "\' ";
                         break;
                     }
                 }
