@@ -470,9 +470,9 @@ namespace BrasaTro
             if (t_feetime_end.Checked) queryString = queryString + " and wg_feerecs_bad.end_time<='" + Basicfs.GetTimeString(t_feetime_end.Value).Substring(0, 10) + "' ";
             if (user_tel.Text != "") queryString = queryString + " and wg_userinit.user_tel like '%" + SqlText(user_tel.Text) + "%' ";
             if (user_status.Text != "") queryString = queryString + " and wg_userinit.user_status like '%" + SqlText(user_status.Text) + "%' ";
-            // Community and building are matched by name with like, so one name that contains
-            // another also matches the longer one.
-            if (city_id.Text != "") queryString = queryString + " and wg_city.city_name like '%" + SqlText(city_id.Text) + "%' ";//小区
+            // The community is matched by its exact name. The building is matched by name with
+            // like, so one name that contains another also matches the longer one.
+            if (city_id.Text != "") queryString = queryString + " and wg_city.city_name='" + SqlText(city_id.Text) + "' ";//小区
             if (user_building.Text != "") queryString = queryString + " and wg_building.wb_name like '%" + SqlText(user_building.Text) + "%' ";//楼栋
             if (house_usage_select.Text != "") queryString = queryString + " and wg_userinit.house_usage like '%"+SqlText(house_usage_select.Text)+"%' ";//房间类型            
             queryString += getfeeitem_bad();//收费项目
