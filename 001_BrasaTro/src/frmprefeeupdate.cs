@@ -454,6 +454,7 @@ namespace BrasaTro
                 FeefplistData.last_tryzero = 0.00m;
                 FeefplistData.this_tryzero = 0.00m;
                 FeefplistData.payment = "现金";
+                FeeRecord.payment = FeefplistData.payment;
                 FeefplistData.pay_man = AppStart.sLoginId;
                 FeefplistData.pay_time = fee_date;
                 
