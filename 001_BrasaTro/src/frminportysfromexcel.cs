@@ -1121,6 +1121,7 @@ namespace BrasaTro
                 feeRec.fee_classid = "03";
             }
             feeRec.fee_note = sskbz;
+            feeRec.payment = sskfs;
 
             if (dfeetotal > Convert.ToDecimal("0.00"))
             {
