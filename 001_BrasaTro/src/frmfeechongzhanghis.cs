@@ -541,6 +541,7 @@ namespace BrasaTro
         }
         private void BN_Find_Click(object sender, EventArgs e)
         {
+            if (!BN_Find.Enabled) return;
             this.Cursor = Cursors.WaitCursor;
             BN_Find.Enabled = false;
             this.AddMsg("查询数据,请稍候...");
