@@ -915,6 +915,7 @@ namespace BrasaTro
         /// <param name="e"></param>
         private void BN_cbcx_Click(object sender, EventArgs e)
         {
+            if (!BN_cbcx.Enabled) return;
             this.Cursor = Cursors.WaitCursor;
             BN_cbcx.Enabled = false;
             BN_Export3.Enabled = false;
