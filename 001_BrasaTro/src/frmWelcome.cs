@@ -1499,6 +1499,7 @@ commonclass.getTextcolumn("维修备注", 150  ,1, false, true ,true)
         }
         private void BN_Find_Click(object sender, System.EventArgs e)
         {
+            if (!BN_Find.Enabled) return;
             if (AppStart.dogsocketstatus == SysDogSocketStatus.NoDogPullout || AppStart.dogsocketstatus == SysDogSocketStatus.NoDogNoTest)
             {
                 MessageBox.Show("无法操作,系统锁定中!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
