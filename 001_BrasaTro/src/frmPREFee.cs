@@ -966,6 +966,7 @@ namespace BrasaTro
 
         private void tsb_Find_Click(object sender, EventArgs e)
         {
+            if (!this.tsb_Find.Enabled) return;
             this.Cursor = Cursors.WaitCursor;
             this.tsb_Find.Enabled = false;
             this.BN_Delete.Enabled = false;
