@@ -14,6 +14,7 @@ namespace BrasaTro
     {
         private void tsb_Find_Click(object sender, EventArgs e)
         {
+            if (!tsb_Find.Enabled) return;
             this.Cursor = Cursors.WaitCursor;
             // Find is disabled for the whole query, so a second click or an Enter key in a search
             // box cannot start an overlapping search.
