@@ -408,9 +408,10 @@ namespace BrasaTro
                         }
                         else
                         {
-                            // Tiered pricing prices the whole quantity from the step table; the
-                            // unit price box and the ratio are not used.
-                            fee_total = Basicfs.get_steptotal(fee_num, ds_stepprice);
+                            // Tiered pricing prices the quantity times the ratio from the step
+                            // table, as the flat price above applies the ratio; the unit price
+                            // box is not used.
+                            fee_total = Basicfs.get_steptotal(fee_num * fee_bl, ds_stepprice);
                         }
                         // The flag is set around this write so that the quantity box's TextChanged
                         // does not call back into this method.
