@@ -2409,6 +2409,7 @@ namespace BrasaTro
             Fee_th_list.this_tryzero = 0.00M;
 
             Fee_th_list.payment = AppStart.sysYsdkskfs;
+            Fee_th.payment = Fee_th_list.payment;
             Fee_th_list.pay_man = AppStart.sLoginId;
             Fee_th_list.pay_time = sOpertime;
             Fee_th_list.print_fpid = "";
