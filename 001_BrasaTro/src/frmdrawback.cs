@@ -1075,6 +1075,7 @@ namespace BrasaTro
                 feefplist.last_tryzero = new decimal(0, 0, 0, false, 2);
                 feefplist.this_tryzero = new decimal(0, 0, 0, false, 2);
                 feefplist.payment = dlg.t_payment.Text;
+                feeRec.payment = feefplist.payment;
                 feefplist.pay_man = AppStart.sLoginId;
                 feefplist.pay_time = strDateTime;
                 feefplist.print_fpid = dlg.fee_pzid.Text;
