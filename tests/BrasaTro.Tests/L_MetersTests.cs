@@ -384,6 +384,28 @@ namespace BrasaTro.Tests
             finally { f.Close(); }
         }
 
+        /// <summary>修改 (frmysgl_xg) of a stepped reading reprices it on the usage times the meter's
+        /// ratio, as the reading itself was priced.</summary>
+        [Fact]
+        public void AModifiedStepPricedReadingIsRepricedOnTheUsageTimesTheMetersRatio()
+        {
+            Seed();
+            Exec("update wg_feermmx set wfs_stepstatus='1' where user_id='L101' and fee_no='L01'");
+            Exec("insert into wg_stepsz(fee_no,step_id,ws_minp,ws_maxp,ws_price) values('L01','1',0,10,1),('L01','2',10,100,3)");
+            var f = OpenCblr("L101");
+            try { Reading(f, "130"); }
+            finally { f.Close(); }
+            Exec("update wg_feerecs set start_time='2020-01-01' where user_id='L101'");   // the first reading has none
+            using (var x = new frmysgl_xg())
+            {
+                string msg = "";
+                Assert.True(x.loadfeerec(One("select fs_id from wg_feerecs where user_id='L101'"), ref msg), msg);
+                Set(x, "t_this_num", "140");
+                TestUi.Run(() => Call(x, "BN_OK_Click"));
+            }
+            Assert.Equal(220m, Dec("select fee_total from wg_feerecs where user_id='L101'"));   // 40 x ratio 2 = 80: 10 x 1 + 70 x 3
+        }
+
         [Fact]
         public void TheSheetIsExportedFilledInImportedAndSaved()
         {
