@@ -216,6 +216,26 @@ namespace BrasaTro.Tests
             File.Delete(path);
         }
 
+        /// <summary>An imported deposit's line keeps the file's payment method, as its receipt does.</summary>
+        [Fact]
+        public void AnImportedDepositKeepsItsPaymentMethod()
+        {
+            Seed();
+            string path = Path.Combine(Path.GetTempPath(), "o_import_payment.csv");
+            File.WriteAllLines(path, new[] { "房间编号,收款事由(备注),金额,收款方式,凭证号,收费日期,经手人,备注信息",
+                                             "ot101,押金,150,现金,PZ1,2026-03-01,admin," });
+            foreach (var x in AppStart.fsApp.MdiChildren.OfType<frminportysfromexcel>()) x.Close();
+            Call(OpenMdi<frmPREFee>("BN_PREFee_Click"), "BN_import_Click");
+            var f = AppStart.fsApp.MdiChildren.OfType<frminportysfromexcel>().Single();
+            object[] args = { path, "" };
+            Assert.Equal(1, (int)f.GetType().GetMethod("read_txtcsv", All).Invoke(f, args));
+            Get<ComboBox>(f, "fee_no").SelectedItem = "押金O";
+            TestUi.Run(() => Call(f, "BN_save_Click"));
+            Assert.Equal("现金", Read("select payment from wg_feerecs_his where user_id='ot101'").Rows[0][0].ToString());
+            f.Close();
+            File.Delete(path);
+        }
+
         /// <summary>The receipt's lines in frmFeeBackmx; the reason is required; the undone lines are
         /// back in wg_feerecs with their amounts, and 撤销查询 lists the undone receipt.</summary>
         [Fact]
