@@ -810,15 +810,15 @@ namespace BrasaTro
                 }
             }
             if (icheck == 0) return;
-            // With exactly one item checked, a substring LIKE on the fee code is used. With more
-            // than one, an exact IN list is used.
+            // With exactly one item checked, the fee code is matched exactly. With more than one,
+            // an exact IN list is used.
             if (icheck == 1)
             {
                 for (int i = 0; i < ndrm.Nodes.Count; i++)
                 {
                     if (ndrm.Nodes[i].Checked)
                     {
-                        sResp += " and wg_feerecs.fee_no like '%" + getfeeno(ndrm.Nodes[i].Text) + "%' ";
+                        sResp += " and wg_feerecs.fee_no='" + getfeeno(ndrm.Nodes[i].Text) + "' ";
                         break;
                     }
                 }
