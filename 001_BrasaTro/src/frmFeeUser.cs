@@ -437,6 +437,7 @@ namespace BrasaTro
         /// </summary>
         private void tsb_Find_Click(object sender, System.EventArgs e)
         {
+            if (!tsb_Find.Enabled) return;
             this.Cursor = Cursors.WaitCursor;
             tsb_Find.Enabled = false;
             BN_Export.Enabled = false;
@@ -1386,15 +1387,14 @@ namespace BrasaTro
                     iCount++;
                 }
             }
+            if (iCount == 0) return "";
             if (iCount == 1)
             {
                 for (int i = 0; i < tn.Nodes.Count; i++)//在结点集合中进行循环
                 {
                     if (tn.Nodes[i].Checked)
                     {
-                        // With one checked item this is a substring LIKE on fee_no, so a fee_no
-                        // that contains the chosen one also matches.
-                        sResp = sResp + " and fee_no like '%" + getfeeno(tn.Nodes[i].Text) + "%' ";
+                        sResp = sResp + " and fee_no='" + getfeeno(tn.Nodes[i].Text) + "' ";
                         break;
                     }
                 }
@@ -1432,13 +1432,14 @@ namespace BrasaTro
                     iCount++;
                 }
             }
+            if (iCount == 0) return "";
             if (iCount == 1)
             {
                 for (int i = 0; i < tn.Nodes.Count; i++)//在结点集合中进行循环
                 {
                     if (tn.Nodes[i].Checked)
                     {
-                        sResp = sResp + " and wg_feerecs.fee_no like '%" + getfeeno(tn.Nodes[i].Text) + "%' ";
+                        sResp = sResp + " and wg_feerecs.fee_no='" + getfeeno(tn.Nodes[i].Text) + "' ";
                         break;
                     }
                 }

@@ -14,6 +14,7 @@ namespace BrasaTro
     {
         private void tsb_Find_Click(object sender, EventArgs e)
         {
+            if (!tsb_Find.Enabled) return;
             this.Cursor = Cursors.WaitCursor;
             // Find is disabled for the whole query, so a second click or an Enter key in a search
             // box cannot start an overlapping search.
@@ -248,6 +249,7 @@ namespace BrasaTro
             // Only the first selected row is printed. If several rows are selected, the rest are
             // ignored.
             int[] getindex = this.table1.SelectedIndicies;
+            if (getindex.Length < 1) { this.Cursor = Cursors.Arrow; return; }
             string fph_id = this.table1.TableModel.Rows[getindex[0]].Cells[2].Text;
             // Cell 3 holds the fee class. Ordinary fees ("普通费用") with cell 16 equal to "0" go to
             // PrintReport.PrintResp with cell 4 and cell 2. Other ordinary fees print through
@@ -279,6 +281,7 @@ namespace BrasaTro
             }
             this.Cursor = Cursors.WaitCursor;
             int[] getindex = this.table1.SelectedIndicies;
+            if (getindex.Length < 1) { this.Cursor = Cursors.Arrow; return; }
             string fph_id = this.table1.TableModel.Rows[getindex[0]].Cells[2].Text;
             if (this.table1.TableModel.Rows[getindex[0]].Cells[3].Text == "普通费用")
             {

@@ -73,7 +73,7 @@ namespace BrasaTro
         public frmPREFee()
         {
             this.InitializeComponent();
-            // Any failure during setup is swallowed, and the form still opens with whatever was
+            // Any failure during setup is shown, and the form still opens with whatever was
             // loaded.
             try
             {
@@ -111,8 +111,9 @@ namespace BrasaTro
 
                 loadtree_rmfee_default();                
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             this.AddMsg("Ready");
         }
@@ -965,6 +966,7 @@ namespace BrasaTro
 
         private void tsb_Find_Click(object sender, EventArgs e)
         {
+            if (!this.tsb_Find.Enabled) return;
             this.Cursor = Cursors.WaitCursor;
             this.tsb_Find.Enabled = false;
             this.BN_Delete.Enabled = false;
@@ -1319,6 +1321,7 @@ namespace BrasaTro
             }
 
             feeRec.fee_ss = feeRec.fee_total;
+            feeRec.payment = spayment;
 
             feesprec.user_id = suser_id;
             feesprec.user_name = suser_name;

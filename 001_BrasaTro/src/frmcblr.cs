@@ -697,7 +697,7 @@ namespace BrasaTro
                 }
                 else
                 {
-                    feeRec.fee_total = Basicfs.get_steptotal(feeRec.fee_num, dsstep);
+                    feeRec.fee_total = Basicfs.get_steptotal(feeRec.fee_num * feeRec.fee_bl, dsstep);
                     // For stepped pricing the total comes from the step table in dsstep, so the
                     // stored unit price is zeroed.
                     feeRec.fee_price = new decimal(0, 0, 0, false, 2);
@@ -915,6 +915,7 @@ namespace BrasaTro
         /// <param name="e"></param>
         private void BN_cbcx_Click(object sender, EventArgs e)
         {
+            if (!BN_cbcx.Enabled) return;
             this.Cursor = Cursors.WaitCursor;
             BN_cbcx.Enabled = false;
             BN_Export3.Enabled = false;

@@ -995,6 +995,7 @@ namespace BrasaTro
 
         private void BN_Find_Click(object sender, EventArgs e)
         {
+            if (!BN_Find.Enabled) return;
             this.Cursor = Cursors.WaitCursor;
             this.BN_Find.Enabled = false;
             this.BN_sendsms.Enabled = false;
@@ -1743,15 +1744,14 @@ namespace BrasaTro
                     chkcn++;
                 }
             }
+            if (chkcn == 0) return "";
             if (chkcn == 1)
             {
                 for (i = 0; i <= MyTreeNode2.Nodes.Count - 1; i++)
                 {
                     if (MyTreeNode2.Nodes[i].Checked == true)
                     {
-                        // One ticked item gives a LIKE '%no%' match. Two or more give an exact IN
-                        // list.
-                        tmpsq = tmpsq + " and wg_feerecs.fee_no like '%" + getfeeno(MyTreeNode2.Nodes[i].Text) + "%' ";
+                        tmpsq = tmpsq + " and wg_feerecs.fee_no='" + getfeeno(MyTreeNode2.Nodes[i].Text) + "' ";
                         break;
                     }
                 }
@@ -1794,7 +1794,7 @@ namespace BrasaTro
                 {
                     if (MyTreeNode2.Nodes[i].Checked == true)
                     {
-                        tmpsq = tmpsq + " and fee_no like '%" + getfeeno(MyTreeNode2.Nodes[i].Text) + "%' ";
+                        tmpsq = tmpsq + " and fee_no='" + getfeeno(MyTreeNode2.Nodes[i].Text) + "' ";
                         break;
                     }
                 }
@@ -2509,6 +2509,7 @@ namespace BrasaTro
             AppStart.access_valid_cities = Dataapps.get_access_valid_cities();
             string sWhere = "";
             if (this.user_id.Text != "") sWhere = sWhere + " and wg_userinit.user_id = '" + sqlstr(this.user_id.Text) + "' ";
+            if (this.user_name.Text != "") sWhere = sWhere + " and wg_userinit.user_name like '%" + sqlstr(this.user_name.Text) + "%' ";
             if (this.house_usage_select.Text != "")
             {
                 sWhere = sWhere + " and wg_userinit.house_usage='" + sqlstr(this.house_usage_select.Text) + "' ";

@@ -826,6 +826,7 @@ namespace BrasaTro
         }
         private void tsb_Find_Click(object sender, EventArgs e)
         {
+            if (!tsb_Find.Enabled) return;
             this.Cursor = Cursors.WaitCursor;
             // Both buttons are disabled during the search so DoEvents in the loader cannot start a
             // second search or a refund halfway through.
@@ -1074,6 +1075,7 @@ namespace BrasaTro
                 feefplist.last_tryzero = new decimal(0, 0, 0, false, 2);
                 feefplist.this_tryzero = new decimal(0, 0, 0, false, 2);
                 feefplist.payment = dlg.t_payment.Text;
+                feeRec.payment = feefplist.payment;
                 feefplist.pay_man = AppStart.sLoginId;
                 feefplist.pay_time = strDateTime;
                 feefplist.print_fpid = dlg.fee_pzid.Text;

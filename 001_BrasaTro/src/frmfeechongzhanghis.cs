@@ -470,9 +470,9 @@ namespace BrasaTro
             if (t_feetime_end.Checked) queryString = queryString + " and wg_feerecs_bad.end_time<='" + Basicfs.GetTimeString(t_feetime_end.Value).Substring(0, 10) + "' ";
             if (user_tel.Text != "") queryString = queryString + " and wg_userinit.user_tel like '%" + SqlText(user_tel.Text) + "%' ";
             if (user_status.Text != "") queryString = queryString + " and wg_userinit.user_status like '%" + SqlText(user_status.Text) + "%' ";
-            // Community and building are matched by name with like, so one name that contains
-            // another also matches the longer one.
-            if (city_id.Text != "") queryString = queryString + " and wg_city.city_name like '%" + SqlText(city_id.Text) + "%' ";//小区
+            // The community is matched by its exact name. The building is matched by name with
+            // like, so one name that contains another also matches the longer one.
+            if (city_id.Text != "") queryString = queryString + " and wg_city.city_name='" + SqlText(city_id.Text) + "' ";//小区
             if (user_building.Text != "") queryString = queryString + " and wg_building.wb_name like '%" + SqlText(user_building.Text) + "%' ";//楼栋
             if (house_usage_select.Text != "") queryString = queryString + " and wg_userinit.house_usage like '%"+SqlText(house_usage_select.Text)+"%' ";//房间类型            
             queryString += getfeeitem_bad();//收费项目
@@ -498,17 +498,17 @@ namespace BrasaTro
                     iChkNo++;
                 }
             }
-            // A single checked item is matched with like. Several are matched with an in-list of
-            // exact fee numbers.
+            if (iChkNo == 0)
+                return "";
+            // A single checked item is matched on its exact fee number. Several are matched with
+            // an in-list of exact fee numbers.
             if (iChkNo == 1)
             {
                 for (int i = 0; i < pnd.Nodes.Count; i++)
                 {
                     if (pnd.Nodes[i].Checked)//当前项被选中
                     {
-                        // getfeeno returns "" when the name matches no item or more than one. In
-                        // that case the pattern becomes '%%' and matches every fee number.
-                        queryString = queryString + " and wg_feerecs_bad.fee_no like \'%" + SqlText(getfeeno(pnd.Nodes[i].Text)) + "%\' ";
+                        queryString = queryString + " and wg_feerecs_bad.fee_no=\'" + SqlText(getfeeno(pnd.Nodes[i].Text)) + "\' ";
                         break;
                     }
                 }
@@ -541,6 +541,7 @@ namespace BrasaTro
         }
         private void BN_Find_Click(object sender, EventArgs e)
         {
+            if (!BN_Find.Enabled) return;
             this.Cursor = Cursors.WaitCursor;
             BN_Find.Enabled = false;
             this.AddMsg("查询数据,请稍候...");

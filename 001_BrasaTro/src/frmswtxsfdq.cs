@@ -263,6 +263,7 @@ namespace BrasaTro
 
         private void BN_Find_Click(object sender, System.EventArgs e)
         {
+            if (!BN_Find.Enabled) return;
             this.Cursor = Cursors.WaitCursor;
             BN_Find.Enabled = false;
             BN_Export.Enabled = false;
@@ -456,6 +457,8 @@ namespace BrasaTro
                     b++;
                 }
             }
+            if (b == 0)
+                return "";
             // Exactly one ticked item gives an equality test; otherwise the ticked items are
             // joined into an IN list, for example 'A','B','C'.
             if (b == 1)

@@ -26,7 +26,7 @@ namespace BrasaTro
             this.Height = Screen.GetWorkingArea(this).Height;
             DateTime thedate;
 
-            // Any failure while setting up is swallowed, so the form still opens, possibly with
+            // Any failure while setting up is shown, and the form still opens, possibly with
             // empty lists or an empty grid.
             try
             {
@@ -71,8 +71,9 @@ namespace BrasaTro
                 }
                 ListRecs();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
 
             AddMsg("Ready");
@@ -517,6 +518,9 @@ namespace BrasaTro
             myfrmtsadd.ts_doresult.Text = table1.TableModel.Rows[indicies[0]].Cells[19].Text;
             myfrmtsadd.ts_doidea.Text = table1.TableModel.Rows[indicies[0]].Cells[20].Text;
             myfrmtsadd.ts_donote.Text = table1.TableModel.Rows[indicies[0]].Cells[21].Text;
+            DataSet dolxset = new DataSet();
+            if (AppStart.DataResp.Readdata("select ts_dolx from wg_tousu where ts_id='" + sqlstr(old_ts_id) + "'", ref dolxset) == 1)
+                myfrmtsadd.ts_dolx.Text = dolxset.Tables[0].Rows[0]["ts_dolx"].ToString();
 
             AppStart.sysShowDialogBox = true;
             if (myfrmtsadd.ShowDialog() == DialogResult.Cancel)

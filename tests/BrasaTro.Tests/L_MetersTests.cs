@@ -215,6 +215,22 @@ namespace BrasaTro.Tests
         }
 
         [Fact]
+        public void BatchAddOffersOnlyTheShownCompoundsBuildings()
+        {
+            Seed();
+            Exec("insert into wg_building(wb_id,city_id,wb_name) values('LB9','01','L9栋')");
+            var d = new frmsetbatchadd();
+            try
+            {
+                Assert.Equal("默认小区", Get<Control>(d, "city_id").Text);   // '01' sorts first
+                var items = Get<ComboBox>(d, "build_id").Items.Cast<object>().Select(o => o.ToString()).ToArray();
+                Assert.Contains("L9栋", items);
+                Assert.DoesNotContain("L1栋", items);
+            }
+            finally { d.Dispose(); Exec("delete from wg_building where wb_id='LB9'"); }
+        }
+
+        [Fact]
         public void OnlyAnUnusedMeterIsDeleted()
         {
             Seed();
@@ -269,10 +285,10 @@ namespace BrasaTro.Tests
                 changeTo("10", "0");
                 Assert.Equal("旧表止数小于起数,是否作翻零处理?", TestUi.Messages.First());
                 Assert.Equal("换表成功!", TestUi.LastMessage);
-                // rolled over: 10 + 9999 - 9990 + 0.01 = 19.01, at 2.5 = 47.52 (no ratio in this branch)
+                // rolled over: 10 + 9999 - 9990 + 0.01 = 19.01, at 2.5 with the ratio 2 = 95.05
                 r = Read("select fee_num, fee_total from wg_feerecs where ps_id='LPS101' and this_num=10");
                 Assert.Equal(19.01m, Convert.ToDecimal(r.Rows[0]["fee_num"]));
-                Assert.Equal(47.52m, Convert.ToDecimal(r.Rows[0]["fee_total"]));
+                Assert.Equal(95.05m, Convert.ToDecimal(r.Rows[0]["fee_total"]));
                 Assert.Equal("0", One("select ps_thisread from wg_pubset where ps_id='LPS101'"));
 
                 Set(f, "user_id_change", "L101");
@@ -354,6 +370,43 @@ namespace BrasaTro.Tests
         }
 
         [Fact]
+        public void StepPricesApplyToTheUsageTimesTheMetersRatio()
+        {
+            Seed();
+            Exec("update wg_feermmx set wfs_stepstatus='1' where user_id='L101' and fee_no='L01'");
+            Exec("insert into wg_stepsz(fee_no,step_id,ws_minp,ws_maxp,ws_price) values('L01','1',0,10,1),('L01','2',10,100,3)");
+            var f = OpenCblr("L101");
+            try
+            {
+                Reading(f, "130");
+                Assert.Equal(160m, Dec("select fee_total from wg_feerecs where user_id='L101'"));   // 30 x ratio 2 = 60: 10 x 1 + 50 x 3
+            }
+            finally { f.Close(); }
+        }
+
+        /// <summary>修改 (frmysgl_xg) of a stepped reading reprices it on the usage times the meter's
+        /// ratio, as the reading itself was priced.</summary>
+        [Fact]
+        public void AModifiedStepPricedReadingIsRepricedOnTheUsageTimesTheMetersRatio()
+        {
+            Seed();
+            Exec("update wg_feermmx set wfs_stepstatus='1' where user_id='L101' and fee_no='L01'");
+            Exec("insert into wg_stepsz(fee_no,step_id,ws_minp,ws_maxp,ws_price) values('L01','1',0,10,1),('L01','2',10,100,3)");
+            var f = OpenCblr("L101");
+            try { Reading(f, "130"); }
+            finally { f.Close(); }
+            Exec("update wg_feerecs set start_time='2020-01-01' where user_id='L101'");   // the first reading has none
+            using (var x = new frmysgl_xg())
+            {
+                string msg = "";
+                Assert.True(x.loadfeerec(One("select fs_id from wg_feerecs where user_id='L101'"), ref msg), msg);
+                Set(x, "t_this_num", "140");
+                TestUi.Run(() => Call(x, "BN_OK_Click"));
+            }
+            Assert.Equal(220m, Dec("select fee_total from wg_feerecs where user_id='L101'"));   // 40 x ratio 2 = 80: 10 x 1 + 70 x 3
+        }
+
+        [Fact]
         public void TheSheetIsExportedFilledInImportedAndSaved()
         {
             Seed();
@@ -419,6 +472,21 @@ namespace BrasaTro.Tests
                 Assert.True(new FileInfo(file).Length > 0);
             }
             finally { f.Close(); File.Delete(file); }
+        }
+
+        [Fact]
+        public void AReadingRefusedOnAMeterWithoutReadingsLeavesTheNextRoomsReadingSaved()
+        {
+            Seed();
+            // a meter as 重建水表 adds it: no last or current reading
+            Exec("insert into wg_pubset(ps_id,ps_classid,ps_name,ps_bl,ps_lc,ps_read,ps_status,ps_bz,user_id,city_id) values('LPS103','L水表','L水表','1','9999','0.00','0','1','L103','L1')");
+            string msg = "";
+            var bad = new FeeRec { user_id = "L103", fee_no = "L01", fee_name = "L水费", fee_style = "01", ml_id = "L水表", this_num = 5, fee_num = 5, fee_price = 2.5m, fee_total = 12.5m };
+            Assert.False(Dataapps.ProcFeeRecs(ref bad, ref msg));
+            var good = new FeeRec { user_id = "L102", fee_no = "L01", fee_name = "L水费", fee_style = "01", ml_id = "L水表", this_num = 8, fee_num = 8, fee_price = 2.5m, fee_total = 20m };
+            Assert.True(Dataapps.ProcFeeRecs(ref good, ref msg));
+            Assert.Equal(20m, Dec("select fee_total from wg_feerecs where user_id='L102'"));
+            Assert.Equal("8", One("select ps_thisread from wg_pubset where ps_id='LPS102'"));
         }
 
         /// <summary>Answers every message box act opens with OK (the sheet's save asks "!= OK").</summary>

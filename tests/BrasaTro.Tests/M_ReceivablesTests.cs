@@ -188,6 +188,55 @@ namespace BrasaTro.Tests
         }
 
         [Fact]
+        public void ModifyRefusesAManualAmountOfZero()
+        {
+            Seed();
+            var f = OpenYsgl();
+            try
+            {
+                typeof(XPTable.Models.Row).GetField("Selected", All).SetValue(Table(f).TableModel.Rows[0], true);
+                TestUi.Run(() => Call(f, "table1_DoubleClick"), d =>
+                {
+                    var x = (frmysgl_xg)d;
+                    Get<CheckBox>(x, "cbx_ishand").Checked = true;
+                    x.t_fee_total.Text = "0";
+                    Press(x, "BN_OK_Click", x.Close);
+                });
+                Assert.Contains("金额应大于0", TestUi.LastMessage);
+                Assert.Equal(200m, Convert.ToDecimal(Recs("MT01").Rows[0]["fee_total"]));
+            }
+            finally { f.Close(); }
+        }
+
+        [Fact]
+        public void ModifyWithAnEmptyQuantityInManualModeShowsAMessage()
+        {
+            Seed();
+            var f = OpenYsgl();
+            try
+            {
+                typeof(XPTable.Models.Row).GetField("Selected", All).SetValue(Table(f).TableModel.Rows[0], true);
+                Exception error = null;
+                TestUi.Run(() => Call(f, "table1_DoubleClick"), d =>
+                {
+                    var x = (frmysgl_xg)d;
+                    Get<CheckBox>(x, "cbx_ishand").Checked = true;
+                    x.t_fee_num.Text = "";
+                    x.BeginInvoke(new Action(() =>
+                    {
+                        try { Call(x, "BN_OK_Click"); }
+                        catch (TargetInvocationException e) { error = e.InnerException; }
+                        x.Close();
+                    }));
+                });
+                Assert.Null(error);
+                Assert.Contains("输入的数值格式不正确", TestUi.LastMessage);
+                Assert.Equal(100m, Convert.ToDecimal(Recs("MT01").Rows[0]["fee_num"]));
+            }
+            finally { f.Close(); }
+        }
+
+        [Fact]
         public void PaidReceivableIsNotListedModifiedOrDeleted()
         {
             Seed();
@@ -227,6 +276,63 @@ namespace BrasaTro.Tests
                 Assert.Equal("2026-02-01", r.Rows[1]["start_time"].ToString());
             }
             finally { f.Close(); }
+        }
+
+        [Fact]
+        public void BatchAddWithTheBuildingClearedAfterAnEarlierOkBillsEveryBuilding()
+        {
+            Seed();
+            Exec("insert into wg_userinit(user_id,user_name,city_id,build_id,user_listid,rm_srvid,tryzero,build_area,in_area,floor_id,people_num) " +
+                 "values('mt201','李应收','mtc','mt2','mt201','1',0,50,40,'2',1)");
+            Exec("insert into wg_feermmx(user_id,fee_no,fee_name,fee_type,fee_style,fee_sffs,fee_price,fstatus,fee_zq,fee_zqdw,fee_ksdate,fee_dotsize,fee_calgs) " +
+                 "values('mt201','MT01','物业费M','普通费用','02','周期性',2,'1','1','月','2026-01-01','分','')");
+            var f = OpenMdi<frmysgl>("BN_ysgl_Click");
+            try
+            {
+                TestUi.Run(() => Call(f, "BN_batchadd_zqx_Click"), d =>
+                {
+                    var b = (frmysgl_batchadd)d;
+                    b.city_id.Text = "M花园";
+                    b.build_id.Items.Add("M栋");
+                    b.build_id.Text = "M栋";
+                    b.fee_no.Text = "物业费M";
+                    b.t_fee_zq.Text = "2";
+                    Call(b, "BN_OK_Click");   // the dialog stays open, as after a cancelled confirmation
+                    b.build_id.Text = "";     // all buildings
+                    Press(b, "BN_OK_Click");
+                });
+                Assert.True(Read("select * from wg_feerecs where user_id='mt201'").Rows.Count > 0, TestUi.LastMessage);
+            }
+            finally { f.Close(); }
+        }
+
+        [Fact]
+        public void BatchAddInOneRowAddsNothingWhereTheChargingEndedBeforeTheStart()
+        {
+            Seed();
+            // charged by the day, up to 2026-01-15; billed to 2026-01-31, so the next start is 2026-02-01
+            Exec("update wg_feermmx set fee_zqdw='日', fee_jsdate='2026-01-15' where user_id='mt101' and fee_no='MT01'");
+            var f = OpenMdi<frmysgl>("BN_ysgl_Click");
+            try
+            {
+                TestUi.Run(() => Call(f, "BN_batchadd_zqx_Click"), d =>
+                {
+                    var b = (frmysgl_batchadd)d;
+                    b.lrmode.SelectedIndex = 1;                 // one row for the whole range
+                    b.city_id.Text = "M花园";
+                    b.build_id.Items.Add("M栋");
+                    b.build_id.Text = "M栋";
+                    b.fee_no.Text = "物业费M";
+                    b.t_fee_zq.Text = "1";
+                    Press(b, "BN_OK_Click");
+                });
+                Assert.Equal(1, Recs("MT01").Rows.Count);
+            }
+            finally
+            {
+                f.Close();
+                AppStart.set_user_key(AppStart.sLoginId, "frmysgl_add_lrmode", "0");
+            }
         }
 
         [Fact]
@@ -303,6 +409,38 @@ namespace BrasaTro.Tests
                 Assert.Equal(188m, Convert.ToDecimal(Recs("MT01").Rows[0]["fee_total"]));
             }
             finally { f.Close(); }
+        }
+
+        [Fact]
+        public void BatchModifyOfTheQuantityAloneRecalculatesTheTotal()
+        {
+            Seed();
+            Exec("insert into wg_feeitem(fee_no,fee_name,fee_price,fee_style,fee_type,fee_sffs,fee_dotsize,fee_calgs) values('MT04','管理费M',50,'04','普通费用','周期性','分','')");
+            Exec("insert into wg_feermmx(user_id,fee_no,fee_name,fee_type,fee_style,fee_sffs,fee_price,fstatus,fee_zq,fee_zqdw,fee_ksdate,fee_dotsize,fee_calgs) " +
+                 "values('mt101','MT04','管理费M','普通费用','04','周期性',50,'1','1','月','2026-01-01','分','')");
+            Exec("insert into wg_feerecs(fs_id,fee_no,fee_name,user_id,start_time,end_time,fee_num,fee_price,fee_bl,fee_total,rec_status,verify_status,fee_type,fee_style,fee_sffs,last_num,this_num,change_status) " +
+                 "values('mtR4','MT04','管理费M','mt101','2026-01-01','2026-01-31',1,50,1,50,'1','0','普通费用','04','周期性',0,0,'0')");
+            var f = OpenYsgl(false);
+            try
+            {
+                foreach (XPTable.Models.Row r in Table(f).TableModel.Rows) r.Cells[1].Checked = r.Cells[6].Text == "MT04";
+                TestUi.Run(() => Call(f, "BN_batchxg_Click"), d =>
+                {
+                    var x = (frmysgl_batchxg)d;
+                    x.rb_yes.Checked = true;                    // 自动计算
+                    x.cbx_feenum.Checked = true;
+                    x.t_feenum.Text = "2";
+                    Press(x, "BN_OK_Click");
+                });
+                DataRow r4 = Recs("MT04").Rows[0];
+                Assert.Equal(2m, Convert.ToDecimal(r4["fee_num"]));
+                Assert.Equal(100m, Convert.ToDecimal(r4["fee_total"]));  // one month, 2 at 50.00
+            }
+            finally
+            {
+                f.Close();
+                AppStart.set_user_key(AppStart.sLoginId, "frmysgl_batchxg_isautocalc", "0");
+            }
         }
 
         /// <summary>frmysimport as BN_ins (导入) opens it: FeeItemIn; the file is read as 导入兼容文件 reads
@@ -405,6 +543,25 @@ namespace BrasaTro.Tests
                 Assert.Equal("2026-03-01", r.Rows[2]["start_time"].ToString());
                 Assert.Equal(180m, Convert.ToDecimal(r.Rows[2]["fee_total"]));
                 Assert.Equal(0, t.TableModel.Rows.Count);
+            }
+            finally { f.Close(); }
+        }
+
+        [Fact]
+        public void KaidanBillsTheMonthsLeftOfALongChargeCycleAtTheMonthlyPrice()
+        {
+            Seed();
+            Exec("insert into wg_feeitem(fee_no,fee_name,fee_price,fee_style,fee_type,fee_sffs,fee_dotsize,fee_calgs) values('MT02','季收费M',2,'02','普通费用','周期性','分','')");
+            Exec("insert into wg_feermmx(user_id,fee_no,fee_name,fee_type,fee_style,fee_sffs,fee_price,fstatus,fee_zq,fee_zqdw,fee_sfzq,fee_ksdate,fee_jsdate,fee_dotsize,fee_calgs) values" +
+                 "('mt101','MT02','季收费M','普通费用','02','周期性',2,'1','1','月','3','2026-01-01','2026-02-28','分','')");
+            var f = OpenKaidan();
+            try
+            {
+                Bill(f, "季收费M", d => d.DialogResult = DialogResult.OK);   // one 3-month charge cycle, the item ends after 2 months
+                var t = Table(f);
+                Assert.Equal(1, t.TableModel.Rows.Count);
+                Assert.Equal("2026-02-28", t.TableModel.Rows[0].Cells[6].Text);
+                Assert.Equal("400.00", t.TableModel.Rows[0].Cells[10].Text);   // 100 m² x 2.00 x 2 months
             }
             finally { f.Close(); }
         }

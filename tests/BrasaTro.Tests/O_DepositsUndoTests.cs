@@ -124,6 +124,23 @@ namespace BrasaTro.Tests
             f.Close();
         }
 
+        /// <summary>A deposit keeps the payment method picked in frmprefeeadd (its first, 现金), so the
+        /// query by payment method lists it.</summary>
+        [Fact]
+        public void ADepositIsFoundByItsPaymentMethod()
+        {
+            Seed();
+            var f = OpenMdi<frmPREFee>("BN_PREFee_Click");
+            PreFee(f, "BN_feeinys_Click", "200", "装修押金");
+            string fph = Read("select fph_id from wg_feerecs_his where user_id='ot101'").Rows[0][0].ToString();
+            f.user_id.Text = "ot101";
+            Get<ComboBox>(f, "t_payment").SelectedItem = "现金";
+            TestUi.Run(() => Call(f, "tsb_Find_Click"));
+            var t = Get<XPTable.Models.Table>(f, "table2");
+            Assert.Contains(t.TableModel.Rows.Cast<XPTable.Models.Row>(), r => r.Cells[2].Text == fph);
+            f.Close();
+        }
+
         [Fact]
         public void OldVersionDepositsAreUpgraded()
         {
@@ -175,6 +192,46 @@ namespace BrasaTro.Tests
             // the unknown room stays in the grid, marked
             var t = Get<XPTable.Models.Table>(f, "table1");
             Assert.Equal("房间编号不存在", t.TableModel.Rows.Cast<XPTable.Models.Row>().Single().Cells[10].Text);
+            f.Close();
+            File.Delete(path);
+        }
+
+        /// <summary>A .csv file, which the import's file filter offers, is read comma-separated.</summary>
+        [Fact]
+        public void DepositsAreReadFromACsvFile()
+        {
+            Seed();
+            string path = Path.Combine(Path.GetTempPath(), "o_import.csv");
+            File.WriteAllLines(path, new[] { "房间编号,收款事由(备注),金额,收款方式,凭证号,收费日期,经手人,备注信息",
+                                             "ot101,押金,150,现金,PZ1,2026-03-01,admin," });
+            foreach (var x in AppStart.fsApp.MdiChildren.OfType<frminportysfromexcel>()) x.Close();
+            Call(OpenMdi<frmPREFee>("BN_PREFee_Click"), "BN_import_Click");
+            var f = AppStart.fsApp.MdiChildren.OfType<frminportysfromexcel>().Single();
+            object[] args = { path, "" };
+            Assert.Equal(1, (int)f.GetType().GetMethod("read_txtcsv", All).Invoke(f, args));
+            var row = Get<XPTable.Models.Table>(f, "table1").TableModel.Rows[0];
+            Assert.Equal("ot101", row.Cells[2].Text);
+            Assert.Equal("150.00", row.Cells[4].Text);
+            f.Close();
+            File.Delete(path);
+        }
+
+        /// <summary>An imported deposit's line keeps the file's payment method, as its receipt does.</summary>
+        [Fact]
+        public void AnImportedDepositKeepsItsPaymentMethod()
+        {
+            Seed();
+            string path = Path.Combine(Path.GetTempPath(), "o_import_payment.csv");
+            File.WriteAllLines(path, new[] { "房间编号,收款事由(备注),金额,收款方式,凭证号,收费日期,经手人,备注信息",
+                                             "ot101,押金,150,现金,PZ1,2026-03-01,admin," });
+            foreach (var x in AppStart.fsApp.MdiChildren.OfType<frminportysfromexcel>()) x.Close();
+            Call(OpenMdi<frmPREFee>("BN_PREFee_Click"), "BN_import_Click");
+            var f = AppStart.fsApp.MdiChildren.OfType<frminportysfromexcel>().Single();
+            object[] args = { path, "" };
+            Assert.Equal(1, (int)f.GetType().GetMethod("read_txtcsv", All).Invoke(f, args));
+            Get<ComboBox>(f, "fee_no").SelectedItem = "押金O";
+            TestUi.Run(() => Call(f, "BN_save_Click"));
+            Assert.Equal("现金", Read("select payment from wg_feerecs_his where user_id='ot101'").Rows[0][0].ToString());
             f.Close();
             File.Delete(path);
         }
@@ -302,6 +359,12 @@ namespace BrasaTro.Tests
             Call(h, "BN_Find_Click");
             var ht = Get<XPTable.Models.Table>(h, "table1");
             Assert.Equal("客户失联", ht.TableModel.Rows[0].Cells[24].Text);
+            // 全部 left ticked with no item ticked (the keyboard does not untick it): no fee filter
+            var tv = Get<TreeView>(h, "treeView2");
+            tv.Nodes[0].Checked = true;
+            foreach (TreeNode n in tv.Nodes[0].Nodes) n.Checked = false;
+            Call(h, "BN_Find_Click");
+            Assert.Equal("otR1", ht.TableModel.Rows[0].Cells[19].Text);
             h.Close();
 
             Call(f, "BN_Find_btf_Click");

@@ -89,6 +89,37 @@ namespace BrasaTro.Tests
         }
 
         [Fact]
+        public void EditingAComplaintKeepsItsHandlingType()
+        {
+            Init();
+            Exec("delete from wg_tousu where ts_ren='投诉人S2'");
+            var f = OpenMdi<frmtousu>("BN_tousu_Click");
+            try
+            {
+                TestUi.Run(() => Call(f, "BN_add_Click"), d =>
+                {
+                    var t = (frmtsadd)d;
+                    t.ts_ren.Text = "投诉人S2";
+                    t.ts_memo.Text = "电梯异响";
+                    t.ts_dolx.Text = "上门处理";
+                    t.BN_OK.PerformClick();
+                });
+                var table = Get<XPTable.Models.Table>(f, "table1");
+                SelectRow(table, Enumerable.Range(0, table.TableModel.Rows.Count).Single(i => table.TableModel.Rows[i].Cells[10].Text == "投诉人S2"));
+                TestUi.Run(() => Call(f, "BN_modify_Click"), d =>
+                {
+                    var t = (frmtsadd)d;
+                    t.ts_memo.Text = "电梯异响已登记";
+                    t.BN_OK.PerformClick();
+                });
+                var dt = Read("select ts_memo, ts_dolx from wg_tousu where ts_ren='投诉人S2'");
+                Assert.Equal("电梯异响已登记", dt.Rows[0]["ts_memo"]);
+                Assert.Equal("上门处理", dt.Rows[0]["ts_dolx"]);
+            }
+            finally { f.Close(); Exec("delete from wg_tousu where ts_ren='投诉人S2'"); }
+        }
+
+        [Fact]
         public void RepairOrderIsSavedListedAndGetsMaterials()
         {
             Init();
@@ -130,6 +161,28 @@ namespace BrasaTro.Tests
             Assert.Equal(1, cl.Rows.Count);
             Assert.Equal(40m, Convert.ToDecimal(cl.Rows[0]["cl_total"]));
             mx.Close();
+        }
+
+        /// <summary>Deleting one of two material lines with the same name leaves the other.</summary>
+        [Fact]
+        public void DeletingAMaterialLineLeavesItsNamesake()
+        {
+            Init();
+            Exec("delete from T_repare_clmx where Repare_id='RS9'");
+            Exec("insert into T_repare_clmx(city_id,Repare_id,user_id,cl_name,cl_guige,cl_price,cl_num,cl_total,cl_note) values('01','RS9','','水管S','',10,1,10,'')");
+            Exec("insert into T_repare_clmx(city_id,Repare_id,user_id,cl_name,cl_guige,cl_price,cl_num,cl_total,cl_note) values('01','RS9','','水管S','',20,1,20,'')");
+            AppStart.fsApp.Showrepmx("01", "RS9", "");
+            var mx = AppStart.fsApp.MdiChildren.OfType<frmrepairclmx>().Single();
+            int row = Enumerable.Range(0, 2).Single(i => Get<XPTable.Models.Table>(mx, "table1").TableModel.Rows[i].Cells[6].Text == "10.00");
+            SelectRow(Get<XPTable.Models.Table>(mx, "table1"), row);
+            TestUi.Messages.Clear();
+            TestUi.Run(() => Call(mx, "BN_Delete_Click"));
+            Assert.DoesNotContain("材料明细删除失败!", TestUi.Messages);
+            var left = Read("select cl_total from T_repare_clmx where Repare_id='RS9'");
+            Assert.Equal(1, left.Rows.Count);
+            Assert.Equal(20m, Convert.ToDecimal(left.Rows[0]["cl_total"]));
+            mx.Close();
+            Exec("delete from T_repare_clmx where Repare_id='RS9'");
         }
 
         /// <summary>A new role gets only the complaints page; an account in it sees 投诉建议 enabled
