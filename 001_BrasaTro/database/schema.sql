@@ -371,7 +371,7 @@ CREATE TABLE wg_feefph (
     fee_desp VARCHAR(100),
     fee_status VARCHAR(20),
     fee_man VARCHAR(20),
-    fph_shenhe_status VARCHAR(20) DEFAULT '0',  -- GUESS; several inserts omit it (frmFeeWindow.2.cs:1100) while lists filter fph_shenhe_status='0'
+    fph_shenhe_status VARCHAR(20) DEFAULT '0',  -- GUESS; several inserts omit it (frmFeeWindow.AddFee_newver2016.cs:1100) while lists filter fph_shenhe_status='0'
     fph_shenhe_time VARCHAR(20),
     fph_shenhe_man VARCHAR(20),
     fph_note VARCHAR(500),
