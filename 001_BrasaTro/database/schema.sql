@@ -289,7 +289,7 @@ CREATE TABLE t_worklog (
     work_id VARCHAR(20) NOT NULL,  -- getsequence: yyyyMMdd + 5 digits
     s_time VARCHAR(20),
     s_login VARCHAR(20),  -- GUESS
-    s_note VARCHAR(2000),  -- note is cut to 2000 chars before insert (DataApps.5.cs:759)
+    s_note VARCHAR(2000),  -- note is cut to 2000 chars before insert (Dataapps.System.cs:761)
     user_id VARCHAR(20),
     s_type VARCHAR(20),  -- GUESS; always '0'
     PRIMARY KEY (work_id)  -- GUESS (key inferred from WHERE/UPDATE usage)
