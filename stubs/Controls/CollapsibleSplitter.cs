@@ -1,5 +1,5 @@
 // Stands in for the CollapsibleSplitter control that the project compiled into its own assembly but
-// did not ship (its SplitterState and VisualStyles enums remain in the project's P2PSock.2.cs).
+// did not ship (its SplitterState and VisualStyles enums remain in the project's DelegatesAndEnums.cs).
 // Own code written from the project's calls: a Splitter with a grip button in its middle that hides
 // ControlToHide and shows it again.
 using System;

@@ -1,5 +1,5 @@
 // Stands in for the DropDownTreeView picker that the project compiled into its own assembly but did
-// not ship (its DropDownTreeSelected delegate remains in the project's P2PSock.2.cs). Own code written
+// not ship (its DropDownTreeSelected delegate remains in the project's DelegatesAndEnums.cs). Own code written
 // from the project's calls: a text box with a drop button that opens a tree; picking a node puts its
 // text in the box and raises OnTreeSelected.
 using System;
