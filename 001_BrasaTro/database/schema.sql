@@ -180,7 +180,7 @@ CREATE TABLE sysuserrole (
 
 -- t_carport: spelled in code as T_Carport, T_carport; statements: delete x1, select x2
 CREATE TABLE t_carport (
-    carpos_id VARCHAR(50) NOT NULL,  -- part J (frmCarport, fields of CarportRec)
+    carpos_id VARCHAR(50) NOT NULL,  -- frmCarport, fields of CarportRec
     city_id VARCHAR(20),
     fsjz_id VARCHAR(50),
     car_no VARCHAR(50),
@@ -204,7 +204,7 @@ CREATE TABLE t_fsjzclass (
     fee_no VARCHAR(50),  -- GUESS
     fee_price DECIMAL(18,4) DEFAULT 0,  -- GUESS; scale 4 is a guess (unit price/reading/ratio)
     fsjz_name VARCHAR(50),  -- GUESS
-    fsjz_note VARCHAR(200),  -- part J: fsjzclassRec (garages added in frmCarport)
+    fsjz_note VARCHAR(200),  -- fsjzclassRec (garages added in frmCarport)
     fee_type VARCHAR(20),
     PRIMARY KEY (fsjz_id)  -- GUESS (key inferred from WHERE/UPDATE usage)
 );
@@ -612,7 +612,7 @@ CREATE TABLE wg_feermmx (
     fee_price DECIMAL(18,4) DEFAULT 0,  -- scale 4 is a guess (unit price/reading/ratio)
     fee_sffs VARCHAR(50),  -- GUESS
     fee_sfzq VARCHAR(50),  -- GUESS
-    fee_printindex VARCHAR(2) DEFAULT '00',  -- part J: print order of the room's fee item (frmfeermmx_xg)
+    fee_printindex VARCHAR(2) DEFAULT '00',  -- print order of the room's fee item (frmfeermmx_xg)
     fee_style VARCHAR(50),  -- GUESS
     fee_type VARCHAR(50),  -- GUESS
     fee_znjbl DECIMAL(18,4) DEFAULT 0,  -- late-fee rate per day, 4 places (frmFeeItem shows "0.0000")
@@ -771,7 +771,7 @@ CREATE TABLE wg_sequence (
 
 -- wg_smshis: spelled in code as wg_smshis; statements: delete x2
 --   (only DELETEd in the visible code; the code that fills it is missing)
-CREATE TABLE wg_smshis (  -- part H: the outgoing SMS queue (SMSRec, Dataapps.SMSRec_Add; sent by taskserver)
+CREATE TABLE wg_smshis (  -- the outgoing SMS queue (SMSRec, Dataapps.SMSRec_Add; sent by taskserver)
     sms_id VARCHAR(50) NOT NULL,
     sms_classid VARCHAR(20),
     sms_distinctid VARCHAR(50),  -- the mobile number
@@ -803,11 +803,11 @@ CREATE TABLE wg_stepprice (
 CREATE TABLE wg_stepsz (
     fee_no VARCHAR(50) NOT NULL,  -- GUESS
     step_id VARCHAR(50) NOT NULL,  -- GUESS
-    ws_minp DECIMAL(18,4) DEFAULT 0,  -- part K: the step table of a fee item (stepszrec), read by Basicfs.get_steptotal
+    ws_minp DECIMAL(18,4) DEFAULT 0,  -- the step table of a fee item (stepszrec), read by Basicfs.get_steptotal
     ws_maxp DECIMAL(18,4) DEFAULT 0,
     ws_price DECIMAL(18,4) DEFAULT 0,
     ws_note VARCHAR(200),
-    PRIMARY KEY (fee_no, step_id)  -- part K: frmcblr reads the steps without ORDER BY, so they come in key order
+    PRIMARY KEY (fee_no, step_id)  -- frmcblr reads the steps without ORDER BY, so they come in key order
 );
 
 -- wg_sysseq: spelled in code as wg_sysseq; statements: delete x1, insert x1, select x1, update x1

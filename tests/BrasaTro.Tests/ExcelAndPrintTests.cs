@@ -10,7 +10,7 @@ using Xunit;
 
 namespace BrasaTro.Tests
 {
-    /// <summary>Part I: lists exported to .xls by the program's DataToXSL and read back through MyXls
+    /// <summary>Lists exported to .xls by the program's DataToXSL and read back through MyXls
     /// (as the import screens read them), and a receipt layout of Report\ rendered to preview pages.</summary>
     public class ExcelAndPrintTests
     {

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace BrasaTro.Tests
 {
-    /// <summary>Part F: the login box, ListPower, the password change and the room picker, through the
+    /// <summary>The login box, ListPower, the password change and the room picker, through the
     /// forms as the program shows them. A test account (ftest, role F9) keeps the seeded admin as it is.</summary>
     public class F_StartTests
     {

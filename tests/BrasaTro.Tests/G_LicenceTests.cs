@@ -9,7 +9,7 @@ using Xunit;
 
 namespace BrasaTro.Tests
 {
-    /// <summary>Part G: the licence stays in force. The database holds no licence record, the dongle
+    /// <summary>The licence stays in force. The database holds no licence record, the dongle
     /// stand-in finds no dongle and the licence-server stand-in (services.sh, 127.0.0.1:13434 of the
     /// ini's [AppServer]) refuses: the program runs in its own unlicensed mode of room_max_nodog rooms.
     /// No key and no licence row is made here.</summary>

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace BrasaTro.Tests
 {
-    /// <summary>Part H: the shared helpers (Dataapps, commonclass, DecimalToUpper, Basicfs) through the
+    /// <summary>The shared helpers (Dataapps, commonclass, DecimalToUpper, Basicfs) through the
     /// calls the screens make, on the database test.sh loads.</summary>
     public class HelpersTests
     {

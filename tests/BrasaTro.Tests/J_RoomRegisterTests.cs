@@ -9,7 +9,7 @@ using Xunit;
 
 namespace BrasaTro.Tests
 {
-    /// <summary>Part J: compounds, buildings, rooms and their fee items, the room import, customer types
+    /// <summary>Compounds, buildings, rooms and their fee items, the room import, customer types
     /// with their fee parameters and step prices, garages and parking spaces, staff, through the forms as
     /// the program opens them. Test data lives in compound J1 (J花园) and ids starting with J.</summary>
     public class J_RoomRegisterTests

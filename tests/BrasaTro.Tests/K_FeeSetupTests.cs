@@ -8,7 +8,7 @@ using Xunit;
 
 namespace BrasaTro.Tests
 {
-    /// <summary>Part K: fee items, step prices, fee parameters, print schemes, lookup lists, notice
+    /// <summary>Fee items, step prices, fee parameters, print schemes, lookup lists, notice
     /// templates and meter types, through the forms as the program opens them.</summary>
     public class K_FeeSetupTests
     {

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace BrasaTro.Tests
 {
-    /// <summary>Part L: the meters of the rooms (frmUserset from BN_BJSet: list, add, modify, batch add,
+    /// <summary>The meters of the rooms (frmUserset from BN_BJSet: list, add, modify, batch add,
     /// delete, meter change and its history) and the meter readings (frmcblr from BN_cblr: room by
     /// room, by sheet, query), through the forms as the program opens them. Test data: compound L1
     /// (L花园), building LB1 (L1栋), rooms L101-L103, meter types L水表/L电表, fee items L01/L02.</summary>

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace BrasaTro.Tests
 {
-    /// <summary>Part M: receivables (frmysgl and its dialogs, the import) and billing (frmkaidan),
+    /// <summary>Receivables (frmysgl and its dialogs, the import) and billing (frmkaidan),
     /// through the forms as the program opens them. Room mt101 (100 m², 80 m² inside) in building M栋
     /// has the periodic items 物业费M (2.00 a m² a month) and 公摊费M (formula {建筑面积}*{单价}, 单价 0.50) and is
     /// billed 物业费M for January 2026; 装修费M is a one-off item of 300.00.</summary>
@@ -40,7 +40,7 @@ namespace BrasaTro.Tests
             if (AppStart.fsApp == null) AppStart.fsApp = new frmMain();
         }
 
-        /// <summary>Leaves no rows of part M behind for the other parts' tests (its own city above all).</summary>
+        /// <summary>Leaves no rows of these tests behind for the other tests (their own city above all).</summary>
         public void Dispose()
         {
             if (AppStart.DataResp != null) Clean();

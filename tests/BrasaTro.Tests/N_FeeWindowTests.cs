@@ -11,7 +11,7 @@ using Xunit;
 
 namespace BrasaTro.Tests
 {
-    /// <summary>Part N: the fee window (collect, discount ceiling, late fee, prepayment offset), batch
+    /// <summary>The fee window (collect, discount ceiling, late fee, prepayment offset), batch
     /// collection, prepayment offsets and a room's arrears lines, through the forms as the program opens them.
     /// Room nt101 owes two lines (100.00 + 50.00) of item NT01; its prepaid balance is set per test.</summary>
     public class N_FeeWindowTests

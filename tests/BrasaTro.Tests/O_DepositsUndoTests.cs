@@ -10,7 +10,7 @@ using Xunit;
 
 namespace BrasaTro.Tests
 {
-    /// <summary>Part O: deposits and prepayments, undoing a payment, the undone-payment query, refunds
+    /// <summary>Deposits and prepayments, undoing a payment, the undone-payment query, refunds
     /// and bad debts, through the forms as frmMain opens them. Room ot101 (张押金) with items OT01
     /// (普通费用), OT02 押金O and OT03 预收款O.</summary>
     public class O_DepositsUndoTests

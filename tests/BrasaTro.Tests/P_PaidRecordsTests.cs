@@ -9,7 +9,7 @@ using Xunit;
 
 namespace BrasaTro.Tests
 {
-    /// <summary>Part P: paid receipts (query, manage: edit, invoice note, audit, reprint, detail lines),
+    /// <summary>Paid receipts (query, manage: edit, invoice note, audit, reprint, detail lines),
     /// on payments made through the fee window. Room pt101 pays its two lines (100.00 + 50.00) of item
     /// PT01 in cash; room pt102 keeps its 80.00 line unpaid.</summary>
     public class P_PaidRecordsTests

@@ -9,7 +9,7 @@ using static BrasaTro.Tests.P_PaidRecordsTests;
 
 namespace BrasaTro.Tests
 {
-    /// <summary>Part P: arrears, receivable against paid, income summaries, collection rate, prepayment
+    /// <summary>Arrears, receivable against paid, income summaries, collection rate, prepayment
     /// and deposit balances, periodic-fee and room status, each opened by its ribbon button and filtered
     /// to the test compound (P_PaidRecordsTests.Seed: pt101 paid 150.00 in cash, pt102 owes 80.00).</summary>
     public class P_QueriesTests

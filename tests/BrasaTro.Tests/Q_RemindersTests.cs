@@ -8,7 +8,7 @@ using Xunit;
 
 namespace BrasaTro.Tests
 {
-    /// <summary>Part Q: the due-date reminders (事务提醒) as the program runs them: the engine
+    /// <summary>The due-date reminders (事务提醒) as the program runs them: the engine
     /// frmMain.start_swtx starts, the welcome page's counts, the four lists and 提醒设置. Room qt101
     /// (estate qtc, the only one of login qtuser, so the counts are those of this data) has an unpaid receivable of 物业费Q falling due in three days, its periodic fee
     /// 物业费Q paid up to five days ahead, a contract ending in ten days and carport QTC1 whose

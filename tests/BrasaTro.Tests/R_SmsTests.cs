@@ -9,7 +9,7 @@ using Xunit;
 
 namespace BrasaTro.Tests
 {
-    /// <summary>Part R: the SMS account (frmsmscs, frmsmsreg, frmsmsxgpass) against the local SMS service,
+    /// <summary>The SMS account (frmsmscs, frmsmsreg, frmsmsxgpass) against the local SMS service,
     /// sending (frmsendsmsnew), history (frmSmshis), arrears notices (frmcuifei_sms and its two send screens),
     /// internal messages (frmsendmsg, frmsendmsghis) and the queue sent by taskserver.
     /// Rows: room rs101 (mobile 139000000xx), template rt01, accounts rt..., messages with "RT" in them; removed after.</summary>

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace BrasaTro.Tests
 {
-    /// <summary>Part S: complaints, repairs and their materials, accounts/roles/permissions, settings,
+    /// <summary>Complaints, repairs and their materials, accounts/roles/permissions, settings,
     /// backup and restore, initialisation, the work log, help and the upload to the web platform,
     /// through the forms as the program opens them.</summary>
     public class S_ServiceAdminTests
