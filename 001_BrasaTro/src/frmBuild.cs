@@ -838,7 +838,7 @@ namespace BrasaTro
             this.Cursor = Cursors.WaitCursor;
             BN_Modify.Enabled = false;
             tsb_Delete.Enabled = false;
-            commonclass.ResetTable(table1, 25, "");//初始化表格
+            commonclass.ResetTable(table1, commonclass.TableRowDefaultHeight, "");//初始化表格
             AddMsg("Ready");
             this.Cursor = Cursors.Arrow;
         }

@@ -765,7 +765,7 @@ namespace BrasaTro
             table1.ColumnModel = new ColumnModel(new Column[] { t, t1, t2, t22, t23, t24, t3, t4, t41, t44, commonclass.getTextcolumn("收支状态", 80, 1, false, false, true), commonclass.getTextcolumn("收支状态", 80, 1, false, true, true), t441 });
             table1.HeaderRenderer = new GradientHeaderRenderer();
             table1.TableModel = new TableModel();
-            table1.TableModel.RowHeight = 25;
+            table1.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
             table1.FullRowSelect = true;
             table1.NoItemsText = "";
             table1.EndUpdate();
@@ -849,7 +849,7 @@ namespace BrasaTro
             tsb_FeeBack.Enabled = false;
             // The grid is cleared and the reverse button disabled before querying, so a stale
             // selection cannot be reversed while the search runs.
-            commonclass.ResetTable(table1, 25, "");
+            commonclass.ResetTable(table1, commonclass.TableRowDefaultHeight, "");
             AddMsg("正在查询,请稍候...");
             AppStart.ShowWait();
             ListFeeRecs();
@@ -869,7 +869,7 @@ namespace BrasaTro
                 // An empty result clears the grid and restores the cursor before returning.
                 if (iCount < 1)
                 {
-                    commonclass.ResetTable(table1, 25, "");
+                    commonclass.ResetTable(table1, commonclass.TableRowDefaultHeight, "");
                     AddMsg("Ready");
                     this.Cursor = Cursors.Arrow;
                     return;
@@ -925,14 +925,14 @@ namespace BrasaTro
                 }
                 table1.BeginUpdate();
                 table1.TableModel = new TableModel(trs);
-                table1.TableModel.RowHeight = 25;
+                table1.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
                 table1.EndUpdate();
                 this.Cursor = Cursors.Arrow;
                 AddMsg("Ready");
             }
             catch
             {
-                commonclass.ResetTable(table1, 25, "");
+                commonclass.ResetTable(table1, commonclass.TableRowDefaultHeight, "");
                 AddMsg("Ready");
                 this.Cursor = Cursors.Arrow;
             }

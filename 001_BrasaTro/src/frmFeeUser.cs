@@ -322,7 +322,7 @@ namespace BrasaTro
             table1.ColumnModel = new ColumnModel(cols);
             table1.HeaderRenderer = new XPTable.Renderers.GradientHeaderRenderer();
             table1.TableModel = new TableModel();
-            table1.TableModel.RowHeight = 25;
+            table1.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
             table1.FullRowSelect = true;
             table1.NoItemsText = "";
             table1.EndUpdate();
@@ -350,7 +350,7 @@ namespace BrasaTro
                             commonclass.getTextcolumn("备注",120,0,false,true,true)});
             table2.HeaderRenderer = new XPTable.Renderers.GradientHeaderRenderer();
             table2.TableModel = new TableModel();
-            table2.TableModel.RowHeight = 25;
+            table2.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
             table2.FullRowSelect = true;
             table2.NoItemsText = "";
             table2.EndUpdate();
@@ -373,7 +373,7 @@ namespace BrasaTro
                             commonclass.getTextcolumn("备注",120,0,false,true,true)});
             table3.HeaderRenderer = new XPTable.Renderers.GradientHeaderRenderer();
             table3.TableModel = new TableModel();
-            table3.TableModel.RowHeight = 25;
+            table3.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
             table3.FullRowSelect = true;
             table3.NoItemsText = "";
             table3.EndUpdate();
@@ -443,9 +443,9 @@ namespace BrasaTro
             BN_Export.Enabled = false;
             AddMsg("正在统计,请稍候...");
             AppStart.ShowWait();
-            commonclass.ResetTable(table1, 25, "");
-            commonclass.ResetTable(table2, 25, "");
-            commonclass.ResetTable(table3, 25, "");
+            commonclass.ResetTable(table1, commonclass.TableRowDefaultHeight, "");
+            commonclass.ResetTable(table2, commonclass.TableRowDefaultHeight, "");
+            commonclass.ResetTable(table3, commonclass.TableRowDefaultHeight, "");
             // The chosen data source is saved per login under "frmfeeuser_datasrc".
             AppStart.set_user_key(AppStart.sLoginId, "frmfeeuser_datasrc", datasrc.SelectedIndex.ToString());
             loaduser();
@@ -495,7 +495,7 @@ namespace BrasaTro
             }
             table2.BeginUpdate();
             table2.TableModel = new TableModel(rows);
-            table2.TableModel.RowHeight = 25;
+            table2.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
             table2.EndUpdate();
         }
 
@@ -523,7 +523,7 @@ namespace BrasaTro
             }
             table3.BeginUpdate();
             table3.TableModel = new TableModel(rows);
-            table3.TableModel.RowHeight = 25;
+            table3.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
             table3.EndUpdate();
         }
 
@@ -794,7 +794,7 @@ namespace BrasaTro
                 rows[resUserList].ForeColor = Color.Tomato;
                 table1.BeginUpdate();
                 table1.TableModel = new TableModel(rows);
-                table1.TableModel.RowHeight = 25;
+                table1.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
                 table1.EndUpdate();
                 return resUserList;
             }
@@ -1119,7 +1119,7 @@ namespace BrasaTro
                 if (res < 1)
                 {
                     fee_qian_totals = 0.00M;
-                    commonclass.ResetTable(table2, 25, "");
+                    commonclass.ResetTable(table2, commonclass.TableRowDefaultHeight, "");
                     AddMsg("Ready");
                     return 0;
                 }
@@ -1177,7 +1177,7 @@ namespace BrasaTro
                 }
                 table2.BeginUpdate();
                 table2.TableModel = new TableModel(rows);
-                table2.TableModel.RowHeight = 25;
+                table2.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
                 table2.EndUpdate();
                 return res;
             }
@@ -2036,7 +2036,7 @@ namespace BrasaTro
             }
             table1.BeginUpdate();
             table1.TableModel = new TableModel(rows);
-            table1.TableModel.RowHeight = 25;
+            table1.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
             table1.EndUpdate();
         }
 

@@ -56,7 +56,7 @@ namespace BrasaTro
             });
             table3.HeaderRenderer = new XPTable.Renderers.GradientHeaderRenderer();
             table3.TableModel = new TableModel();
-            table3.TableModel.RowHeight = 25;
+            table3.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
             table3.FullRowSelect = true;
             table3.NoItemsText = "";
             table3.EndUpdate();
@@ -165,7 +165,7 @@ namespace BrasaTro
 
                 table3.BeginUpdate();
                 table3.TableModel = new TableModel(rows);
-                table3.TableModel.RowHeight = 25;
+                table3.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
                 table3.EndUpdate();
                 // The same totals row that table3_EndSort puts back after sorting.
                 table3_EndSort(null, null);

@@ -139,7 +139,7 @@ namespace BrasaTro
             BN_Delete.Enabled = false;
             AddMsg("正在导入,请稍候...");
             // Any rows left from a previous import are cleared before reading.
-            commonclass.ResetTable(table1, 25, "");
+            commonclass.ResetTable(table1, commonclass.TableRowDefaultHeight, "");
             //读取文件
             if (file_name.ToLower().EndsWith("xls"))
             {
@@ -277,7 +277,7 @@ namespace BrasaTro
                         // A failure on any single row clears the whole grid and returns -1. The
                         // import is therefore all or nothing, and rows already added are
                         // discarded.
-                        commonclass.ResetTable(table1, 25, "");
+                        commonclass.ResetTable(table1, commonclass.TableRowDefaultHeight, "");
                         errmsg = "数据处理异常!" + ex.Message;
                         return -1;
                     }
@@ -287,7 +287,7 @@ namespace BrasaTro
             }
             catch (Exception err)
             {
-                commonclass.ResetTable(table1, 25, "");
+                commonclass.ResetTable(table1, commonclass.TableRowDefaultHeight, "");
                 errmsg = "单据格式错误!" + err.Message;
                 return -1;
             }
@@ -395,7 +395,7 @@ namespace BrasaTro
                     {
                         // All-or-nothing, as in the MyXls reader: the grid is cleared on the first
                         // bad row.
-                        commonclass.ResetTable(table1, 25, "");
+                        commonclass.ResetTable(table1, commonclass.TableRowDefaultHeight, "");
                         errmsg = "数据处理异常!" + ex.Message;
                         return -1;
                     }
@@ -405,7 +405,7 @@ namespace BrasaTro
             }
             catch (Exception ex)
             {
-                commonclass.ResetTable(table1, 25, "");
+                commonclass.ResetTable(table1, commonclass.TableRowDefaultHeight, "");
                 errmsg = "单据格式错误!" + ex.Message;
                 return -1;
             }
@@ -527,13 +527,13 @@ namespace BrasaTro
                     }
                 }
                 // This is reached when the file has no lines or only the header line.
-                commonclass.ResetTable(table1, 25, "");
+                commonclass.ResetTable(table1, commonclass.TableRowDefaultHeight, "");
                 errmsg = "文件识别失败!";
                 return -1;
             }
             catch (Exception ex)
             {
-                commonclass.ResetTable(table1, 25, "");
+                commonclass.ResetTable(table1, commonclass.TableRowDefaultHeight, "");
                 errmsg = "文件识别错误!" + ex.Message;
                 return -1;
             }

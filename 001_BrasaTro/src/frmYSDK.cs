@@ -1073,7 +1073,7 @@ namespace BrasaTro
 
             table1.BeginUpdate();
             this.table1.TableModel = new XPTable.Models.TableModel(rows);
-            this.table1.TableModel.RowHeight = 25;
+            this.table1.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
             table1.EndUpdate();
         }
         #endregion
@@ -1443,7 +1443,7 @@ namespace BrasaTro
             this.table1.ColumnModel = new XPTable.Models.ColumnModel(cols);
             this.table1.HeaderRenderer = new XPTable.Renderers.GradientHeaderRenderer();
             this.table1.TableModel = new XPTable.Models.TableModel();
-            this.table1.TableModel.RowHeight = 25;
+            this.table1.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
             this.table1.FullRowSelect = true;
             this.table1.NoItemsText = "";
             table1.EndUpdate();
@@ -1518,7 +1518,7 @@ namespace BrasaTro
 
             this.table1.BeginUpdate();
             this.table1.TableModel = new XPTable.Models.TableModel(rows);
-            this.table1.TableModel.RowHeight = 25;
+            this.table1.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
             this.table1.EndUpdate();
         }
         //读收费项目--串

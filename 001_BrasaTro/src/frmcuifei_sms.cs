@@ -1010,7 +1010,7 @@ namespace BrasaTro
 
             AddMsg("正在统计,请稍候...");
             AppStart.ShowWait();
-            commonclass.ResetTable(this.table1, 25, "");
+            commonclass.ResetTable(this.table1, commonclass.TableRowDefaultHeight, "");
             // The source choice is stored per login, even though the box is disabled and set from
             // sysFeedatasrc.
             AppStart.set_user_key(AppStart.sLoginId, "frmcuifei_datasrc", this.datasrc.SelectedIndex.ToString());
@@ -1967,7 +1967,7 @@ namespace BrasaTro
             table1.ColumnModel = new XPTable.Models.ColumnModel(mCols);
             table1.HeaderRenderer = new XPTable.Renderers.GradientHeaderRenderer();
             table1.TableModel = new XPTable.Models.TableModel();
-            table1.TableModel.RowHeight = 25;
+            table1.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
             table1.FullRowSelect = true;
             table1.NoItemsText = "";
             table1.EndUpdate();
@@ -2976,7 +2976,7 @@ namespace BrasaTro
             // The whole model is replaced rather than edited, so previous selections and ticks are
             // discarded.
             table1.TableModel = new XPTable.Models.TableModel(rrr);
-            table1.TableModel.RowHeight = 25;
+            table1.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
             table1.EndUpdate();
         }
 

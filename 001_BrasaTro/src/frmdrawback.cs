@@ -721,7 +721,7 @@ namespace BrasaTro
 			});
             this.table1.HeaderRenderer = new XPTable.Renderers.GradientHeaderRenderer();
             this.table1.TableModel = new XPTable.Models.TableModel();
-            this.table1.TableModel.RowHeight = 25;
+            this.table1.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
             this.table1.FullRowSelect = true;
             this.table1.NoItemsText = "";
             this.table1.EndUpdate();

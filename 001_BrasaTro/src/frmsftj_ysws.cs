@@ -385,7 +385,7 @@ namespace BrasaTro
             AppStart.ShowWait();
             // Clears the grid before recomputing, so results from a previous run never mix with
             // the new ones.
-            commonclass.ResetTable(table1, 25, "");
+            commonclass.ResetTable(table1, commonclass.TableRowDefaultHeight, "");
             AppStart.set_user_key(AppStart.sLoginId, "frmsftj_ysws_datasrc", datasrc.SelectedIndex.ToString());
             loaduser();
             // Export is enabled only when at least one billed household was found.

@@ -134,7 +134,7 @@ namespace BrasaTro
                });
             table1.HeaderRenderer = new GradientHeaderRenderer();
             table1.TableModel = new TableModel();
-            table1.TableModel.RowHeight = 25;
+            table1.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
             table1.FullRowSelect = true;
             table1.NoItemsText = "";
             table1.EndUpdate();
@@ -497,7 +497,7 @@ namespace BrasaTro
             BN_Import_JQ.Enabled = false;
             AddMsg("正在导入,请稍候...");
             //清空
-            commonclass.ResetTable(table1, 25, "");
+            commonclass.ResetTable(table1, commonclass.TableRowDefaultHeight, "");
             // Only a name ending in xls goes through the spreadsheet readers. If MyXls reads
             // nothing, the OLE DB reader gets a second try with a cleared message.
             if (sfilename.ToLower().EndsWith("xls"))
@@ -959,7 +959,7 @@ namespace BrasaTro
             }
             catch (Exception ex)
             {
-                commonclass.ResetTable(table1, 25, "");
+                commonclass.ResetTable(table1, commonclass.TableRowDefaultHeight, "");
                 errmsg = "单据格式错误!" + ex.ToString();
                 return -1;
             }
@@ -1345,13 +1345,13 @@ namespace BrasaTro
                         return ret;
                     }
                 }
-                commonclass.ResetTable(table1, 25, "");
+                commonclass.ResetTable(table1, commonclass.TableRowDefaultHeight, "");
                 errmsg = "文件识别失败!";
                 return -1;
             }
             catch (Exception ex)
             {
-                commonclass.ResetTable(table1, 25, "");
+                commonclass.ResetTable(table1, commonclass.TableRowDefaultHeight, "");
                 errmsg = "文件识别错误!" + ex.Message;
                 return -1;
             }

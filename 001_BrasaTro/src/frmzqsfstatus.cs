@@ -401,7 +401,7 @@ namespace BrasaTro
             this.Cursor = Cursors.WaitCursor;
             BN_Find.Enabled = false;
             BN_Export.Enabled = false;
-            commonclass.ResetTable(table1, 25, "");
+            commonclass.ResetTable(table1, commonclass.TableRowDefaultHeight, "");
             string sFeeItem = "";
             // With no fee item resolved there is no query to run, so the method resets the buttons
             // and returns before touching the database.
@@ -795,7 +795,7 @@ namespace BrasaTro
             this.table1.HeaderRenderer = new GradientHeaderRenderer();
             this.table1.TableModel = new TableModel();
             //默认行高
-            table1.TableModel.RowHeight = 25;
+            table1.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
             //整个行都被选中
             table1.FullRowSelect = true;
             table1.NoItemsText = "";
