@@ -30,11 +30,11 @@ namespace BrasaTro
             try
             {
                 //暂停收费按钮
-                ((ButtonItem)tsb_FeeApply).Enabled = false;
+                tsb_FeeApply.Enabled = false;
                 //预收款与预存处理禁止点击
-                ((ButtonItem)(this.BN_ysdk_pk)).Enabled = false;
+                this.BN_ysdk_pk.Enabled = false;
                 //预收款退张按钮禁用
-                ((ButtonItem)(this.BN_ystz)).Enabled = false;
+                this.BN_ystz.Enabled = false;
                 // The grid and amount box stay locked so the selection cannot change while it is
                 // being saved.
                 t_fee_receieved.Enabled = false;
@@ -1237,7 +1237,7 @@ namespace BrasaTro
             // the reason, if there is one.
             labelnoupdate:
                 AddMsg("更新异常!" + sErrMsg);
-                ((ButtonItem)tsb_FeeApply).Enabled = true;
+                tsb_FeeApply.Enabled = true;
                 this.Cursor = Cursors.Arrow;
                 AppStart.HideWait();
             }
@@ -1246,7 +1246,7 @@ namespace BrasaTro
                 // Exceptions outside the transaction block, such as a bad number in a grid cell
                 // before the transaction starts, end up here.
                 AddMsg("Ready!");
-                ((ButtonItem)tsb_FeeApply).Enabled = true;
+                tsb_FeeApply.Enabled = true;
                 this.Cursor = Cursors.Arrow;
                 AppStart.HideWait();
                 System.Windows.Forms.MessageBox.Show("收款异常!" + e2.Message, "提示",

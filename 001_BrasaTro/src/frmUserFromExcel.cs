@@ -214,32 +214,32 @@ namespace BrasaTro
                     System.Windows.Forms.Application.DoEvents();
                     try
                     {
-                        string RowIndex = sheet.Rows[ushort.Parse(i.ToString())].GetCell((ushort)1).Value.ToString();
-                        string user_id = sheet.Rows[ushort.Parse(i.ToString())].GetCell((ushort)2).Value.ToString();//房间编号
+                        string RowIndex = sheet.Rows[ushort.Parse(i.ToString())].GetCell(1).Value.ToString();
+                        string user_id = sheet.Rows[ushort.Parse(i.ToString())].GetCell(2).Value.ToString();//房间编号
                         if (user_id == "")
                         {
                             continue;
                         }
-                        string user_name = sheet.Rows[ushort.Parse(i.ToString())].GetCell((ushort)3).Value.ToString();
-                        string build_area = sheet.Rows[ushort.Parse(i.ToString())].GetCell((ushort)4).Value.ToString();
-                        string build_inarea = sheet.Rows[ushort.Parse(i.ToString())].GetCell((ushort)5).Value.ToString();
-                        string user_tel = sheet.Rows[ushort.Parse(i.ToString())].GetCell((ushort)6).Value.ToString();
-                        string user_yddh = sheet.Rows[ushort.Parse(i.ToString())].GetCell((ushort)7).Value.ToString();
-                        string user_type = sheet.Rows[ushort.Parse(i.ToString())].GetCell((ushort)8).Value.ToString();
-                        string user_idcard = sheet.Rows[ushort.Parse(i.ToString())].GetCell((ushort)9).Value.ToString();
-                        string fee_jfdate = sheet.Rows[ushort.Parse(i.ToString())].GetCell((ushort)10).Value.ToString();
-                        string fee_zxdate = sheet.Rows[ushort.Parse(i.ToString())].GetCell((ushort)11).Value.ToString();
-                        string fee_ksdate = sheet.Rows[ushort.Parse(i.ToString())].GetCell((ushort)12).Value.ToString();
-                        string fee_jsdate = sheet.Rows[ushort.Parse(i.ToString())].GetCell((ushort)13).Value.ToString();
-                        string user_zlzt = sheet.Rows[ushort.Parse(i.ToString())].GetCell((ushort)14).Value.ToString();
-                        string user_dyh = sheet.Rows[ushort.Parse(i.ToString())].GetCell((ushort)15).Value.ToString();
-                        string user_gnlx = sheet.Rows[ushort.Parse(i.ToString())].GetCell((ushort)16).Value.ToString();
+                        string user_name = sheet.Rows[ushort.Parse(i.ToString())].GetCell(3).Value.ToString();
+                        string build_area = sheet.Rows[ushort.Parse(i.ToString())].GetCell(4).Value.ToString();
+                        string build_inarea = sheet.Rows[ushort.Parse(i.ToString())].GetCell(5).Value.ToString();
+                        string user_tel = sheet.Rows[ushort.Parse(i.ToString())].GetCell(6).Value.ToString();
+                        string user_yddh = sheet.Rows[ushort.Parse(i.ToString())].GetCell(7).Value.ToString();
+                        string user_type = sheet.Rows[ushort.Parse(i.ToString())].GetCell(8).Value.ToString();
+                        string user_idcard = sheet.Rows[ushort.Parse(i.ToString())].GetCell(9).Value.ToString();
+                        string fee_jfdate = sheet.Rows[ushort.Parse(i.ToString())].GetCell(10).Value.ToString();
+                        string fee_zxdate = sheet.Rows[ushort.Parse(i.ToString())].GetCell(11).Value.ToString();
+                        string fee_ksdate = sheet.Rows[ushort.Parse(i.ToString())].GetCell(12).Value.ToString();
+                        string fee_jsdate = sheet.Rows[ushort.Parse(i.ToString())].GetCell(13).Value.ToString();
+                        string user_zlzt = sheet.Rows[ushort.Parse(i.ToString())].GetCell(14).Value.ToString();
+                        string user_dyh = sheet.Rows[ushort.Parse(i.ToString())].GetCell(15).Value.ToString();
+                        string user_gnlx = sheet.Rows[ushort.Parse(i.ToString())].GetCell(16).Value.ToString();
                         string user_lcs = "";
                         // Columns 17 to 19 are optional. A missing cell leaves the field empty
                         // instead of failing the row.
                         try
                         {
-                            user_lcs = sheet.Rows[ushort.Parse(i.ToString())].GetCell((ushort)17).Value.ToString();
+                            user_lcs = sheet.Rows[ushort.Parse(i.ToString())].GetCell(17).Value.ToString();
                         }
                         catch
                         {
@@ -247,7 +247,7 @@ namespace BrasaTro
                         string user_unit = "";
                         try
                         {
-                            user_unit = sheet.Rows[ushort.Parse(i.ToString())].GetCell((ushort)18).Value.ToString();
+                            user_unit = sheet.Rows[ushort.Parse(i.ToString())].GetCell(18).Value.ToString();
                         }
                         catch
                         {
@@ -255,7 +255,7 @@ namespace BrasaTro
                         string user_note = "";
                         try
                         {
-                            user_note = sheet.Rows[ushort.Parse(i.ToString())].GetCell((ushort)19).Value.ToString();
+                            user_note = sheet.Rows[ushort.Parse(i.ToString())].GetCell(19).Value.ToString();
                         }
                         catch
                         {

@@ -2158,8 +2158,8 @@ namespace BrasaTro
                 // The cell indexes follow the cell order built at the end of loaduser: 11 amount
                 // due, 12 late fee, 13 total due, 16 prepaid balance, 17 balance after deduction.
                 // Reordering those cells means changing every index read here.
-                decimal mod_ysdk_ye = Basicfs.getdecimal(((object)this.table1.TableModel.Rows[i_c].Cells[16].Data).ToString());
-                decimal mod_ysdk_kyye= Basicfs.getdecimal(((object)this.table1.TableModel.Rows[i_c].Cells[17].Data).ToString());
+                decimal mod_ysdk_ye = Basicfs.getdecimal(this.table1.TableModel.Rows[i_c].Cells[16].Data.ToString());
+                decimal mod_ysdk_kyye= Basicfs.getdecimal(this.table1.TableModel.Rows[i_c].Cells[17].Data.ToString());
                 // A room is only deducted when its prepaid balance is positive and would not go
                 // negative. Any other selected room is dropped from the grid without writing
                 // anything, but it still advances the progress bar.
@@ -2213,10 +2213,10 @@ namespace BrasaTro
                     user_id,
                     user_name,
                     user_tyje,
-                    Basicfs.getdecimal(((object)this.table1.TableModel.Rows[i_c].Cells[11].Data).ToString()),
-                    Basicfs.getdecimal(((object)this.table1.TableModel.Rows[i_c].Cells[12].Data).ToString()),
-                    Basicfs.getdecimal(((object)this.table1.TableModel.Rows[i_c].Cells[13].Data).ToString()),
-                    Basicfs.getdecimal(((object)this.table1.TableModel.Rows[i_c].Cells[16].Data).ToString()),
+                    Basicfs.getdecimal(this.table1.TableModel.Rows[i_c].Cells[11].Data.ToString()),
+                    Basicfs.getdecimal(this.table1.TableModel.Rows[i_c].Cells[12].Data.ToString()),
+                    Basicfs.getdecimal(this.table1.TableModel.Rows[i_c].Cells[13].Data.ToString()),
+                    Basicfs.getdecimal(this.table1.TableModel.Rows[i_c].Cells[16].Data.ToString()),
                     out seroorinfo
                     );
                 if (b_rt)

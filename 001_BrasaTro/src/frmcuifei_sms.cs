@@ -1660,7 +1660,7 @@ namespace BrasaTro
             {
                 // Preview goes through the main window, so the dialog is shown as that window
                 // decides rather than modally here.
-                ppvw.Document = docPrint as PrintDocument;
+                ppvw.Document = docPrint;
                 ppvw.PrintPreviewControl.Zoom = 1.0;
                 ppvw.WindowState = FormWindowState.Maximized;
                 AppStart.fsApp.openPrintForm(ppvw);

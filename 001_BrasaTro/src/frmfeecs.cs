@@ -187,7 +187,7 @@ namespace BrasaTro
                         // either in both tables (rollback) or only in history (commit), and is
                         // never lost from both.
                         OdbcTransaction aaOdbcTransaction = AppStart.DataResp.odbcconnection.BeginTransaction();
-                        aaOdbcCommand.Connection = (OdbcConnection)AppStart.DataResp.odbcconnection;
+                        aaOdbcCommand.Connection = AppStart.DataResp.odbcconnection;
                         aaOdbcCommand.Transaction = aaOdbcTransaction;
                         try
                         {

@@ -315,7 +315,7 @@ namespace BrasaTro
             else if (sstyle == "03") num = Basicfs.getdecimal(dru["in_area"].ToString());
             else if (sstyle == "05")
                 price = commonclass.cal_bycalgs(Basicfs.getdecimal(dru["build_area"].ToString()), Basicfs.getdecimal(dru["in_area"].ToString()), 0.00M,
-                    Basicfs.getdecimal(dru["people_num"].ToString()), (decimal)Basicfs.getint(dru["floor_id"].ToString()), dr["fee_calgs"].ToString(), price);
+                    Basicfs.getdecimal(dru["people_num"].ToString()), Basicfs.getint(dru["floor_id"].ToString()), dr["fee_calgs"].ToString(), price);
 
             frmkaidan_addycx f = new frmkaidan_addycx();
             f.isinit = true;

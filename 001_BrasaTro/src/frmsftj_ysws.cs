@@ -748,11 +748,11 @@ namespace BrasaTro
                 string sfeeno = dsfeeno.Tables[0].Rows[q]["fee_no"].ToString();
                 string sfeename = dsfeeno.Tables[0].Rows[q]["fee_name"].ToString();
                 decimal yhushu = (decimal)0.00;
-                decimal yShouhushu = (decimal)0;
+                decimal yShouhushu = 0;
                 decimal yjine = (decimal)0.00;
-                decimal ySjine = (decimal)0;
+                decimal ySjine = 0;
                 decimal wShouhushu = (decimal)0.00;
-                decimal wjine = (decimal)0;
+                decimal wjine = 0;
                 // feedtmx is the only source for the summary rows. Fee items with no detail rows
                 // in the range are skipped, so no row is produced for them and the sequence number
                 // only advances for items that are shown.
@@ -844,9 +844,9 @@ namespace BrasaTro
                 // billed and once under each of paid and unpaid, so paid plus unpaid households
                 // can exceed billed households. The amounts always satisfy billed = paid + unpaid,
                 // because every row goes to exactly one side.
-                yhushu = (decimal)ydttable.Rows.Count;
-                yShouhushu = (decimal)sydttable.Rows.Count;
-                wShouhushu = (decimal)wydttable.Rows.Count;
+                yhushu = ydttable.Rows.Count;
+                yShouhushu = sydttable.Rows.Count;
+                wShouhushu = wydttable.Rows.Count;
 
                 decimal l_rule, m_rule;
                 l_rule = (decimal)0.00;

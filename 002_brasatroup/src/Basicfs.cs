@@ -980,7 +980,7 @@ namespace brasatroup
 			decimal agenznj = (decimal)0.00;
 			if(iDays>0)
 			{
-				agenznj   = Math.Round((decimal)iDays*fee_total*znj_bl,2,MidpointRounding.AwayFromZero);
+				agenznj   = Math.Round(iDays*fee_total*znj_bl,2,MidpointRounding.AwayFromZero);
 			}
 			return agenznj;
 		}
