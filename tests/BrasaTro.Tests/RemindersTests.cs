@@ -13,7 +13,7 @@ namespace BrasaTro.Tests
     /// (estate qtc, the only one of login qtuser, so the counts are those of this data) has an unpaid receivable of 物业费Q falling due in three days, its periodic fee
     /// 物业费Q paid up to five days ahead, a contract ending in ten days and carport QTC1 whose
     /// contract ends tomorrow.</summary>
-    public class Q_RemindersTests
+    public class RemindersTests
     {
         const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 

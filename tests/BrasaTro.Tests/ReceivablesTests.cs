@@ -13,7 +13,7 @@ namespace BrasaTro.Tests
     /// through the forms as the program opens them. Room mt101 (100 m², 80 m² inside) in building M栋
     /// has the periodic items 物业费M (2.00 a m² a month) and 公摊费M (formula {建筑面积}*{单价}, 单价 0.50) and is
     /// billed 物业费M for January 2026; 装修费M is a one-off item of 300.00.</summary>
-    public class M_ReceivablesTests : IDisposable
+    public class ReceivablesTests : IDisposable
     {
         const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 

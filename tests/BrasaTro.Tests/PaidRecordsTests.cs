@@ -12,7 +12,7 @@ namespace BrasaTro.Tests
     /// <summary>Paid receipts (query, manage: edit, invoice note, audit, reprint, detail lines),
     /// on payments made through the fee window. Room pt101 pays its two lines (100.00 + 50.00) of item
     /// PT01 in cash; room pt102 keeps its 80.00 line unpaid.</summary>
-    public class P_PaidRecordsTests
+    public class PaidRecordsTests
     {
         internal const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
@@ -122,7 +122,7 @@ namespace BrasaTro.Tests
                 // read only: no edit, invoice note, audit or reprint
                 Assert.False(Get<DevComponents.DotNetBar.ButtonItem>(f, "BN_fphxg").Visible);
                 Assert.False(Get<DevComponents.DotNetBar.ButtonItem>(f, "tsb_Printfp").Visible);
-                P_QueriesTests.Export(f, "BN_Export_Click");
+                QueriesTests.Export(f, "BN_Export_Click");
             }
             finally { f.Close(); }
         }
@@ -251,7 +251,7 @@ namespace BrasaTro.Tests
                 DataTable x = (DataTable)f.GetType().GetMethod("getprinttable2", All).Invoke(f, null);
                 Assert.Equal(17, x.Columns.Count);
                 Assert.Equal("150.00", x.Rows[2][15].ToString());
-                P_QueriesTests.Export(f, "BN_ExportMX_Click");
+                QueriesTests.Export(f, "BN_ExportMX_Click");
             }
             finally { f.Close(); }
         }

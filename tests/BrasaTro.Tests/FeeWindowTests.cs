@@ -14,7 +14,7 @@ namespace BrasaTro.Tests
     /// <summary>The fee window (collect, discount ceiling, late fee, prepayment offset), batch
     /// collection, prepayment offsets and a room's arrears lines, through the forms as the program opens them.
     /// Room nt101 owes two lines (100.00 + 50.00) of item NT01; its prepaid balance is set per test.</summary>
-    public class N_FeeWindowTests
+    public class FeeWindowTests
     {
         const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 

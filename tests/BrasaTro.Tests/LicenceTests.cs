@@ -13,7 +13,7 @@ namespace BrasaTro.Tests
     /// stand-in finds no dongle and the licence-server stand-in (services.sh, 127.0.0.1:13434 of the
     /// ini's [AppServer]) refuses: the program runs in its own unlicensed mode of room_max_nodog rooms.
     /// No key and no licence row is made here.</summary>
-    public class G_LicenceTests
+    public class LicenceTests
     {
         const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static;
         const string Unlicensed = "未授权-最大允许房间数50户";

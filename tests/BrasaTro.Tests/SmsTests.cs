@@ -13,7 +13,7 @@ namespace BrasaTro.Tests
     /// sending (frmsendsmsnew), history (frmSmshis), arrears notices (frmcuifei_sms and its two send screens),
     /// internal messages (frmsendmsg, frmsendmsghis) and the queue sent by taskserver.
     /// Rows: room rs101 (mobile 139000000xx), template rt01, accounts rt..., messages with "RT" in them; removed after.</summary>
-    public class R_SmsTests
+    public class SmsTests
     {
         const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 

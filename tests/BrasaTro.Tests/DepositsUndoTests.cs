@@ -13,7 +13,7 @@ namespace BrasaTro.Tests
     /// <summary>Deposits and prepayments, undoing a payment, the undone-payment query, refunds
     /// and bad debts, through the forms as frmMain opens them. Room ot101 (张押金) with items OT01
     /// (普通费用), OT02 押金O and OT03 预收款O.</summary>
-    public class O_DepositsUndoTests
+    public class DepositsUndoTests
     {
         const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 

@@ -5,14 +5,14 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
 using Xunit;
 using brasatroup;
-using static BrasaTro.Tests.P_PaidRecordsTests;
+using static BrasaTro.Tests.PaidRecordsTests;
 
 namespace BrasaTro.Tests
 {
     /// <summary>Arrears, receivable against paid, income summaries, collection rate, prepayment
     /// and deposit balances, periodic-fee and room status, each opened by its ribbon button and filtered
-    /// to the test compound (P_PaidRecordsTests.Seed: pt101 paid 150.00 in cash, pt102 owes 80.00).</summary>
-    public class P_QueriesTests
+    /// to the test compound (PaidRecordsTests.Seed: pt101 paid 150.00 in cash, pt102 owes 80.00).</summary>
+    public class QueriesTests
     {
         /// <summary>Opens a screen by its frmMain ribbon handler, filters it to the test compound and
         /// runs its query handler.</summary>

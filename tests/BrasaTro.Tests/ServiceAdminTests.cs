@@ -14,7 +14,7 @@ namespace BrasaTro.Tests
     /// <summary>Complaints, repairs and their materials, accounts/roles/permissions, settings,
     /// backup and restore, initialisation, the work log, help and the upload to the web platform,
     /// through the forms as the program opens them.</summary>
-    public class S_ServiceAdminTests
+    public class ServiceAdminTests
     {
         const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 

@@ -11,7 +11,7 @@ namespace BrasaTro.Tests
 {
     /// <summary>The login box, ListPower, the password change and the room picker, through the
     /// forms as the program shows them. A test account (ftest, role F9) keeps the seeded admin as it is.</summary>
-    public class F_StartTests
+    public class StartTests
     {
         const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
         static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, All).GetValue(o);

@@ -10,7 +10,7 @@ namespace BrasaTro.Tests
 {
     /// <summary>Fee items, step prices, fee parameters, print schemes, lookup lists, notice
     /// templates and meter types, through the forms as the program opens them.</summary>
-    public class K_FeeSetupTests
+    public class FeeSetupTests
     {
         const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 

@@ -12,7 +12,7 @@ namespace BrasaTro.Tests
     /// <summary>Compounds, buildings, rooms and their fee items, the room import, customer types
     /// with their fee parameters and step prices, garages and parking spaces, staff, through the forms as
     /// the program opens them. Test data lives in compound J1 (J花园) and ids starting with J.</summary>
-    public class J_RoomRegisterTests
+    public class RoomRegisterTests
     {
         const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static;
 

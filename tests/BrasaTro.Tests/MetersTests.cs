@@ -14,7 +14,7 @@ namespace BrasaTro.Tests
     /// delete, meter change and its history) and the meter readings (frmcblr from BN_cblr: room by
     /// room, by sheet, query), through the forms as the program opens them. Test data: compound L1
     /// (L花园), building LB1 (L1栋), rooms L101-L103, meter types L水表/L电表, fee items L01/L02.</summary>
-    public class L_MetersTests : IDisposable
+    public class MetersTests : IDisposable
     {
         const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static;
 
