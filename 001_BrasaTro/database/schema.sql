@@ -454,7 +454,7 @@ CREATE TABLE wg_feerecs (
     user_name VARCHAR(50),
     fee_ishand VARCHAR(20),
     fee_month VARCHAR(20),
-    verify_status VARCHAR(20) DEFAULT '0',  -- GUESS; most inserts omit it; Dataapps.6.cs:34 filters verify_status='1'
+    verify_status VARCHAR(20) DEFAULT '0',  -- GUESS; most inserts omit it; Dataapps.GET_FEEMX_ZQX_YS.cs:34 filters verify_status='1'
     PRIMARY KEY (fs_id)  -- GUESS (key inferred from WHERE/UPDATE usage)
 );
 CREATE INDEX ix_wg_feerecs_user_id_fee_no ON wg_feerecs (user_id, fee_no);
@@ -814,7 +814,7 @@ CREATE TABLE wg_stepsz (
 CREATE TABLE wg_sysseq (
     table_id VARCHAR(50) NOT NULL,  -- e.g. T_worklog, wg_feerecs, wg_pubset
     end_index INT NOT NULL DEFAULT 99999,  -- GUESS; int.Parse; must not be NULL; wrap-around limit value guessed (5-digit serials)
-    start_index INT NOT NULL DEFAULT 1,  -- updated unquoted 'set start_index=N', int.Parse; DEFAULT 1 needed because the row is created with only table_id (Dataapps.3.cs:446)
+    start_index INT NOT NULL DEFAULT 1,  -- updated unquoted 'set start_index=N', int.Parse; DEFAULT 1 needed because the row is created with only table_id (Dataapps.FeeRecsAndSequences.cs:446)
     PRIMARY KEY (table_id)  -- GUESS (key inferred from WHERE/UPDATE usage)
 );
 
