@@ -711,7 +711,7 @@ CREATE TABLE wg_pubset (
 CREATE TABLE wg_pubsetchange (
     ps_id VARCHAR(50),  -- GUESS
     psc_bl DECIMAL(18,4) DEFAULT 0,  -- GUESS; scale 4 is a guess (unit price/reading/ratio)
-    psc_creatime VARCHAR(20),  -- compared with 'yyyy-MM-dd HH:mm:ss' strings (frmUserset_1.cs:760)
+    psc_creatime VARCHAR(20),  -- compared with 'yyyy-MM-dd HH:mm:ss' strings (frmUserset.DeleteAndChange.cs:760)
     psc_date VARCHAR(20),  -- GUESS
     psc_id VARCHAR(20),  -- GUESS
     psc_loginid VARCHAR(20),  -- GUESS

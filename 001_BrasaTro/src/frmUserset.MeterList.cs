@@ -6,8 +6,9 @@ using XPTable.Models;
 namespace BrasaTro
 {
     /// <summary>
-    /// 表计设置: the constructor, fields and helpers of frmUserset that frmuserset.cs and
-    /// frmUserset_1.cs use (meters per room, wg_pubset; meter-change history, wg_pubsetChange).
+    /// 表计设置: the constructor, fields and helpers of frmUserset that frmUserset.cs and
+    /// frmUserset.DeleteAndChange.cs use (meters per room, wg_pubset; meter-change history,
+    /// wg_pubsetChange).
     /// </summary>
     public partial class frmUserset : DevComponents.DotNetBar.Office2007Form
     {
