@@ -659,7 +659,7 @@ namespace BrasaTro
                 // Start an asyncronous receive on the socket, passing it our
                 // internal class StateObject that has a standard byte()
                 // buffer ReadOnly In it, to recieve our data...
-                Soc.BeginReceive(myState.buffer, 0, 4096, SocketFlags.None, new AsyncCallback(ReceiveCallback), myState);
+                Soc.BeginReceive(myState.buffer, 0, StateObject.BufferSize, SocketFlags.None, new AsyncCallback(ReceiveCallback), myState);
             }
             catch
             {
@@ -727,7 +727,7 @@ namespace BrasaTro
 
                     // We are receiving more data, call BeginReceive once more
                     // and wait for our callback!
-                    mySocket.BeginReceive(myState.buffer, 0, 4096, SocketFlags.None, new AsyncCallback(ReceiveCallback), myState);
+                    mySocket.BeginReceive(myState.buffer, 0, StateObject.BufferSize, SocketFlags.None, new AsyncCallback(ReceiveCallback), myState);
                 }
                 else
                 {

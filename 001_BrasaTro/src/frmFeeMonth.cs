@@ -186,7 +186,7 @@ namespace BrasaTro
 		//重置列表
 		private void ResetTable(XPTable.Models.Table selectTable)
 		{
-			commonclass.ResetTable(selectTable, 25, "");
+			commonclass.ResetTable(selectTable, commonclass.TableRowDefaultHeight, "");
 			selectTable.EndUpdate();
 		}
 
@@ -275,7 +275,7 @@ namespace BrasaTro
 			table2.ColumnModel = new XPTable.Models.ColumnModel(new XPTable.Models.Column[]{col0, col1, col2, col3, col4, col5, col6});
 			table2.HeaderRenderer = new XPTable.Renderers.GradientHeaderRenderer();
 			table2.TableModel = new XPTable.Models.TableModel();
-			table2.TableModel.RowHeight = 25;
+			table2.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
 			table2.FullRowSelect = true;
 			table2.NoItemsText = "";
 			table2.EndUpdate();

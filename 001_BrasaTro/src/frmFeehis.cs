@@ -342,7 +342,7 @@ namespace BrasaTro
         //清空表格
         private void ResetTable(XPTable.Models.Table selectTable)
         {
-            commonclass.ResetTable(selectTable, 25, "");
+            commonclass.ResetTable(selectTable, commonclass.TableRowDefaultHeight, "");
             selectTable.EndUpdate();
         }
 
@@ -768,7 +768,7 @@ namespace BrasaTro
 
                 this.table1.BeginUpdate();
                 this.table1.TableModel = new XPTable.Models.TableModel(rows);
-                this.table1.TableModel.RowHeight = 25;
+                this.table1.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
                 this.table1.EndUpdate();
 
                 BN_Export.Enabled = true;

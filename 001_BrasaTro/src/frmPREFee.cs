@@ -934,7 +934,7 @@ namespace BrasaTro
 
             table2.HeaderRenderer = new XPTable.Renderers.GradientHeaderRenderer();
             table2.TableModel = new XPTable.Models.TableModel();
-            table2.TableModel.RowHeight = 25;
+            table2.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
 
             table2.FullRowSelect = true;
             table2.NoItemsText = "";
@@ -944,7 +944,7 @@ namespace BrasaTro
 
         private void ResetTable(XPTable.Models.Table selectTable)
         {
-            commonclass.ResetTable(selectTable, 25, "");
+            commonclass.ResetTable(selectTable, commonclass.TableRowDefaultHeight, "");
         }
 
         private string getswherestring()
@@ -1107,7 +1107,7 @@ namespace BrasaTro
             }
             workTable.BeginUpdate();
             workTable.TableModel = new XPTable.Models.TableModel(rowTemp);
-            workTable.TableModel.RowHeight = 25;
+            workTable.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
             workTable.EndUpdate();
 
 

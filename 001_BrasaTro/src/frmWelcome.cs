@@ -1790,9 +1790,8 @@ commonclass.getTextcolumn("维修备注", 150  ,1, false, true ,true)
             resetuserinfo();
             if (ListRecs(t_userid.Text, t_userid.Text, ref defaultRec) == 1)
             {
-                // Clears the repair grid as well, using a fixed row height of 25 instead of the
-                // default.
-                commonclass.ResetTable(table1, 25, "");
+                // Clears the repair grid as well.
+                commonclass.ResetTable(table1, commonclass.TableRowDefaultHeight, "");
                 AppStart.ShowWait();
                 if (ListFeeRecs_new(t_userid.Text) > 0)
                 {
@@ -2050,7 +2049,7 @@ commonclass.getTextcolumn("维修备注", 150  ,1, false, true ,true)
                 resetuserinfo();
                 if (ListRecs(t_userid.Text, t_userid.Text, ref defaultRec) == 1)
                 {
-                    commonclass.ResetTable(table1, 25, "");
+                    commonclass.ResetTable(table1, commonclass.TableRowDefaultHeight, "");
                     AppStart.ShowWait();
                     if (ListFeeRecs_new(t_userid.Text) > 0)
                     {

@@ -887,7 +887,7 @@ namespace BrasaTro
 
             this.table1.HeaderRenderer = new XPTable.Renderers.GradientHeaderRenderer();
             this.table1.TableModel = new XPTable.Models.TableModel();
-            table1.TableModel.RowHeight = 25;
+            table1.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
             table1.FullRowSelect = true;
             this.table1.NoItemsText = "";
             this.table1.EndUpdate();
@@ -1538,7 +1538,7 @@ namespace BrasaTro
                 // The whole model is replaced in one step, which also drops any earlier check
                 // marks.
                 table1.TableModel = new XPTable.Models.TableModel(rows);
-                table1.TableModel.RowHeight = 25;
+                table1.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
                 table1.EndUpdate();
             }
         }
@@ -1597,7 +1597,7 @@ namespace BrasaTro
             BN_plsf.Enabled = false;
             AddMsg("正在统计,请稍候...");
             AppStart.ShowWait();
-            commonclass.ResetTable(table1, 25, "");
+            commonclass.ResetTable(table1, commonclass.TableRowDefaultHeight, "");
             // The chosen data source index is saved for this login before the query runs.
             AppStart.set_user_key(AppStart.sLoginId, "frmfeeuser_datasrc", datasrc.SelectedIndex.ToString());
             loaduser();

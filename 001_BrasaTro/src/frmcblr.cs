@@ -1936,14 +1936,14 @@ namespace BrasaTro
                 }
                 // A file with a header line but no data lines, or with no lines at all, ends up
                 // here as unrecognised.
-                commonclass.ResetTable(table3, 25, "");
+                commonclass.ResetTable(table3, commonclass.TableRowDefaultHeight, "");
                 errmsg = "文件识别失败!";
                 return -1;
 
             }
             catch (Exception ex)
             {
-                commonclass.ResetTable(table3, 25, "");
+                commonclass.ResetTable(table3, commonclass.TableRowDefaultHeight, "");
                 errmsg = "文件识别错误!" + ex.Message;
                 return -1;
             }

@@ -1039,7 +1039,7 @@ namespace BrasaTro
 			table2.HeaderRenderer  = new  XPTable.Renderers.GradientHeaderRenderer();
 
 			table2.TableModel = new XPTable.Models.TableModel();
-			table2.TableModel.RowHeight = 25;
+			table2.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
 
 			table2.FullRowSelect = true;
 			table2.NoItemsText	  = "";
@@ -1214,7 +1214,7 @@ namespace BrasaTro
 				// disabled. They were turned off by the find handler.
 				if (i <1)
 				{
-					commonclass.ResetTable(table2,25,"无应收费项目!");
+					commonclass.ResetTable(table2,commonclass.TableRowDefaultHeight,"无应收费项目!");
 					AddMsg("无应收费项目!");
 					return ;
 				}
@@ -1289,7 +1289,7 @@ namespace BrasaTro
 
 				table2.BeginUpdate();
 				table2.TableModel = new XPTable.Models.TableModel(rows);
-				table2.TableModel.RowHeight = 25;
+				table2.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
 				table2.EndUpdate();
                 BN_select_ftb.Enabled = true;
                 BN_unselect_ftb.Enabled = true;
@@ -1330,7 +1330,7 @@ namespace BrasaTro
 
 			// The grid is cleared before querying, so a failed query leaves it empty rather than
 			// showing stale rows.
-			commonclass.ResetTable(table2,25,"");
+			commonclass.ResetTable(table2,commonclass.TableRowDefaultHeight,"");
 
 			ListFeeRecs(getswherestring_mx());
 
@@ -1876,7 +1876,7 @@ namespace BrasaTro
 			table1.HeaderRenderer  = new  XPTable.Renderers.GradientHeaderRenderer(); 
 
 			table1.TableModel = new XPTable.Models.TableModel();
-			table1.TableModel.RowHeight = 25;
+			table1.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
 
 			table1.FullRowSelect = true;
 			table1.NoItemsText	  = "";
@@ -1931,7 +1931,7 @@ namespace BrasaTro
                 {
                     // The data layer's last message is appended to the empty text, so a read error
                     // shows in the grid.
-                    commonclass.ResetTable(table1, 25, "无坏账项目!"+AppStart.DataResp.sMsg);
+                    commonclass.ResetTable(table1, commonclass.TableRowDefaultHeight, "无坏账项目!"+AppStart.DataResp.sMsg);
                     AddMsg("无应收费项目!");
                     return;
                 }
@@ -1999,7 +1999,7 @@ namespace BrasaTro
 
                 table1.BeginUpdate();
                 table1.TableModel = new XPTable.Models.TableModel(rows);
-                table1.TableModel.RowHeight = 25;
+                table1.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
                 table1.EndUpdate();
                 BN_select_btf.Enabled = true;
                 BN_unselect_btf.Enabled = true;
@@ -2120,7 +2120,7 @@ namespace BrasaTro
 			AppStart.ShowWait();
 
             // The bad-debt grid is cleared before the query, as on the receivables tab.
-            commonclass.ResetTable(this.table1, 25, "");
+            commonclass.ResetTable(this.table1, commonclass.TableRowDefaultHeight, "");
 
             ListFeeRecs_bad(getswherestring_mx_bad());
 

@@ -284,7 +284,7 @@ namespace BrasaTro
                 commonclass.getTextcolumn("坏账操作时间",130,1,false,true,true,"stime",27)    });
             table1.HeaderRenderer = new XPTable.Renderers.GradientHeaderRenderer();
             table1.TableModel = new TableModel();
-            table1.TableModel.RowHeight = 25;
+            table1.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
             table1.FullRowSelect = true;
             table1.NoItemsText = "";
             table1.EndUpdate();
@@ -334,7 +334,7 @@ namespace BrasaTro
                 // message appended.
                 if (iReturn < 1)
                 {
-                    commonclass.ResetTable(table1, 25, "无坏账项目!" + AppStart.DataResp.sMsg);
+                    commonclass.ResetTable(table1, commonclass.TableRowDefaultHeight, "无坏账项目!" + AppStart.DataResp.sMsg);
                     this.AddMsg("无应收费项目!");
                     return;
                 }
@@ -406,7 +406,7 @@ namespace BrasaTro
                 }
                 table1.BeginUpdate();
                 table1.TableModel = new TableModel(rows);
-                table1.TableModel.RowHeight = 25;
+                table1.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
                 table1.EndUpdate();
                 CalcTotal();//合计
             }
@@ -550,7 +550,7 @@ namespace BrasaTro
             // the steps below always run.
             AppStart.ShowWait();
             //清空数据表
-            commonclass.ResetTable(table1, 25, "");
+            commonclass.ResetTable(table1, commonclass.TableRowDefaultHeight, "");
             ListFeeRecs_bad(this.getswherestring_mx_bad());
             this.AddMsg("Ready");
             AppStart.HideWait();

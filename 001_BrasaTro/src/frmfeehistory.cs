@@ -471,7 +471,7 @@ namespace BrasaTro
             table1.ColumnModel = new XPTable.Models.ColumnModel(c);
             table1.HeaderRenderer = new XPTable.Renderers.GradientHeaderRenderer();
             table1.TableModel = new XPTable.Models.TableModel();
-            table1.TableModel.RowHeight = 25;
+            table1.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
             table1.FullRowSelect = true;
             table1.NoItemsText = "";
             table1.EndUpdate();

@@ -439,7 +439,7 @@ namespace BrasaTro
                     }
                     catch (Exception e1)
                     {
-                        commonclass.ResetTable(this.table1, 25, "");
+                        commonclass.ResetTable(this.table1, commonclass.TableRowDefaultHeight, "");
                         errmsg= "数据处理异常!" + e1.Message;
                         return -1;
                     }
@@ -449,7 +449,7 @@ namespace BrasaTro
             }
             catch (Exception e1)
             {
-                commonclass.ResetTable(this.table1, 25, "");
+                commonclass.ResetTable(this.table1, commonclass.TableRowDefaultHeight, "");
                 errmsg="单据格式错误!" + e1.Message;
                 return -1;
             }
@@ -533,7 +533,7 @@ namespace BrasaTro
                                 }
                                 catch (Exception e1)
                                 {
-                                    commonclass.ResetTable(this.table1, 25, "");
+                                    commonclass.ResetTable(this.table1, commonclass.TableRowDefaultHeight, "");
                                     errmsg= "数据处理异常!" + e1.Message;
                                     return -1;
                                 }
@@ -543,7 +543,7 @@ namespace BrasaTro
                         }
                         catch (Exception e)
                         {
-                            commonclass.ResetTable(this.table1, 25, "");
+                            commonclass.ResetTable(this.table1, commonclass.TableRowDefaultHeight, "");
                             errmsg="单据格式错误!" + e.Message;
                             return -1;
                         }
@@ -613,13 +613,13 @@ namespace BrasaTro
                 }
                 // Reached when the file has no lines or only a header, so nothing counts as
                 // imported.
-                commonclass.ResetTable(this.table1, 25, "");
+                commonclass.ResetTable(this.table1, commonclass.TableRowDefaultHeight, "");
                 errmsg="文件识别失败!";
                 return -1;
             }
             catch (Exception e1)
             {
-                commonclass.ResetTable(this.table1, 25, "");
+                commonclass.ResetTable(this.table1, commonclass.TableRowDefaultHeight, "");
                 errmsg="文件识别错误!" + e1.Message;
                 return -1;
             }
@@ -650,7 +650,7 @@ namespace BrasaTro
             AddMsg("正在导入,请稍候...");
             // The table is emptied before each import, so a new file replaces the rows instead of
             // adding to them.
-            commonclass.ResetTable(this.table1, 25, "");
+            commonclass.ResetTable(this.table1, commonclass.TableRowDefaultHeight, "");
 
             // .xls files are tried through the Jet OLE DB driver first and, if that yields no
             // rows, through MyXls; .csv is read as comma-separated text and every other extension

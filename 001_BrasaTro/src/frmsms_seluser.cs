@@ -273,9 +273,9 @@ namespace BrasaTro
                 }
                 table1.BeginUpdate();
                 // A new TableModel replaces the old rows in one step between BeginUpdate and
-                // EndUpdate. Note that it sets RowHeight 25, while the empty model uses 22.
+                // EndUpdate. It gets the default row height, while the empty model uses 22.
                 table1.TableModel = new XPTable.Models.TableModel(list);
-                table1.TableModel.RowHeight = 25;
+                table1.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
                 table1.EndUpdate();
 
             }

@@ -612,8 +612,8 @@ namespace BrasaTro
 
             // Both grids are emptied first, so a query that finds no rooms leaves empty grids and
             // no totals row.
-            commonclass.ResetTable(table1, 25, "");
-            commonclass.ResetTable(table2, 25, "");
+            commonclass.ResetTable(table1, commonclass.TableRowDefaultHeight, "");
+            commonclass.ResetTable(table2, commonclass.TableRowDefaultHeight, "");
 
 
             // Saves the data-source choice for this login.
@@ -1064,7 +1064,7 @@ namespace BrasaTro
                 table1.BeginUpdate();
                 // Replaces the model, so the totals row has to be added again afterwards.
                 table1.TableModel = new XPTable.Models.TableModel(rows);
-                table1.TableModel.RowHeight = 25;
+                table1.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
                 table1.EndUpdate();
             }
         }
@@ -1109,7 +1109,7 @@ namespace BrasaTro
 
             table2.BeginUpdate();
             table2.TableModel = new XPTable.Models.TableModel(lsrows);
-            table2.TableModel.RowHeight = 25;
+            table2.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
             table2.EndUpdate();
         }
 
@@ -1242,7 +1242,7 @@ namespace BrasaTro
             table1.ColumnModel = new XPTable.Models.ColumnModel(cols);
             table1.HeaderRenderer = new XPTable.Renderers.GradientHeaderRenderer();
             table1.TableModel = new XPTable.Models.TableModel();
-            table1.TableModel.RowHeight = 25;
+            table1.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
             table1.FullRowSelect = true;
             table1.NoItemsText = "";
             table1.EndUpdate();
@@ -1273,7 +1273,7 @@ namespace BrasaTro
 				commonclass.getTextcolumn("备注",100, 0, false, true,true)});
             table2.HeaderRenderer = new XPTable.Renderers.GradientHeaderRenderer();
             table2.TableModel = new XPTable.Models.TableModel();
-            table2.TableModel.RowHeight = 25;
+            table2.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
             table2.FullRowSelect = true;
             table2.NoItemsText = "";
             table2.EndUpdate();

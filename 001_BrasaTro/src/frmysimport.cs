@@ -585,7 +585,7 @@ namespace BrasaTro
             AddMsg("正在导入,请稍候...");
             // The grid is emptied before each import, so an import replaces the earlier rows
             // instead of adding to them.
-            commonclass.ResetTable(table1, 25, "");
+            commonclass.ResetTable(table1, commonclass.TableRowDefaultHeight, "");
             //文件识别
             if (xlsname.ToLower().EndsWith("xls"))
             {
@@ -930,7 +930,7 @@ namespace BrasaTro
             {
                 // Any error in the middle of a file throws away every row added so far. An import
                 // gives either all of the good rows or none.
-                commonclass.ResetTable(table1, 25, "");
+                commonclass.ResetTable(table1, commonclass.TableRowDefaultHeight, "");
                 errmsg = "单据格式错误!" + ex.ToString();
                 return -1;
             }
@@ -1067,13 +1067,13 @@ namespace BrasaTro
                 }
                 // Reached when the file has no data line after the header. The import then counts
                 // as failed.
-                commonclass.ResetTable(table1, 25, "");
+                commonclass.ResetTable(table1, commonclass.TableRowDefaultHeight, "");
                 errmsg = "文件识别失败!";
                 return -1;
             }
             catch (Exception ex)
             {
-                commonclass.ResetTable(table1, 25, "");
+                commonclass.ResetTable(table1, commonclass.TableRowDefaultHeight, "");
                 errmsg = "文件识别错误!" + ex.Message;
                 return -1;
             }
