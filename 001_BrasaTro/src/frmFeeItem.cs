@@ -909,7 +909,7 @@ namespace BrasaTro
                 if (table1.TableModel.Rows[j].Cells[3].Text == "")
                 {
                     table1.TableModel.Rows[j].ForeColor = Color.Tomato;
-                    MessageBox.Show("参数错误:第" + ((int)(j+1)).ToString() + "行名称没有填写,请检查!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("参数错误:第" + (j+1).ToString() + "行名称没有填写,请检查!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
                 // The price column must parse as a decimal; any parse failure marks the row and
@@ -921,26 +921,26 @@ namespace BrasaTro
                 catch
                 {
                     table1.TableModel.Rows[j].ForeColor = Color.Tomato;
-                    MessageBox.Show("参数错误:第" + ((int)(j + 1)).ToString() + "行单价填写错误,请检查!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("参数错误:第" + (j + 1).ToString() + "行单价填写错误,请检查!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
 
                 if (table1.TableModel.Rows[j].Cells[4].Text == "")
                 {
                     table1.TableModel.Rows[j].ForeColor = Color.Tomato;
-                    MessageBox.Show("参数错误:第" + ((int)(j + 1)).ToString() + "行费用类型没有选择,请检查!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("参数错误:第" + (j + 1).ToString() + "行费用类型没有选择,请检查!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
                 if (table1.TableModel.Rows[j].Cells[5].Text == "")
                 {
                     table1.TableModel.Rows[j].ForeColor = Color.Tomato;
-                    MessageBox.Show("参数错误:第" + ((int)(j + 1)).ToString() + "行计费方式没有选择,请检查!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("参数错误:第" + (j + 1).ToString() + "行计费方式没有选择,请检查!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
                 if (table1.TableModel.Rows[j].Cells[7].Text == "")
                 {
                     table1.TableModel.Rows[j].ForeColor = Color.Tomato;
-                    MessageBox.Show("参数错误:第" + ((int)(j + 1)).ToString() + "行收费方式没有选择,请检查!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("参数错误:第" + (j + 1).ToString() + "行收费方式没有选择,请检查!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
                 // Periodic items need both a period count (column 8) and a period unit (column 9).
@@ -949,13 +949,13 @@ namespace BrasaTro
                     if (table1.TableModel.Rows[j].Cells[8].Text == "")
                     {
                         table1.TableModel.Rows[j].ForeColor = Color.Tomato;
-                        MessageBox.Show("参数错误:第" + ((int)(j + 1)).ToString() + "行计费周期数没有选择,请检查!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("参数错误:第" + (j + 1).ToString() + "行计费周期数没有选择,请检查!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return false;
                     }
                     if (table1.TableModel.Rows[j].Cells[9].Text == "")
                     {
                         table1.TableModel.Rows[j].ForeColor = Color.Tomato;
-                        MessageBox.Show("参数错误:第" + ((int)(j + 1)).ToString() + "行计费单位没有选择,请检查!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("参数错误:第" + (j + 1).ToString() + "行计费单位没有选择,请检查!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return false;
                     }
                 }
@@ -966,13 +966,13 @@ namespace BrasaTro
                     if (table1.TableModel.Rows[j].Cells[8].Text != "")
                     {
                         table1.TableModel.Rows[j].ForeColor = Color.Tomato;
-                        MessageBox.Show("参数错误:第" + ((int)(j + 1)).ToString() + "行"+ table1.TableModel.Rows[j].Cells[7].Text +"收费项目不能填写收费周期数,请检查!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("参数错误:第" + (j + 1).ToString() + "行"+ table1.TableModel.Rows[j].Cells[7].Text +"收费项目不能填写收费周期数,请检查!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return false;
                     }
                     if (table1.TableModel.Rows[j].Cells[9].Text != "")
                     {
                         table1.TableModel.Rows[j].ForeColor = Color.Tomato;
-                        MessageBox.Show("参数错误:第" + ((int)(j + 1)).ToString() + "行" + table1.TableModel.Rows[j].Cells[7].Text + "收费项目不能填写计费单位,请检查!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("参数错误:第" + (j + 1).ToString() + "行" + table1.TableModel.Rows[j].Cells[7].Text + "收费项目不能填写计费单位,请检查!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return false;
                     }
                 }
@@ -983,7 +983,7 @@ namespace BrasaTro
                     if (s1=="")
                     {
                         table1.TableModel.Rows[j].ForeColor = Color.Tomato;
-                        MessageBox.Show("参数错误:第" + ((int)(j + 1)).ToString() + "行计费方式是公式计算,您却没有输入计算公式,请检查!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("参数错误:第" + (j + 1).ToString() + "行计费方式是公式计算,您却没有输入计算公式,请检查!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return false;
                     }
                     if (!commonclass.check_calgs(s1))
@@ -991,7 +991,7 @@ namespace BrasaTro
                         table1.TableModel.Rows[j].ForeColor = Color.Tomato;
                         // A formula-priced item must carry a formula that commonclass.check_calgs
                         // accepts; the hint label lists the supported variables.
-                        MessageBox.Show("参数错误:第" + ((int)(j + 1)).ToString() + "行输入公式格式错误或有不支持的变量,请检查!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("参数错误:第" + (j + 1).ToString() + "行输入公式格式错误或有不支持的变量,请检查!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return false;
                     }
                 }
@@ -1000,7 +1000,7 @@ namespace BrasaTro
                     if (s1 != "")
                     {
                         table1.TableModel.Rows[j].ForeColor = Color.Tomato;
-                        MessageBox.Show("参数错误:第" + ((int)(j + 1)).ToString() + "行抄表计费不支持计算公式,请检查!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("参数错误:第" + (j + 1).ToString() + "行抄表计费不支持计算公式,请检查!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return false;
                     }
                     // A meter-read item must name a meter type; the hint label states the same
@@ -1008,7 +1008,7 @@ namespace BrasaTro
                     if (table1.TableModel.Rows[j].Cells[11].Text == "")
                     {
                         table1.TableModel.Rows[j].ForeColor = Color.Tomato;
-                        MessageBox.Show("参数错误:第" + ((int)(j + 1)).ToString() + "行抄表计费没有选择表计类型,请检查!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("参数错误:第" + (j + 1).ToString() + "行抄表计费没有选择表计类型,请检查!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return false;
                     }
                 }
@@ -1019,7 +1019,7 @@ namespace BrasaTro
                     if (s1 != "")
                     {
                         table1.TableModel.Rows[j].ForeColor = Color.Tomato;
-                        MessageBox.Show("参数错误:第" + ((int)(j + 1)).ToString() + "行非公式计费不支持计算公式,请检查!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("参数错误:第" + (j + 1).ToString() + "行非公式计费不支持计算公式,请检查!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return false;
                     }
                 }

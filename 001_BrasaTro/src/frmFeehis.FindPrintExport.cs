@@ -358,7 +358,7 @@ namespace BrasaTro
 
             pscls.Title = getrepstring;
             dpd.setXML(Application.StartupPath +"\\Report\\TOPRep_TF.xml");
-            System.Collections.Hashtable param1 = (System.Collections.Hashtable)new System.Collections.Hashtable();
+            System.Collections.Hashtable param1 = new System.Collections.Hashtable();
             param1.Add("pt_title", pscls.Title);
             param1.Add("pt_serialno", fph_id);
             // Only the first ten characters of pay_time are printed. A value shorter than ten
@@ -603,7 +603,7 @@ namespace BrasaTro
             }
 
 
-            System.Collections.Hashtable param1 = (System.Collections.Hashtable)new System.Collections.Hashtable();
+            System.Collections.Hashtable param1 = new System.Collections.Hashtable();
             param1.Add("pt_title", pscls.Title);
             param1.Add("pt_serialno", fph_id);
             param1.Add("pt_printdate", ds.Tables[0].Rows[0]["pay_time"].ToString().Substring(0, 10));

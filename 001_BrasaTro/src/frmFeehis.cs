@@ -450,11 +450,11 @@ namespace BrasaTro
 
             if (this.t_payment.Text != "") sDefaultQueryString = sDefaultQueryString + " and wg_feefph.payment like '%" + SqlText(this.t_payment.Text) + "%' ";
 
-            if ((bool)this.t_time_start.Checked)
+            if (this.t_time_start.Checked)
             {
                 sDefaultQueryString = sDefaultQueryString + " and wg_feefph.pay_time>='" + Basicfs.GetTimeString(t_time_start.Value).Substring(0, 10) + " 00:00:00' ";
             }
-            if ((bool)this.t_time_end.Checked)
+            if (this.t_time_end.Checked)
             {
                 sDefaultQueryString = sDefaultQueryString + " and wg_feefph.pay_time<='" + Basicfs.GetTimeString(t_time_end.Value).Substring(0, 10) + " 23:59:59' ";
             }

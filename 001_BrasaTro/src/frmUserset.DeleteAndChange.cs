@@ -102,7 +102,7 @@ namespace BrasaTro
                 rcount1 = rcount1 + 1;
                 try
                 {
-                    AppStart.ShowWaitPos((int)(DP1 * (int)rcount1));
+                    AppStart.ShowWaitPos((int)(DP1 * rcount1));
                 }
                 catch { }
                 System.Threading.Thread.Sleep(100);
@@ -128,7 +128,7 @@ namespace BrasaTro
                     {
                         string sel1 = this.table1.TableModel.Rows[ii].Cells[3].Text;
                         nrcount = nrcount + 1;
-                        AppStart.ShowWaitPos((int)(DP1 * (int)nrcount));
+                        AppStart.ShowWaitPos((int)(DP1 * nrcount));
                         bool successdel = false;
                         if (AppStart.DataResp.Execcommand(String.Format("delete from wg_pubset where ps_id='{0}'", SqlText(sel1))) == 1)
                             successdel = true;
@@ -225,7 +225,7 @@ namespace BrasaTro
                     {
                         string sel = this.table1.TableModel.Rows[ii].Cells[3].Text;
                         rcount1 = rcount1 + 1;
-                        AppStart.ShowWaitPos((int)(DP1 * (int)rcount1));
+                        AppStart.ShowWaitPos((int)(DP1 * rcount1));
                         
                         DataSet tmpDs = new DataSet();
                         // The row must still exist, and must not be referenced by current fees,

@@ -330,7 +330,7 @@ namespace BrasaTro
             // Each added meter moves the progress bar by an equal share. For example, 8 rooms give
             // 12.5 per meter, and after 3 additions the bar shows 37. Skipped rooms do not advance
             // it, so the bar can finish below 100 until the final ShowWaitPos(100).
-            string ps_id_list = ""; decimal iall = (decimal)100 / (decimal)retval;
+            string ps_id_list = ""; decimal iall = (decimal)100 / retval;
             for (int i = 0; i < retval; i++)
             {
                 DataSet tmpds1 = new DataSet();

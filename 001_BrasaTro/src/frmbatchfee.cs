@@ -681,7 +681,7 @@ namespace BrasaTro
                 DateTime dtnow = DateTime.Now;
                 dtnow = dtnow.AddMonths(-1);
                 sym = dtnow.ToString("yyyy-MM");
-                t_feetime_start.Value = new DateTime((int.Parse(sym.Substring(0, 4))), (int.Parse(sym.Substring(5, 2))), (int)1);
+                t_feetime_start.Value = new DateTime((int.Parse(sym.Substring(0, 4))), (int.Parse(sym.Substring(5, 2))), 1);
                 t_feetime_end.Value = DateTime.Now;
                 InitDataGridView();
                 BulidbuildingTrees();
@@ -704,7 +704,7 @@ namespace BrasaTro
             t_feetime_start.Value = new DateTime(1990, 1, 1);
             // The end date is the last day of the current month: the first of next month minus one
             // day. Example: a 30-day month gives day 30.
-            t_feetime_end.Text = new DateTime(DateTime.Now.Year, DateTime.Now.Month, (int)1).AddMonths(1).AddDays(-1).ToString("yyyy-MM-dd");
+            t_feetime_end.Text = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1).AddMonths(1).AddDays(-1).ToString("yyyy-MM-dd");
             t_feetime_start.Checked = false;
             t_feetime_end.Checked = false;
             t_feetime_start.Enabled = false;

@@ -338,7 +338,7 @@ namespace BrasaTro
             string fph_fptitle = table1.TableModel.Rows[SelIndex[0]].Cells[27].Text;
             // Cell 28 holds a decimal in Data, not text, so it is read through Data; the totals
             // row keeps the same decimal type there.
-            string fph_fpamount = ((object)table1.TableModel.Rows[SelIndex[0]].Cells[28].Data).ToString();
+            string fph_fpamount = table1.TableModel.Rows[SelIndex[0]].Cells[28].Data.ToString();
             string fph_fpno = table1.TableModel.Rows[SelIndex[0]].Cells[29].Text;
             string fph_fpnote = table1.TableModel.Rows[SelIndex[0]].Cells[30].Text;
             frmFeehiskpbz ofrm = new frmFeehiskpbz();
@@ -346,7 +346,7 @@ namespace BrasaTro
             // "1"/"0" text, and both are written after a save.
             ofrm.fph_fpstatus.Checked = table1.TableModel.Rows[SelIndex[0]].Cells[26].Checked;
             ofrm.fph_fptitle.Text = table1.TableModel.Rows[SelIndex[0]].Cells[27].Text;
-            ofrm.fph_fpamount.Text = ((object)table1.TableModel.Rows[SelIndex[0]].Cells[28].Data).ToString();
+            ofrm.fph_fpamount.Text = table1.TableModel.Rows[SelIndex[0]].Cells[28].Data.ToString();
             ofrm.fph_fpno.Text = table1.TableModel.Rows[SelIndex[0]].Cells[29].Text;
             ofrm.fph_fpnote.Text = table1.TableModel.Rows[SelIndex[0]].Cells[30].Text;
             ofrm.Text = "开票备注";
@@ -507,19 +507,19 @@ namespace BrasaTro
             {
                 // Every row must hold a parseable value in these Data cells; a null Data throws
                 // here.
-                dectotal[0] += decimal.Parse(((object)table1.TableModel.Rows[i].Cells[6].Data).ToString());
-                dectotal[1] += decimal.Parse(((object)table1.TableModel.Rows[i].Cells[7].Data).ToString());
-                dectotal[2] += decimal.Parse(((object)table1.TableModel.Rows[i].Cells[8].Data).ToString());
-                dectotal[3] += decimal.Parse(((object)table1.TableModel.Rows[i].Cells[9].Data).ToString());
-                dectotal[4] += decimal.Parse(((object)table1.TableModel.Rows[i].Cells[10].Data).ToString());
-                dectotal[5] += decimal.Parse(((object)table1.TableModel.Rows[i].Cells[11].Data).ToString());
-                dectotal[6] += decimal.Parse(((object)table1.TableModel.Rows[i].Cells[12].Data).ToString());
-                dectotal[7] += decimal.Parse(((object)table1.TableModel.Rows[i].Cells[13].Data).ToString());
-                dectotal[8] += decimal.Parse(((object)table1.TableModel.Rows[i].Cells[14].Data).ToString());
-                dectotal[9] += decimal.Parse(((object)table1.TableModel.Rows[i].Cells[28].Data).ToString());
+                dectotal[0] += decimal.Parse(table1.TableModel.Rows[i].Cells[6].Data.ToString());
+                dectotal[1] += decimal.Parse(table1.TableModel.Rows[i].Cells[7].Data.ToString());
+                dectotal[2] += decimal.Parse(table1.TableModel.Rows[i].Cells[8].Data.ToString());
+                dectotal[3] += decimal.Parse(table1.TableModel.Rows[i].Cells[9].Data.ToString());
+                dectotal[4] += decimal.Parse(table1.TableModel.Rows[i].Cells[10].Data.ToString());
+                dectotal[5] += decimal.Parse(table1.TableModel.Rows[i].Cells[11].Data.ToString());
+                dectotal[6] += decimal.Parse(table1.TableModel.Rows[i].Cells[12].Data.ToString());
+                dectotal[7] += decimal.Parse(table1.TableModel.Rows[i].Cells[13].Data.ToString());
+                dectotal[8] += decimal.Parse(table1.TableModel.Rows[i].Cells[14].Data.ToString());
+                dectotal[9] += decimal.Parse(table1.TableModel.Rows[i].Cells[28].Data.ToString());
                 for (int j = 0; j < dtcoltable_list.Rows.Count; j++)
                 {
-                    dectotal[10 + j] += decimal.Parse(((object)table1.TableModel.Rows[i].Cells[31 + j].Data).ToString());
+                    dectotal[10 + j] += decimal.Parse(table1.TableModel.Rows[i].Cells[31 + j].Data.ToString());
                 }
             }
             // Cells are added strictly in column order 0 to 30 and then the extra columns. The

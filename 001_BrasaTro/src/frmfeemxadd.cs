@@ -414,7 +414,7 @@ namespace BrasaTro
                                             // is shown as the unit price, with quantity 1.00.
                                             if (this.swork_feestyle == "05")
                                             {
-                                                total = commonclass.cal_bycalgs(Basicfs.getdecimal(this.dsuser.Tables[0].Rows[0]["build_area"].ToString()), Basicfs.getdecimal(this.dsuser.Tables[0].Rows[0]["in_area"].ToString()), new decimal(0, 0, 0, false, 2), Basicfs.getdecimal(this.dsuser.Tables[0].Rows[0]["people_num"].ToString()), (decimal)Basicfs.getint(this.dsuser.Tables[0].Rows[0]["floor_id"].ToString()), this.swork_feecalgs, Basicfs.getdecimal(this.swork_feeprice));
+                                                total = commonclass.cal_bycalgs(Basicfs.getdecimal(this.dsuser.Tables[0].Rows[0]["build_area"].ToString()), Basicfs.getdecimal(this.dsuser.Tables[0].Rows[0]["in_area"].ToString()), new decimal(0, 0, 0, false, 2), Basicfs.getdecimal(this.dsuser.Tables[0].Rows[0]["people_num"].ToString()), Basicfs.getint(this.dsuser.Tables[0].Rows[0]["floor_id"].ToString()), this.swork_feecalgs, Basicfs.getdecimal(this.swork_feeprice));
                                                 this.fee_price_lsx.Text = total.ToString("0.00");
                                                 this.fee_num_lsx.Text = "1.00";
                                                 this.fee_total_lsx.Enabled = false;

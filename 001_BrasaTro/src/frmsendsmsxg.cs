@@ -56,7 +56,7 @@ namespace BrasaTro
             // The limit is counted in bytes of the system default ANSI code page, not in
             // characters, so a character that takes two bytes there counts twice toward 500.
             byte[] bStr = System.Text.Encoding.Default.GetBytes(this.sms_note.Text);
-            return (decimal)bStr.Length;
+            return bStr.Length;
         }
 
         private void AddMsg(string sMsg)

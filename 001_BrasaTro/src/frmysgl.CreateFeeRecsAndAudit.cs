@@ -397,7 +397,7 @@ namespace BrasaTro
                                         // Style "05" replaces FEE_PRICE with the formula result.
                                         // Later periods and the row's FEE_PRICE use that value.
                                         // Basement floors reach the formula as negative numbers.
-                                        FEE_PRICE = commonclass .cal_bycalgs(BUILD_AREA , IN_AREA , FEE_AREA , people_num , (decimal)get_floor_id(sfloor_id),FEE_CALGS, Basicfs.getdecimal(tDataSetMx.Tables[0].Rows[0]["FEE_PRICE"].ToString()));
+                                        FEE_PRICE = commonclass .cal_bycalgs(BUILD_AREA , IN_AREA , FEE_AREA , people_num , get_floor_id(sfloor_id),FEE_CALGS, Basicfs.getdecimal(tDataSetMx.Tables[0].Rows[0]["FEE_PRICE"].ToString()));
                                         famount = fnum * FEE_PRICE * fbl;
                                     }
                                     // Rounding follows sFEE_DOTSIZE. A zero amount is checked
@@ -577,7 +577,7 @@ namespace BrasaTro
                                 else if (sFEE_STYLE == "05")
                                 {
                                     fnum = 1.00m;
-                                    FEE_PRICE = commonclass.cal_bycalgs(BUILD_AREA, IN_AREA, FEE_AREA, people_num, (decimal)get_floor_id(sfloor_id), FEE_CALGS, Basicfs.getdecimal(tDataSetMx.Tables[0].Rows[0]["FEE_PRICE"].ToString()));
+                                    FEE_PRICE = commonclass.cal_bycalgs(BUILD_AREA, IN_AREA, FEE_AREA, people_num, get_floor_id(sfloor_id), FEE_CALGS, Basicfs.getdecimal(tDataSetMx.Tables[0].Rows[0]["FEE_PRICE"].ToString()));
                                     famount = fnum * FEE_PRICE * fbl;
                                 }
                                 famount = commonclass.getFeeTranlate(sFEE_DOTSIZE, famount);

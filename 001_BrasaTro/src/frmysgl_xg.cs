@@ -62,7 +62,7 @@ namespace BrasaTro
                 DataSet ds1 = new DataSet();
                 // Readdata's result is compared as a row count: zero means the charge does not
                 // exist.
-                if (AppStart.DataResp.Readdata("select * from wg_feerecs where fs_id='" + sql_str(fs_id) + "'", ref ds1) == (int)(0))
+                if (AppStart.DataResp.Readdata("select * from wg_feerecs where fs_id='" + sql_str(fs_id) + "'", ref ds1) == 0)
                 {
                     sMsg = "收费记录不存在!";
                     return (false);
@@ -99,7 +99,7 @@ namespace BrasaTro
                 user_id.Text = feeRec.user_id;
                 DataSet ds2 = new DataSet();
                 // The fee item has to match exactly one row; none or several rows both fail.
-                if (AppStart.DataResp.Readdata("select * from wg_feeitem where fee_no='" + sql_str(feeRec.fee_no) + "'", ref ds2) == (int)(1))
+                if (AppStart.DataResp.Readdata("select * from wg_feeitem where fee_no='" + sql_str(feeRec.fee_no) + "'", ref ds2) == 1)
                 {
                     fee_no.Text = ds2.Tables[0].Rows[0]["fee_name"].ToString();
                 }
@@ -125,7 +125,7 @@ namespace BrasaTro
                 {
                     // If no single room fee setting matches, loading goes on with the default
                     // period of 1 month and no formula.
-                    if (AppStart.DataResp.Readdata("select * from wg_feermmx where user_id='" + sql_str(feeRec.user_id) + "' and fee_no='" + sql_str(feeRec.fee_no) + "'", ref ds3) == (int)(1))
+                    if (AppStart.DataResp.Readdata("select * from wg_feermmx where user_id='" + sql_str(feeRec.user_id) + "' and fee_no='" + sql_str(feeRec.fee_no) + "'", ref ds3) == 1)
                     {
                         if (ds3.Tables[0].Rows[0]["fstatus"].ToString() == "1")
                         {
@@ -168,7 +168,7 @@ namespace BrasaTro
                 }
 
                 DataSet ds5 = new DataSet();
-                if (AppStart.DataResp.Readdata("select * from wg_userinit where user_id='" + sql_str(feeRec.user_id) + "'", ref ds5) == (int)(1))
+                if (AppStart.DataResp.Readdata("select * from wg_userinit where user_id='" + sql_str(feeRec.user_id) + "'", ref ds5) == 1)
                 {
                     build_area = Basicfs.getdecimal(ds5.Tables[0].Rows[0]["build_area"].ToString());
                     in_area = Basicfs.getdecimal(ds5.Tables[0].Rows[0]["in_area"].ToString());
@@ -186,7 +186,7 @@ namespace BrasaTro
                 if (feeRec.fee_type == "附属建筑费用")
                 {
                     DataSet ds6 = new DataSet();
-                    if (AppStart.DataResp.Readdata("select * from T_carport where user_id='" + sql_str(feeRec.user_id) + "' and fee_no='" + sql_str(feeRec.fee_no) + "'", ref ds6) == (int)(1))
+                    if (AppStart.DataResp.Readdata("select * from T_carport where user_id='" + sql_str(feeRec.user_id) + "' and fee_no='" + sql_str(feeRec.fee_no) + "'", ref ds6) == 1)
                     {
                         build_area = Basicfs.getdecimal(ds6.Tables[0].Rows[0]["build_area"].ToString());
                     }
