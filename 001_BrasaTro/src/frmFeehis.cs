@@ -565,22 +565,22 @@ namespace BrasaTro
 
             //基本17列+费用项目清单列
             vtable.Columns.Add(new DataColumn("s0", System.Type.GetType("System.String")));//序号
-            vtable.Columns.Add(new DataColumn("s1", System.Type.GetType("System.String")));//收款类别
-            vtable.Columns.Add(new DataColumn("s2", System.Type.GetType("System.String")));//收款单号
-            vtable.Columns.Add(new DataColumn("s3", System.Type.GetType("System.String")));//客户编号
-            vtable.Columns.Add(new DataColumn("s4", System.Type.GetType("System.String")));//客户姓名
-            vtable.Columns.Add(new DataColumn("s5", System.Type.GetType("System.String")));//收费金额
-            vtable.Columns.Add(new DataColumn("s6", System.Type.GetType("System.String")));//实收金额
-            vtable.Columns.Add(new DataColumn("s7", System.Type.GetType("System.String")));//欠费总额
-            vtable.Columns.Add(new DataColumn("s8", System.Type.GetType("System.String")));//优惠金额
-            vtable.Columns.Add(new DataColumn("s9", System.Type.GetType("System.String")));//预存余额
-            vtable.Columns.Add(new DataColumn("s10", System.Type.GetType("System.String")));//预存累计
-            vtable.Columns.Add(new DataColumn("s11", System.Type.GetType("System.String")));//抵扣累计
-            vtable.Columns.Add(new DataColumn("s12", System.Type.GetType("System.String")));//期初欠费
-            vtable.Columns.Add(new DataColumn("s13", System.Type.GetType("System.String")));//本期欠费
-            vtable.Columns.Add(new DataColumn("s14", System.Type.GetType("System.String")));//期末余额
-            vtable.Columns.Add(new DataColumn("s15", System.Type.GetType("System.String")));//发票号
-            vtable.Columns.Add(new DataColumn("s16", System.Type.GetType("System.String")));//收款方式
+            vtable.Columns.Add(new DataColumn("s1", System.Type.GetType("System.String")));//流水号
+            vtable.Columns.Add(new DataColumn("s2", System.Type.GetType("System.String")));//收费类别
+            vtable.Columns.Add(new DataColumn("s3", System.Type.GetType("System.String")));//房间编号
+            vtable.Columns.Add(new DataColumn("s4", System.Type.GetType("System.String")));//客户名称
+            vtable.Columns.Add(new DataColumn("s5", System.Type.GetType("System.String")));//应收金额
+            vtable.Columns.Add(new DataColumn("s6", System.Type.GetType("System.String")));//滞纳金
+            vtable.Columns.Add(new DataColumn("s7", System.Type.GetType("System.String")));//优惠金额
+            vtable.Columns.Add(new DataColumn("s8", System.Type.GetType("System.String")));//实收金额
+            vtable.Columns.Add(new DataColumn("s9", System.Type.GetType("System.String")));//预存金额
+            vtable.Columns.Add(new DataColumn("s10", System.Type.GetType("System.String")));//抵扣金额
+            vtable.Columns.Add(new DataColumn("s11", System.Type.GetType("System.String")));//上次结余
+            vtable.Columns.Add(new DataColumn("s12", System.Type.GetType("System.String")));//本次结余
+            vtable.Columns.Add(new DataColumn("s13", System.Type.GetType("System.String")));//收款方式
+            vtable.Columns.Add(new DataColumn("s14", System.Type.GetType("System.String")));//收款备注
+            vtable.Columns.Add(new DataColumn("s15", System.Type.GetType("System.String")));//收款人
+            vtable.Columns.Add(new DataColumn("s16", System.Type.GetType("System.String")));//收款时间
 
 
             if (dtcoltable_list.Rows.Count > 0)
