@@ -180,7 +180,7 @@ CREATE TABLE sysuserrole (
 
 -- t_carport: spelled in code as T_Carport, T_carport; statements: delete x1, select x2
 CREATE TABLE t_carport (
-    carpos_id VARCHAR(50) NOT NULL,  -- part J (frmCarport, fields of CarportRec)
+    carpos_id VARCHAR(50) NOT NULL,  -- frmCarport, fields of CarportRec
     city_id VARCHAR(20),
     fsjz_id VARCHAR(50),
     car_no VARCHAR(50),
@@ -204,7 +204,7 @@ CREATE TABLE t_fsjzclass (
     fee_no VARCHAR(50),  -- GUESS
     fee_price DECIMAL(18,4) DEFAULT 0,  -- GUESS; scale 4 is a guess (unit price/reading/ratio)
     fsjz_name VARCHAR(50),  -- GUESS
-    fsjz_note VARCHAR(200),  -- part J: fsjzclassRec (garages added in frmCarport)
+    fsjz_note VARCHAR(200),  -- fsjzclassRec (garages added in frmCarport)
     fee_type VARCHAR(20),
     PRIMARY KEY (fsjz_id)  -- GUESS (key inferred from WHERE/UPDATE usage)
 );
@@ -289,7 +289,7 @@ CREATE TABLE t_worklog (
     work_id VARCHAR(20) NOT NULL,  -- getsequence: yyyyMMdd + 5 digits
     s_time VARCHAR(20),
     s_login VARCHAR(20),  -- GUESS
-    s_note VARCHAR(2000),  -- note is cut to 2000 chars before insert (DataApps.5.cs:759)
+    s_note VARCHAR(2000),  -- note is cut to 2000 chars before insert (Dataapps.System.cs:761)
     user_id VARCHAR(20),
     s_type VARCHAR(20),  -- GUESS; always '0'
     PRIMARY KEY (work_id)  -- GUESS (key inferred from WHERE/UPDATE usage)
@@ -371,7 +371,7 @@ CREATE TABLE wg_feefph (
     fee_desp VARCHAR(100),
     fee_status VARCHAR(20),
     fee_man VARCHAR(20),
-    fph_shenhe_status VARCHAR(20) DEFAULT '0',  -- GUESS; several inserts omit it (frmFeeWindow.2.cs:1100) while lists filter fph_shenhe_status='0'
+    fph_shenhe_status VARCHAR(20) DEFAULT '0',  -- GUESS; several inserts omit it (frmFeeWindow.AddFee_newver2016.cs:1100) while lists filter fph_shenhe_status='0'
     fph_shenhe_time VARCHAR(20),
     fph_shenhe_man VARCHAR(20),
     fph_note VARCHAR(500),
@@ -454,7 +454,7 @@ CREATE TABLE wg_feerecs (
     user_name VARCHAR(50),
     fee_ishand VARCHAR(20),
     fee_month VARCHAR(20),
-    verify_status VARCHAR(20) DEFAULT '0',  -- GUESS; most inserts omit it; Dataapps.6.cs:34 filters verify_status='1'
+    verify_status VARCHAR(20) DEFAULT '0',  -- GUESS; most inserts omit it; Dataapps.GET_FEEMX_ZQX_YS.cs:34 filters verify_status='1'
     PRIMARY KEY (fs_id)  -- GUESS (key inferred from WHERE/UPDATE usage)
 );
 CREATE INDEX ix_wg_feerecs_user_id_fee_no ON wg_feerecs (user_id, fee_no);
@@ -612,7 +612,7 @@ CREATE TABLE wg_feermmx (
     fee_price DECIMAL(18,4) DEFAULT 0,  -- scale 4 is a guess (unit price/reading/ratio)
     fee_sffs VARCHAR(50),  -- GUESS
     fee_sfzq VARCHAR(50),  -- GUESS
-    fee_printindex VARCHAR(2) DEFAULT '00',  -- part J: print order of the room's fee item (frmfeermmx_xg)
+    fee_printindex VARCHAR(2) DEFAULT '00',  -- print order of the room's fee item (frmfeermmx_xg)
     fee_style VARCHAR(50),  -- GUESS
     fee_type VARCHAR(50),  -- GUESS
     fee_znjbl DECIMAL(18,4) DEFAULT 0,  -- late-fee rate per day, 4 places (frmFeeItem shows "0.0000")
@@ -711,7 +711,7 @@ CREATE TABLE wg_pubset (
 CREATE TABLE wg_pubsetchange (
     ps_id VARCHAR(50),  -- GUESS
     psc_bl DECIMAL(18,4) DEFAULT 0,  -- GUESS; scale 4 is a guess (unit price/reading/ratio)
-    psc_creatime VARCHAR(20),  -- compared with 'yyyy-MM-dd HH:mm:ss' strings (frmUserset_1.cs:760)
+    psc_creatime VARCHAR(20),  -- compared with 'yyyy-MM-dd HH:mm:ss' strings (frmUserset.DeleteAndChange.cs:760)
     psc_date VARCHAR(20),  -- GUESS
     psc_id VARCHAR(20),  -- GUESS
     psc_loginid VARCHAR(20),  -- GUESS
@@ -771,7 +771,7 @@ CREATE TABLE wg_sequence (
 
 -- wg_smshis: spelled in code as wg_smshis; statements: delete x2
 --   (only DELETEd in the visible code; the code that fills it is missing)
-CREATE TABLE wg_smshis (  -- part H: the outgoing SMS queue (SMSRec, Dataapps.SMSRec_Add; sent by taskserver)
+CREATE TABLE wg_smshis (  -- the outgoing SMS queue (SMSRec, Dataapps.SMSRec_Add; sent by taskserver)
     sms_id VARCHAR(50) NOT NULL,
     sms_classid VARCHAR(20),
     sms_distinctid VARCHAR(50),  -- the mobile number
@@ -803,18 +803,18 @@ CREATE TABLE wg_stepprice (
 CREATE TABLE wg_stepsz (
     fee_no VARCHAR(50) NOT NULL,  -- GUESS
     step_id VARCHAR(50) NOT NULL,  -- GUESS
-    ws_minp DECIMAL(18,4) DEFAULT 0,  -- part K: the step table of a fee item (stepszrec), read by Basicfs.get_steptotal
+    ws_minp DECIMAL(18,4) DEFAULT 0,  -- the step table of a fee item (stepszrec), read by Basicfs.get_steptotal
     ws_maxp DECIMAL(18,4) DEFAULT 0,
     ws_price DECIMAL(18,4) DEFAULT 0,
     ws_note VARCHAR(200),
-    PRIMARY KEY (fee_no, step_id)  -- part K: frmcblr reads the steps without ORDER BY, so they come in key order
+    PRIMARY KEY (fee_no, step_id)  -- frmcblr reads the steps without ORDER BY, so they come in key order
 );
 
 -- wg_sysseq: spelled in code as wg_sysseq; statements: delete x1, insert x1, select x1, update x1
 CREATE TABLE wg_sysseq (
     table_id VARCHAR(50) NOT NULL,  -- e.g. T_worklog, wg_feerecs, wg_pubset
     end_index INT NOT NULL DEFAULT 99999,  -- GUESS; int.Parse; must not be NULL; wrap-around limit value guessed (5-digit serials)
-    start_index INT NOT NULL DEFAULT 1,  -- updated unquoted 'set start_index=N', int.Parse; DEFAULT 1 needed because the row is created with only table_id (Dataapps.3.cs:446)
+    start_index INT NOT NULL DEFAULT 1,  -- updated unquoted 'set start_index=N', int.Parse; DEFAULT 1 needed because the row is created with only table_id (Dataapps.FeeRecsAndSequences.cs:446)
     PRIMARY KEY (table_id)  -- GUESS (key inferred from WHERE/UPDATE usage)
 );
 

@@ -681,7 +681,7 @@ namespace BrasaTro
                 DateTime dtnow = DateTime.Now;
                 dtnow = dtnow.AddMonths(-1);
                 sym = dtnow.ToString("yyyy-MM");
-                t_feetime_start.Value = new DateTime((int.Parse(sym.Substring(0, 4))), (int.Parse(sym.Substring(5, 2))), (int)1);
+                t_feetime_start.Value = new DateTime((int.Parse(sym.Substring(0, 4))), (int.Parse(sym.Substring(5, 2))), 1);
                 t_feetime_end.Value = DateTime.Now;
                 InitDataGridView();
                 BulidbuildingTrees();
@@ -704,7 +704,7 @@ namespace BrasaTro
             t_feetime_start.Value = new DateTime(1990, 1, 1);
             // The end date is the last day of the current month: the first of next month minus one
             // day. Example: a 30-day month gives day 30.
-            t_feetime_end.Text = new DateTime(DateTime.Now.Year, DateTime.Now.Month, (int)1).AddMonths(1).AddDays(-1).ToString("yyyy-MM-dd");
+            t_feetime_end.Text = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1).AddMonths(1).AddDays(-1).ToString("yyyy-MM-dd");
             t_feetime_start.Checked = false;
             t_feetime_end.Checked = false;
             t_feetime_start.Enabled = false;
@@ -887,7 +887,7 @@ namespace BrasaTro
 
             this.table1.HeaderRenderer = new XPTable.Renderers.GradientHeaderRenderer();
             this.table1.TableModel = new XPTable.Models.TableModel();
-            table1.TableModel.RowHeight = 25;
+            table1.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
             table1.FullRowSelect = true;
             this.table1.NoItemsText = "";
             this.table1.EndUpdate();
@@ -1538,7 +1538,7 @@ namespace BrasaTro
                 // The whole model is replaced in one step, which also drops any earlier check
                 // marks.
                 table1.TableModel = new XPTable.Models.TableModel(rows);
-                table1.TableModel.RowHeight = 25;
+                table1.TableModel.RowHeight = commonclass.TableRowDefaultHeight;
                 table1.EndUpdate();
             }
         }
@@ -1597,7 +1597,7 @@ namespace BrasaTro
             BN_plsf.Enabled = false;
             AddMsg("正在统计,请稍候...");
             AppStart.ShowWait();
-            commonclass.ResetTable(table1, 25, "");
+            commonclass.ResetTable(table1, commonclass.TableRowDefaultHeight, "");
             // The chosen data source index is saved for this login before the query runs.
             AppStart.set_user_key(AppStart.sLoginId, "frmfeeuser_datasrc", datasrc.SelectedIndex.ToString());
             loaduser();
