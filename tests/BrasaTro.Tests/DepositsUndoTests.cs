@@ -186,9 +186,10 @@ namespace BrasaTro.Tests
             Assert.Equal(2, (int)f.GetType().GetMethod("read_default", All).Invoke(f, args));
             Get<ComboBox>(f, "fee_no").SelectedItem = "押金O";
             TestUi.Run(() => Call(f, "BN_save_Click"));
-            var his = Read("select fee_total, fee_classid from wg_feerecs_his where user_id='ot101'");
+            var his = Read("select fee_total, fee_classid, payment from wg_feerecs_his where user_id='ot101'");
             Assert.Equal(150m, Convert.ToDecimal(his.Rows[0]["fee_total"]));
             Assert.Equal("02", his.Rows[0]["fee_classid"].ToString());
+            Assert.Equal("现金", his.Rows[0]["payment"].ToString());
             // the unknown room stays in the grid, marked
             var t = Get<XPTable.Models.Table>(f, "table1");
             Assert.Equal("房间编号不存在", t.TableModel.Rows.Cast<XPTable.Models.Row>().Single().Cells[10].Text);
@@ -212,26 +213,6 @@ namespace BrasaTro.Tests
             var row = Get<XPTable.Models.Table>(f, "table1").TableModel.Rows[0];
             Assert.Equal("ot101", row.Cells[2].Text);
             Assert.Equal("150.00", row.Cells[4].Text);
-            f.Close();
-            File.Delete(path);
-        }
-
-        /// <summary>An imported deposit's line keeps the file's payment method, as its receipt does.</summary>
-        [Fact]
-        public void AnImportedDepositKeepsItsPaymentMethod()
-        {
-            Seed();
-            string path = Path.Combine(Path.GetTempPath(), "o_import_payment.csv");
-            File.WriteAllLines(path, new[] { "房间编号,收款事由(备注),金额,收款方式,凭证号,收费日期,经手人,备注信息",
-                                             "ot101,押金,150,现金,PZ1,2026-03-01,admin," });
-            foreach (var x in AppStart.fsApp.MdiChildren.OfType<frminportysfromexcel>()) x.Close();
-            Call(OpenMdi<frmPREFee>("BN_PREFee_Click"), "BN_import_Click");
-            var f = AppStart.fsApp.MdiChildren.OfType<frminportysfromexcel>().Single();
-            object[] args = { path, "" };
-            Assert.Equal(1, (int)f.GetType().GetMethod("read_txtcsv", All).Invoke(f, args));
-            Get<ComboBox>(f, "fee_no").SelectedItem = "押金O";
-            TestUi.Run(() => Call(f, "BN_save_Click"));
-            Assert.Equal("现金", Read("select payment from wg_feerecs_his where user_id='ot101'").Rows[0][0].ToString());
             f.Close();
             File.Delete(path);
         }
