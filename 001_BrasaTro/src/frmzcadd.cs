@@ -37,8 +37,8 @@ namespace BrasaTro
                 list_city();
 
                 t_select_year.Items.Clear();
-                // This offers the years 2008 through 2057. The other constructors fill the same
-                // list, so the loops have to change together.
+                // This offers the years 2008 through 2057. The edit constructor fills the same
+                // list, so the two loops have to change together.
                 for (int i = 0; i < 50; i++)
                 {
                     t_select_year.Items.Add((2008 + i).ToString());
@@ -74,33 +74,14 @@ namespace BrasaTro
         /// sTime is read by fixed positions as year 0-3, month 5-6 and day 8-9. Billing then starts
         /// the day after that date and ends now.
         /// </summary>
-        public frmzcadd(string sTime)
+        public frmzcadd(string sTime) : this()
         {
-            InitializeComponent();
             DateTime d = new DateTime(int.Parse(sTime.Substring(0, 4)),
                             int.Parse(sTime.Substring(5, 2)),
                             int.Parse(sTime.Substring(8, 2)));
 
             dt_FeeTimeStart.Value = d.AddDays(1);
             dt_FeeTimeEnd.Value = DateTime.Now;
-
-            try
-            {
-                AppStart.access_valid_cities = Dataapps.get_access_valid_cities();
-                list_city();
-
-                t_select_year.Items.Clear();
-                for (int i = 0; i < 50; i++)
-                {
-                    t_select_year.Items.Add((2008 + i).ToString());
-                }
-
-                AppStart.DataResp.Readdata("select * from wg_rpclass", ref ds_class);
-            }
-            catch
-            {
-                BN_OK.Enabled = false;
-            }
 
         }
 
