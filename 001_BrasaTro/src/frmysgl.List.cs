@@ -78,14 +78,12 @@ namespace BrasaTro
             sSQLQuery += "and wg_userinit.city_id in(" + AppStart.access_valid_cities + ") ";
             System.Data.DataSet ds = new DataSet();
             int i_reccount=AppStart.DataResp.Readdata(sSQLQuery+sQueryWhere+" order by wg_userinit.user_listid,wg_feerecs.fee_no,wg_feerecs.fs_id",ref ds);
-			// With no rows the table is given an empty TableModel, so no previous rows stay on
+			// With no rows the table is emptied, so no previous rows stay on
 			// screen, and the buttons are disabled.
 			if(i_reccount<1)
 			{
                 fee_total = 0;
-                this.table1.BeginUpdate();
-                this.table1.TableModel = new TableModel();
-                this.table1.EndUpdate();
+                commonclass.ResetTable(table1, commonclass.TableRowDefaultHeight, "");
                 this.BN_unselect.Enabled = false;
                 this.BN_select.Enabled = false;
                 this.BN_delete.Enabled = false;
