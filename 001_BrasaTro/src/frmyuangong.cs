@@ -584,17 +584,16 @@ namespace BrasaTro
             InitDataGridView_zwlx(table6);
             InitDataGridView_staff(table7);
             List_zwlx();
-            List_staff("","");
-            setpower();
 
-            // The status combo is filled after List_staff("","") has already run. At that moment
-            // SelectedIndex is still -1, so the first staff load applies no status filter. Setting
-            // index 1 below does not reload the list by itself.
+            // The status combo is set to 在职 before the first staff load, so the list opens
+            // with the status filter the combo shows.
             t_ststatus_cx.Items.Clear();
             t_ststatus_cx.Items.Add("全部");
             t_ststatus_cx.Items.Add("在职");
             t_ststatus_cx.Items.Add("离职");
             t_ststatus_cx.SelectedIndex = 1;
+            List_staff("","");
+            setpower();
             //最大化
             this.Width = Screen.GetWorkingArea(this).Width;
             this.Height = Screen.GetWorkingArea(this).Height;
@@ -1061,8 +1060,7 @@ namespace BrasaTro
             recst.st_addrhome = f3.st_addrhome.Text;
             recst.st_addrnow = f3.st_addrnow.Text;
             recst.st_note = f3.st_note.Text;
-            // Every added or modified staff record gets this fixed st_kqpass value, whatever was
-            // stored before.
+            // A new staff record starts with this attendance password; a modify keeps the stored one.
             recst.st_kqpass = "666666";
             recst.st_mobile = f3.st_mobile.Text;
             recst.st_qq = f3.st_qq.Text;
@@ -1207,7 +1205,9 @@ namespace BrasaTro
             recst.st_addrhome = f3.st_addrhome.Text;
             recst.st_addrnow = f3.st_addrnow.Text;
             recst.st_note = f3.st_note.Text;
-            recst.st_kqpass = "666666";
+            DataSet dskq = new DataSet();
+            if (DataParam.Readdata("select st_kqpass from bas_staff where st_id=?", ref dskq, recst.st_id) > 0)
+                recst.st_kqpass = dskq.Tables[0].Rows[0]["st_kqpass"].ToString();
             recst.st_mobile = f3.st_mobile.Text;
             recst.st_qq = f3.st_qq.Text;
             recst.st_email = f3.st_email.Text;

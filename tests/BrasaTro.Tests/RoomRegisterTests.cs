@@ -455,7 +455,7 @@ namespace BrasaTro.Tests
         }
 
         [Fact]
-        public void PositionAndStaffAreAdded()
+        public void PositionAndStaffAreAddedEditedAndListedByStatus()
         {
             Init();
             Exec("delete from bas_staff where st_name like 'J%'");
@@ -476,6 +476,18 @@ namespace BrasaTro.Tests
                     Click(s, "BN_OK");
                 });
                 Assert.Equal(zid, One("select zwlx_id from bas_staff where st_name='J员工'"));
+
+                // An edit keeps the stored attendance password and can mark the staff departed,
+                // whom the list then leaves out when it opens on 在职.
+                Exec("update bas_staff set st_kqpass='1234' where st_name='J员工'");
+                var t = Get<XPTable.Models.Table>(f, "table7");
+                SelectRow(t, RowOf(t, 4, "J员工"));
+                TestUi.Run(() => Call(f, "BN_Modify_STAFF_Click"), d => { ((frmbasstaff)d).st_status.Text = "离职"; Click(d, "BN_OK"); });
+                Assert.Equal("1234", One("select st_kqpass from bas_staff where st_name='J员工'"));
+                Assert.Equal("离职", One("select st_status from bas_staff where st_name='J员工'"));
+                f = OpenMdi<frmyuangong>("BN_staff_Click");
+                t = Get<XPTable.Models.Table>(f, "table7");
+                Assert.DoesNotContain(t.TableModel.Rows, r => r.Cells[4].Text == "J员工");
             }
             finally { f.Close(); }
         }
