@@ -1667,9 +1667,7 @@ namespace BrasaTro
                                     dbOdbcCommand.Parameters.Add("@yscx_id", OdbcType.VarChar, 50, "@yscx_id").Value = sFpid_ysyc;
                                     dbOdbcCommand.Parameters.Add("@city_id", OdbcType.VarChar, 20, "@city_id").Value = "";
                                     dbOdbcCommand.Parameters.Add("@user_id", OdbcType.VarChar, 20, "@user_id").Value = sDefaultUserId;
-                                    // As in mode 1, the flow row records d_fee_shishou, not
-                                    // d_resp_ysdk.
-                                    dbOdbcCommand.Parameters.Add("@yscx_total", OdbcType.Decimal, 0, "@yscx_total").Value = d_fee_shishou;
+                                    dbOdbcCommand.Parameters.Add("@yscx_total", OdbcType.Decimal, 0, "@yscx_total").Value = d_resp_ysdk;
                                     dbOdbcCommand.Parameters.Add("@fph_id", OdbcType.VarChar, 20, "@fph_id").Value = "SF" + sFph_id;
                                     dbOdbcCommand.Parameters.Add("@yscx_time", OdbcType.VarChar, 20, "@yscx_time").Value = serr_getabort_time_now;
                                     dbOdbcCommand.Parameters.Add("@yscx_man", OdbcType.VarChar, 20, "@yscx_man").Value = AppStart.sLoginId;
