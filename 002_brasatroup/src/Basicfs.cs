@@ -9,7 +9,8 @@ namespace brasatroup
 	public static partial class Basicfs
 	{
 		static char[] hexDigits = { '0','1', '2', '3', '4', '5', '6', '7', '8', '9','A', 'B', 'C', 'D','E', 'F'};
-		public static string sDESKey = "0123456789ABCDEF";
+		// DES 密钥: the deskey of the program's .config appSettings, not fixed in the code
+		public static string sDESKey { get { return System.Configuration.ConfigurationManager.AppSettings["deskey"] ?? ""; } }
 		public static string sAddSelectText(string sTable,string sColumnName,string sDataName)
 		{
 			return sTable+"."+sColumnName+" AS "+sDataName+",";
